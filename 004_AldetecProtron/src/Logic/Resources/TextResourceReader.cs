@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Aldetec.Components.Base;
 using Aldetec.Components.ErrorHandling;
 using Aldetec.Protron.Logic.Structures;
 using LANGSUPPLib;
@@ -258,7 +257,7 @@ namespace Aldetec.Protron.Logic.Resources
         /// Fills placeholders from left to right. Each '%' together with the character after it is
         /// replaced by the next parameter.
         /// </summary>
-        public static string getText(TextIDs textID, object[] objParams)
+        public static string getText(TextIDs textID, params object[] objParams)
         {
             // Parameter prüfen
             Tools.checkParamsMandatory(new object[]{textID},new string[]{"textID"});
