@@ -182,6 +182,7 @@ namespace Aldetec.Protron.Logic
             break;
           }
         case 0x03:
+        case 0x04:
           {
             strCheckroutineName = FileIO.getStringFromStream(reader);
             break;

@@ -11,7 +11,9 @@ using Aldetec.Protron.Logic;
 using Aldetec.Protron.Logic.Resources;
 using Aldetec.Protron.Logic.Structures;
 using Aldetec.Protron.GUI.Structures;
-using Aldetec.Protron.DBAccess.Database;
+using static Aldetec.Protron.DBAccess.Database;
+using DatabaseTableAdapters = Aldetec.Protron.DBAccess.DatabaseTableAdapters;
+using SettingsTableAdapters = Aldetec.Protron.DBAccess.SettingsTableAdapters;
 
 namespace Aldetec.Protron.GUI.Forms
 {
@@ -567,7 +569,7 @@ namespace Aldetec.Protron.GUI.Forms
 		/// <returns>warnings, information about non-supported checkroutine elements (ie statistics, math functions are not supported in V17)</returns>
 		private ListHelpTagObject exportCheckroutine( int iDBIDCheckroutine, string strFileName, string strTargetFirmware ) {
 			#region checking
-			Tools.checkParamsMandatory( new object[] { strFileName, strTargetFirmware }, new string[] { "strFileName", "strTargetFirmware" } );
+			Logic.Tools.checkParamsMandatory( new object[] { strFileName, strTargetFirmware }, new string[] { "strFileName", "strTargetFirmware" } );
 			#endregion
 
 			ListHelpTagObject warningInfo = new ListHelpTagObject();
@@ -618,7 +620,7 @@ namespace Aldetec.Protron.GUI.Forms
 							CheckRoutineDataTable tblCheckroutine = tableCheckroutine.getByID( iDBIDCheckroutine );
 							if ( tblCheckroutine.Rows.Count == 1 ) {
 								CheckRoutineRow recCheckroutine = tblCheckroutine[0];//unique db id
-								writer.Write( Tools.makeProtronCompatibleTextAsBytes( recCheckroutine.NameProtron ) );
+								writer.Write( Logic.Tools.makeProtronCompatibleTextAsBytes( recCheckroutine.NameProtron ) );
 
 								DatabaseTableAdapters.CharacteristicAccessor tableCharacteristic = new DatabaseTableAdapters.CharacteristicAccessor();
 								CharacteristicDataTable tblCharacteristics = tableCharacteristic.getByIDCheckroutine( iDBIDCheckroutine );
@@ -627,7 +629,7 @@ namespace Aldetec.Protron.GUI.Forms
 								// other count aborts before more records are written.
 								if ( tblCharacteristics.Rows.Count == Constants.ProtronNeededCharacteristicCount ) {
 									foreach ( CharacteristicRow recCharacteristic in tblCharacteristics ) {
-										writer.Write( Tools.makeProtronCompatibleTextAsBytes( recCharacteristic.NameProtron ) );
+										writer.Write( Logic.Tools.makeProtronCompatibleTextAsBytes( recCharacteristic.NameProtron ) );
 
 										//statistics are not supported anymore with V20 (0C)
 										bool isStatisticsFunction = false;
@@ -763,20 +765,20 @@ namespace Aldetec.Protron.GUI.Forms
 								}
 
 								DateTime dtLastSaved = recCheckroutine.TimeLastSaved;
-								writer.Write( Tools.getBCDByteFromNumber( dtLastSaved.Second ) );
-								writer.Write( Tools.getBCDByteFromNumber( dtLastSaved.Minute ) );
-								writer.Write( Tools.getBCDByteFromNumber( dtLastSaved.Hour ) );
-								writer.Write( Tools.getBCDByteFromNumber( dtLastSaved.Day ) );
-								writer.Write( Tools.getBCDByteFromNumber( dtLastSaved.Month ) );
+								writer.Write( Logic.Tools.getBCDByteFromNumber( dtLastSaved.Second ) );
+								writer.Write( Logic.Tools.getBCDByteFromNumber( dtLastSaved.Minute ) );
+								writer.Write( Logic.Tools.getBCDByteFromNumber( dtLastSaved.Hour ) );
+								writer.Write( Logic.Tools.getBCDByteFromNumber( dtLastSaved.Day ) );
+								writer.Write( Logic.Tools.getBCDByteFromNumber( dtLastSaved.Month ) );
 								// The year is stored as one BCD byte of the offset from 2000, so
 								// 2015 is written as BCD 15.
-								writer.Write( Tools.getBCDByteFromNumber( dtLastSaved.Year - 2000 ) );
+								writer.Write( Logic.Tools.getBCDByteFromNumber( dtLastSaved.Year - 2000 ) );
 							}//if unique
 							else {
 								throw new AldetecUnreachableException( "mehr als einen oder keinen Datensatz zu Prüfschritt ID " + iDBIDCheckroutine + " gefunden" );
 							}
 							long iPosition = writer.BaseStream.Length;
-							int iFileLenEx = FileIO.getCheckroutineExpectedFilesize( fileVersion );
+							long iFileLenEx = FileIO.getCheckroutineExpectedFilesize( fileVersion );
 						}
 						finally {
 							if ( writer != null ) {

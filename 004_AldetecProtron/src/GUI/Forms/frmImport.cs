@@ -9,7 +9,6 @@ using Aldetec.Protron.DBAccess;
 using Aldetec.Protron.DBAccess.DatabaseTableAdapters;
 using Aldetec.Protron.DBAccess.SettingsTableAdapters;
 using Aldetec.Protron.GUI.Structures;
-using Aldetec.Protron.GUI.Structures.Enums;
 using Aldetec.Protron.Logic;
 using Aldetec.Protron.Logic.Checkroutine;
 using Aldetec.Protron.Logic.Resources;

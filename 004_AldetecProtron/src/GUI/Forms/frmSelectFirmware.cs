@@ -2,16 +2,14 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.IO;
-using Aldetec.Protron.GUI.Gui;
 using Aldetec.Protron.GUI.Structures;
 using Aldetec.Protron.Logic;
 using Aldetec.Protron.DBAccess.SettingsTableAdapters;
 using Aldetec.Components.WinControls;
 using Aldetec.Protron.DBAccess.DatabaseTableAdapters;
-using Aldetec.Protron.DBAccess.Database;
+using static Aldetec.Protron.DBAccess.Database;
 using Aldetec.Components.ErrorHandling;
 using Aldetec.Protron.Logic.Resources;
-using Aldetec.Protron.Business_Logic;
 
 namespace Aldetec.Protron.GUI.Forms
 {

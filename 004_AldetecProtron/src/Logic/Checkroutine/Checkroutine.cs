@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using AldetecExceptions.XML_Exceptions;
-using AldetecExceptions.FileExceptions;
-using Aldetec.Common.Aldetec;
-using Aldetec.Common;
 
 namespace Aldetec.Protron.Logic.Checkroutine
 {

@@ -1,5 +1,4 @@
 using System;
-using Aldetec.Common.Util;
 
 namespace Aldetec.Protron.Logic.Checkroutine
 {

@@ -2,15 +2,12 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using Aldetec.Common;
 using Aldetec.Components.ErrorHandling;
 using Aldetec.Protron.Logic.Checkroutine;
 
 using excel = Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using Aldetec.Protron.Logic.MeasurementData.groupedMeasurementData;
-using Aldetec.Protron.Logic.Export;
 
 namespace Aldetec.Protron.Logic.MeasurementData
 {
@@ -534,23 +531,24 @@ namespace Aldetec.Protron.Logic.MeasurementData
 		private void cleanup(bool bDoCleanup)
 		{
 			// The order matters: the sheet is released, then the workbook is closed without saving
-			// and released, and only then Excel is quit, so no process is left running.
+			// and released, and only then Excel is quit, so no process is left running. Only COM
+			// objects are released (a plain stand-in object is not one).
 			if (bDoCleanup && (m_xlsApp != null))
 			{
 				if (m_xlsSheet != null)
 				{
-					Marshal.ReleaseComObject(m_xlsSheet);
+					if (Marshal.IsComObject(m_xlsSheet)) Marshal.ReleaseComObject(m_xlsSheet);
 					m_xlsSheet = null;
 				}
 				if (m_xlsWorkbook != null)
 				{
 					object oFalse = false;
 					m_xlsWorkbook.Close(oFalse, NULL_VALUE, NULL_VALUE);
-					Marshal.ReleaseComObject(m_xlsWorkbook);
+					if (Marshal.IsComObject(m_xlsWorkbook)) Marshal.ReleaseComObject(m_xlsWorkbook);
 					m_xlsWorkbook = null;
 				}
 				m_xlsApp.Quit();
-				Marshal.ReleaseComObject(m_xlsApp);
+				if (Marshal.IsComObject(m_xlsApp)) Marshal.ReleaseComObject(m_xlsApp);
 				m_xlsApp = null;
 
 				m_machineState = MachineState.createExcel;

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Aldetec.Components.ErrorHandling;
-using Aldetec.Components.Settings;
 
 namespace Aldetec.Protron.Logic.MeasurementData
 {
