@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Aldetec.Protron.Logic.Constants;
+using static Aldetec.Protron.Logic.Constants;
 using Aldetec.Protron.GUI.Structures;
 
 namespace Aldetec.Protron.GUI

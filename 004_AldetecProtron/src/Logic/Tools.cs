@@ -26,7 +26,7 @@ namespace Aldetec.Protron.Logic
         /// </summary>
         /// <param name="objValues">Zu prüfenden Werte.</param>
         /// <param name="strErrorFieldNames">Namen der Felder für die Exceptions.</param>
-        public static void checkParamsMandatory(object[] objValues, string[] strErrorFieldNames)
+        public static void checkParamsMandatory(object[] objValues, params string[] strErrorFieldNames)
         {
             // Both arrays must be given; only the names array may be shorter than the values
             // array.

@@ -274,7 +274,7 @@ namespace Aldetec.Protron.GUI.Forms
             return strText;
         }
 
-        public static string getText(TextIDs textID, object[] objParams)
+        public static string getText(TextIDs textID, params object[] objParams)
         {
             return TextResourceReader.getText(textID, objParams);
         }
@@ -282,7 +282,7 @@ namespace Aldetec.Protron.GUI.Forms
         {
             showSimpleError(getText(textID));
         }
-        public static void showSimpleError(TextIDs textID, object[] arrErrTextParams)
+        public static void showSimpleError(TextIDs textID, params object[] arrErrTextParams)
         {
             // Without parameters, the text is shown unformatted instead of being passed through
             // formatting.
@@ -293,7 +293,7 @@ namespace Aldetec.Protron.GUI.Forms
             }
             showSimpleError(getText(textID, arrErrTextParams));
         }
-        public static void showSimpleError(TextIDs? txtAdditional, IList<HelpTagObject> lstErrors)
+        public static void showSimpleError(TextIDs txtAdditional, IList<HelpTagObject> lstErrors)
         {
             showSimpleError(txtAdditional, null, lstErrors);
         }
@@ -302,7 +302,7 @@ namespace Aldetec.Protron.GUI.Forms
         /// </summary>
         /// <param name="txtAdditional">common text that accumulutes single errors</param>
         /// <param name="lstErrors"></param>
-        public static void showSimpleError(TextIDs? txtAdditional, object[] objParams, IList<HelpTagObject> lstErrors)
+        public static void showSimpleError(TextIDs txtAdditional, object[] objParams, IList<HelpTagObject> lstErrors)
         {
             // An empty list shows nothing, and a null list throws here. The header is appended
             // without a line break, so the first "- " entry follows it directly.
@@ -310,10 +310,7 @@ namespace Aldetec.Protron.GUI.Forms
             {
                 StringBuilder sbErrors = new StringBuilder();
                 //first the header
-                if (txtAdditional.HasValue)
-                {
-                    sbErrors.Append(getText(txtAdditional.Value, objParams));
-                }
+                sbErrors.Append(getText(txtAdditional, objParams));
                 foreach (HelpTagObject objError in lstErrors)
                 {
                     sbErrors.Append("- ");
@@ -330,7 +327,7 @@ namespace Aldetec.Protron.GUI.Forms
             MessageBox.Show(strErrorText, getText(TextIDs.IDT_APP_NAME), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        protected void markControlError(bool bIsError, Control ctrl2Mark, TextIDs errText, object[] errTextParams)
+        protected void markControlError(bool bIsError, Control ctrl2Mark, TextIDs errText, params object[] errTextParams)
         {
             Aldetec.Protron.Logic.Tools.checkParamsMandatory(new object[] { ctrl2Mark }, new string[] { "ctrl2Mark" });
             //set/unset error
@@ -377,7 +374,7 @@ namespace Aldetec.Protron.GUI.Forms
 
             return bValueChacked;
         }
-        protected bool checkUserInputMandatory(IValidateableControl[] valueFields)
+        protected bool checkUserInputMandatory(params IValidateableControl[] valueFields)
         {
             Aldetec.Protron.Logic.Tools.checkParamsMandatory(valueFields, "valueFields");
             Boolean bValueChacked = true;
@@ -450,7 +447,7 @@ namespace Aldetec.Protron.GUI.Forms
 
         }
 
-        public static DialogResult askQuestion(TextIDs idQuestionText, object[] textParams)
+        public static DialogResult askQuestion(TextIDs idQuestionText, params object[] textParams)
         {
             return askQuestion(idQuestionText, textParams, MessageBoxButtons.YesNo);
         }

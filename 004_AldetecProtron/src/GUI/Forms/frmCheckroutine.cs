@@ -8,11 +8,9 @@ using Aldetec.Protron.Logic.Resources;
 using Aldetec.Protron.Logic;
 using Aldetec.Components.ErrorHandling;
 using Aldetec.Protron.DBAccess.DatabaseTableAdapters;
-using Aldetec.Protron.GUI.Controls;
 using Aldetec.Protron.Logic.Checkroutine;
 using Aldetec.Components.WinControls;
 using Aldetec.Protron.DBAccess;
-using Aldetec.Protron.Logic.SPCProcess;
 
 namespace Aldetec.Protron.GUI.Forms
 {
@@ -289,7 +287,7 @@ namespace Aldetec.Protron.GUI.Forms
                 /*
                  * Text ist OK, aber es wird noch nicht verwendet, da der Dialog eventuell abgebrochen werden muss.
                  */
-                txtNameProtron.Text = Tools.makeProtronCompatibleTextAsString(txtNameProtron.Text);
+                txtNameProtron.Text = Logic.Tools.makeProtronCompatibleTextAsString(txtNameProtron.Text);
 
                 // Runs after the name has been made compatible, so the mandatory check sees the
                 // text that will be stored.

@@ -13,6 +13,8 @@ using Aldetec.Protron.Logic.Checkroutine;
 using Aldetec.Protron.GUI.UserControls;
 using Aldetec.Protron.GUI.Structures;
 using Size = System.Drawing.Size;
+using DatabaseTableAdapters = Aldetec.Protron.DBAccess.DatabaseTableAdapters;
+using SettingsTableAdapters = Aldetec.Protron.DBAccess.SettingsTableAdapters;
 
 namespace Aldetec.Protron.GUI.Forms
 {

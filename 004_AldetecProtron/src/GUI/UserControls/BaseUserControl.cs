@@ -10,7 +10,7 @@ using Aldetec.Protron.Logic.Structures;
 
 using Aldetec.Components.WinControls;
 
-using Aldetec.Protron.DBAccess.Procedures;
+using static Aldetec.Protron.DBAccess.Procedures;
 
 namespace Aldetec.Protron.GUI.UserControls
 {
@@ -125,7 +125,7 @@ namespace Aldetec.Protron.GUI.UserControls
         /// <param name="textID">Language neutral ID of the requested text</param>
         /// <param name="objParams">Parameters for the target text (e.g. variable value)</param>
         /// <returns>Language specific text</returns>
-        public static string getText(TextIDs textID, object[] objParams)
+        public static string getText(TextIDs textID, params object[] objParams)
         {
             return TextResourceReader.getText(textID, objParams);
         }
@@ -137,7 +137,7 @@ namespace Aldetec.Protron.GUI.UserControls
                                                              IValidateableControl ctrl2Check)
         {
             //call check method at the beginning
-            Tools.checkParamsMandatory(   new object[5]{strBaseErrorText,lstPlausiErrorsExisting,
+            Logic.Tools.checkParamsMandatory(   new object[5]{strBaseErrorText,lstPlausiErrorsExisting,
                                                         lstPlausibleControls,lstUnplausibleControls,ctrl2Check},
                                                        new string[5]{"strBaseErrorText","lstPlausiErrorsExisting",
                                                         "lstPlausibleControls","lstUnplausibleControls","ctrl2Check"});
@@ -166,7 +166,7 @@ namespace Aldetec.Protron.GUI.UserControls
                                                            MaskedOutTextbox ctrl2Check)
         {
             //call check method at the beginning
-            Tools.checkParamsMandatory(new object[5] { strBaseErrorText, lstPlausiErrorsExisting,
+            Logic.Tools.checkParamsMandatory(new object[5] { strBaseErrorText, lstPlausiErrorsExisting,
                                                         lstPlausibleControls, lstUnplausibleControls, ctrl2Check },
                                                        new string[5] { "strBaseErrorText", "lstPlausiErrorsExisting",
                                                         "lstPlausibleControls", "lstUnplausibleControls", "ctrl2Check" });
@@ -353,7 +353,7 @@ namespace Aldetec.Protron.GUI.UserControls
 
         protected static int getNumberFromDynamicControl(Control ctrl)
         {
-            Tools.checkParamsMandatory(ctrl, "ctrl");
+            Logic.Tools.checkParamsMandatory(ctrl, "ctrl");
             // int.MinValue is returned when the name is empty. When TryParse fails it sets iReturn
             // to 0, so an unparsable suffix yields 0, not int.MinValue.
             int iReturn = int.MinValue;

@@ -5,7 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Aldetec.Protron.Logic.Resources;
 using Aldetec.Protron.DBAccess.DatabaseTableAdapters;
-using Aldetec.Protron.DBAccess.Database;
+using static Aldetec.Protron.DBAccess.Database;
+using static Aldetec.Protron.Logic.Checkroutine.Characteristic;
 using Aldetec.Components.WinControls;
 using Aldetec.Protron.Logic.Structures;
 using Aldetec.Components.ErrorHandling;
@@ -745,7 +746,7 @@ namespace Aldetec.Protron.GUI.UserControls
                                                 );
             // The Protron name is normalized in the box first, so the mandatory check sees the
             // text that will be saved. Changing Text also raises OnDataChanged.
-            txtCharacteristicNameProtron.Text = Tools.makeProtronCompatibleTextAsString(txtCharacteristicNameProtron.Text);
+            txtCharacteristicNameProtron.Text = Logic.Tools.makeProtronCompatibleTextAsString(txtCharacteristicNameProtron.Text);
             checkFieldPlausiMandatory(strBaseErrorText, ref vReturn, ref lstPlausibleControls, ref lstUnplausibleControls
                                                 , txtCharacteristicNameProtron
                                                 );

@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Aldetec.Protron.DBAccess.Database;
+using static Aldetec.Protron.DBAccess.Database;
 using Aldetec.Components.ErrorHandling;
 using Aldetec.Protron.Logic;
 using Aldetec.Protron.Logic.Structures;
 using Aldetec.Protron.GUI.Forms;
 using Aldetec.Protron.DBAccess.DatabaseTableAdapters;
 using Aldetec.Protron.Logic.Resources;
-using Aldetec.Core.Protocol;
 using Aldetec.Components.WinControls;
 using System.Drawing;
 using Aldetec.Protron.GUI.Structures;

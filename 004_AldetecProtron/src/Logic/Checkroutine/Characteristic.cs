@@ -54,7 +54,11 @@ namespace Aldetec.Protron.Logic.Checkroutine
 			/// <summary>
 			/// Spannweite.
 			/// </summary>
-			Range = 9
+			Range = 9,
+			/// <summary>
+			/// Mittelwert aus Merkmal 1 bis 3 (IDExportable 12 in der Datenbank).
+			/// </summary>
+			AvgM1To3 = 12
 		}
 		#endregion
 

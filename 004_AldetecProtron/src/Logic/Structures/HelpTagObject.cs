@@ -29,7 +29,7 @@ namespace Aldetec.Protron.Logic.Structures
         /// </summary>
         /// <param name="textid">Meldungs-Resource-ID</param>
         /// <param name="arrParams">Parameter zu Meldungstext</param>
-        public HelpTagObject(TextIDs textid, object[] arrParams) : this(textid)
+        public HelpTagObject(TextIDs textid, params object[] arrParams) : this(textid)
         {
             this.m_arrParams = arrParams;
         }

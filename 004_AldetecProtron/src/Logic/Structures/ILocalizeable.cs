@@ -1,6 +1,5 @@
 namespace Aldetec.Protron.Logic.Structures
 {
-  using Aldetec.Protron.Logic.DataModules;
   using Aldetec.Protron.Logic.Resources;
   
   /// <summary>

@@ -1,7 +1,6 @@
 namespace Aldetec.Protron.Logic.Structures
 {
   using Aldetec.Components.WinControls;
-  using Aldetec.Protron.Logic.DataModules;
   using System.Collections.Generic;
   
   /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Aldetec.Protron.Logic.Resources;
-using Aldetec.Protron.Logic.Printing.Elements;
 
 namespace Aldetec.Protron.Logic.Structures
 {

@@ -1,5 +1,4 @@
 using Aldetec.Components.WinControls;
-using Aldetec.Protron.Logic.Printing.Elements;
 using Aldetec.Protron.Logic.Resources;
 
 namespace Aldetec.Protron.Logic.Structures
