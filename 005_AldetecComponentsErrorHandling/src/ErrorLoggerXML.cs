@@ -37,8 +37,11 @@ namespace Aldetec.Components.ErrorHandling
 
 		public static void Add(string strMessage)
 		{
-			m_lstEntries.Add(strMessage);
-			writeLog(new XElement("Message", strMessage));
+			lock (m_lstEntries)
+			{
+				m_lstEntries.Add(strMessage);
+				writeLog(new XElement("Message", strMessage));
+			}
 		}
 
 		public static void Add(Exception ex)
@@ -48,10 +51,13 @@ namespace Aldetec.Components.ErrorHandling
 			StringBuilder strText = new StringBuilder();
 			for (Exception exCur = ex; exCur != null; exCur = exCur.InnerException)
 			{
-				strText.AppendLine(exCur.GetType().FullName + ": " + exCur.Message);
+				strText.AppendLine(exCur.GetType().ToString() + ": " + exCur.Message);
 			}
-			m_lstEntries.Add(strText.ToString().TrimEnd());
-			writeLog(toXml(ex));
+			lock (m_lstEntries)
+			{
+				m_lstEntries.Add(strText.ToString().TrimEnd());
+				writeLog(toXml(ex));
+			}
 		}
 
 		/// <summary>
@@ -80,6 +86,7 @@ namespace Aldetec.Components.ErrorHandling
 				frm.Controls.Add(btnOK);
 				frm.AcceptButton = btnOK;
 				frm.CancelButton = btnOK;
+				frm.ActiveControl = btnOK;
 				frm.Text = m_strCaption ?? Application.ProductName;
 				if (m_icon != null)
 					frm.Icon = m_icon;
@@ -94,7 +101,7 @@ namespace Aldetec.Components.ErrorHandling
 		private static XElement toXml(Exception ex)
 		{
 			XElement xEx = new XElement("Exception",
-				new XAttribute("type", ex.GetType().FullName),
+				new XAttribute("type", ex.GetType().ToString()),
 				new XElement("Message", ex.Message),
 				new XElement("StackTrace", ex.StackTrace ?? string.Empty));
 			if (ex.InnerException != null)
