@@ -6,9 +6,9 @@ namespace Aldetec.Protron.DBAccess
 
         public enum enuKnownFunctions
         {
-            ProbesUsedAboveX = 0,
-            MinMaxKalibration = 1,
-            Ringbuffer = 2
+            MeasuringInterval = 0,
+            MaxMinCalibration = 1,
+            RingBuffer = 2
         }
         #endregion Enums
 
@@ -23,7 +23,7 @@ namespace Aldetec.Protron.DBAccess
             return FunctionEnabled(iIDCheckroutine, queryFunction, double.MinValue);
         }
         /// <summary>
-        /// The extra parameter is read only for ProbesUsedAboveX; the other two functions ignore
+        /// The extra parameter is read only for MeasuringInterval (probes used above X); the other two functions ignore
         /// it.
         /// </summary>
         public static bool FunctionEnabled(int iIDCheckroutine, enuKnownFunctions queryFunction, double dParamFunctionSpecific)
@@ -32,15 +32,15 @@ namespace Aldetec.Protron.DBAccess
 
             switch (queryFunction)
             {
-                case enuKnownFunctions.ProbesUsedAboveX:
+                case enuKnownFunctions.MeasuringInterval:
                     // The cast truncates toward zero, so 3.9 becomes 3 and only probes numbered 4
                     // or higher count.
                     bRet = HasProbesUsedAboveX(iIDCheckroutine, (int)dParamFunctionSpecific);
                     break;
-                case enuKnownFunctions.MinMaxKalibration:
+                case enuKnownFunctions.MaxMinCalibration:
                     bRet = HasMinMaxKalibration(iIDCheckroutine);
                     break;
-                case enuKnownFunctions.Ringbuffer:
+                case enuKnownFunctions.RingBuffer:
                     bRet = HasRingbuffer(iIDCheckroutine);
                     break;
             }

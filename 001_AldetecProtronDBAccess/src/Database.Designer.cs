@@ -12,6 +12,35 @@ namespace Aldetec.Protron.DBAccess {
         ///</summary>
         public partial class CharacteristicRow : global::System.Data.DataRow {
             
+            private CharacteristicDataTable tableCharacteristic;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal CharacteristicRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableCharacteristic = ((CharacteristicDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int ID {
+                get {
+                    return ((int)(this[this.tableCharacteristic.IDColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int IDMathfunction {
+                get {
+                    return ((int)(this[this.tableCharacteristic.IDMathfunctionColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int Number {
+                get {
+                    return ((int)(this[this.tableCharacteristic.NumberColumn]));
+                }
+            }
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string Name {
                 get {
@@ -927,6 +956,385 @@ namespace Aldetec.Protron.DBAccess {
         public partial class ProbeCharacteristicFactorsJoinedRow : global::System.Data.DataRow {
             
             private ProbeCharacteristicFactorsJoinedDataTable tableProbeCharacteristicFactorsJoined;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal ProbeCharacteristicFactorsJoinedRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableProbeCharacteristicFactorsJoined = ((ProbeCharacteristicFactorsJoinedDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int Number {
+                get {
+                    return ((int)(this[this.tableProbeCharacteristicFactorsJoined.NumberColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public float Factor {
+                get {
+                    return ((float)(this[this.tableProbeCharacteristicFactorsJoined.FactorColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int IDProbe {
+                get {
+                    return ((int)(this[this.tableProbeCharacteristicFactorsJoined.IDProbeColumn]));
+                }
+            }
+        }
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class. The row class is a type parameter so that
+        ///OldVersions.Prior14 builds its rows in the same table.
+        ///</summary>
+        public class CharacteristicDataTable<TRow> : TypedDataTable<TRow> where TRow : global::System.Data.DataRow {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal CharacteristicDataTable(global::System.Func<global::System.Data.DataRowBuilder, TRow> newRow) : 
+                    base("Characteristic", newRow, "ID", typeof(int), "IDCheckroutine", typeof(int), "IDMathfunction", typeof(int), "Number", typeof(int), "Name", typeof(string), "NameProtron", typeof(string), 
+                         "ValueNominal", typeof(float), "ValueSettingMaster", typeof(float), "ValueUT", typeof(float), "ValueLT", typeof(float), "ValueUWL", typeof(float), "ValueLWL", typeof(float), 
+                         "SequenceNumber", typeof(int), "DecimalPlaces", typeof(int), "SampleCount", typeof(int)) {
+            }
+            
+            public global::System.Data.DataColumn IDColumn { get { return this.Columns["ID"]; } }
+            public global::System.Data.DataColumn IDCheckroutineColumn { get { return this.Columns["IDCheckroutine"]; } }
+            public global::System.Data.DataColumn IDMathfunctionColumn { get { return this.Columns["IDMathfunction"]; } }
+            public global::System.Data.DataColumn NumberColumn { get { return this.Columns["Number"]; } }
+            public global::System.Data.DataColumn NameColumn { get { return this.Columns["Name"]; } }
+            public global::System.Data.DataColumn NameProtronColumn { get { return this.Columns["NameProtron"]; } }
+            public global::System.Data.DataColumn ValueNominalColumn { get { return this.Columns["ValueNominal"]; } }
+            public global::System.Data.DataColumn ValueSettingMasterColumn { get { return this.Columns["ValueSettingMaster"]; } }
+            public global::System.Data.DataColumn ValueUTColumn { get { return this.Columns["ValueUT"]; } }
+            public global::System.Data.DataColumn ValueLTColumn { get { return this.Columns["ValueLT"]; } }
+            public global::System.Data.DataColumn ValueUWLColumn { get { return this.Columns["ValueUWL"]; } }
+            public global::System.Data.DataColumn ValueLWLColumn { get { return this.Columns["ValueLWL"]; } }
+            public global::System.Data.DataColumn SequenceNumberColumn { get { return this.Columns["SequenceNumber"]; } }
+            public global::System.Data.DataColumn DecimalPlacesColumn { get { return this.Columns["DecimalPlaces"]; } }
+            public global::System.Data.DataColumn SampleCountColumn { get { return this.Columns["SampleCount"]; } }
+        }
+        
+        public class CharacteristicDataTable : CharacteristicDataTable<CharacteristicRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public CharacteristicDataTable() : 
+                    base(rb => new CharacteristicRow(rb)) {
+            }
+        }
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class. The 1.4 columns IsMaxMinTaster and
+        ///DiffMaxMinKalibration stay empty when OldVersions.Prior14 fills it.
+        ///</summary>
+        public class ProbeDataTable<TRow> : TypedDataTable<TRow> where TRow : global::System.Data.DataRow {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal ProbeDataTable(global::System.Func<global::System.Data.DataRowBuilder, TRow> newRow) : 
+                    base("Probe", newRow, "ID", typeof(int), "IDCheckroutine", typeof(int), "IDProbeType", typeof(int), "AdditionalInfo", typeof(string), "Number", typeof(int), 
+                         "Sequence", typeof(int), "Scans", typeof(int), "Inverted", typeof(bool), "Fangbereich", typeof(float), "IsMaxMinTaster", typeof(bool), "DiffMaxMinKalibration", typeof(float)) {
+            }
+            
+            public global::System.Data.DataColumn IDColumn { get { return this.Columns["ID"]; } }
+            public global::System.Data.DataColumn IDCheckroutineColumn { get { return this.Columns["IDCheckroutine"]; } }
+            public global::System.Data.DataColumn IDProbeTypeColumn { get { return this.Columns["IDProbeType"]; } }
+            public global::System.Data.DataColumn AdditionalInfoColumn { get { return this.Columns["AdditionalInfo"]; } }
+            public global::System.Data.DataColumn NumberColumn { get { return this.Columns["Number"]; } }
+            public global::System.Data.DataColumn SequenceColumn { get { return this.Columns["Sequence"]; } }
+            public global::System.Data.DataColumn ScansColumn { get { return this.Columns["Scans"]; } }
+            public global::System.Data.DataColumn InvertedColumn { get { return this.Columns["Inverted"]; } }
+            public global::System.Data.DataColumn FangbereichColumn { get { return this.Columns["Fangbereich"]; } }
+            public global::System.Data.DataColumn IsMaxMinTasterColumn { get { return this.Columns["IsMaxMinTaster"]; } }
+            public global::System.Data.DataColumn DiffMaxMinKalibrationColumn { get { return this.Columns["DiffMaxMinKalibration"]; } }
+        }
+        
+        public class ProbeDataTable : ProbeDataTable<ProbeRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public ProbeDataTable() : 
+                    base(rb => new ProbeRow(rb)) {
+            }
+        }
+        
+        public class ProbeTypesDataTable<TRow> : TypedDataTable<TRow> where TRow : global::System.Data.DataRow {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal ProbeTypesDataTable(global::System.Func<global::System.Data.DataRowBuilder, TRow> newRow) : 
+                    base("ProbeTypes", newRow, "ID", typeof(int), "Name", typeof(string), "NeedsAdditionalInfo", typeof(bool), "IDTextLocalizeEntry", typeof(int), "IDExportable", typeof(int)) {
+            }
+            
+            public global::System.Data.DataColumn IDColumn { get { return this.Columns["ID"]; } }
+            public global::System.Data.DataColumn NameColumn { get { return this.Columns["Name"]; } }
+            public global::System.Data.DataColumn NeedsAdditionalInfoColumn { get { return this.Columns["NeedsAdditionalInfo"]; } }
+            public global::System.Data.DataColumn IDTextLocalizeEntryColumn { get { return this.Columns["IDTextLocalizeEntry"]; } }
+            public global::System.Data.DataColumn IDExportableColumn { get { return this.Columns["IDExportable"]; } }
+        }
+        
+        public class ProbeTypesDataTable : ProbeTypesDataTable<ProbeTypesRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public ProbeTypesDataTable() : 
+                    base(rb => new ProbeTypesRow(rb)) {
+            }
+        }
+        
+        public class CharacteristicFactorsDataTable<TRow> : TypedDataTable<TRow> where TRow : global::System.Data.DataRow {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal CharacteristicFactorsDataTable(global::System.Func<global::System.Data.DataRowBuilder, TRow> newRow) : 
+                    base("CharacteristicFactors", newRow, "ID", typeof(int), "IDCharacteristic", typeof(int), "IDProbe", typeof(int), "Factor", typeof(float)) {
+            }
+            
+            public global::System.Data.DataColumn IDColumn { get { return this.Columns["ID"]; } }
+            public global::System.Data.DataColumn IDCharacteristicColumn { get { return this.Columns["IDCharacteristic"]; } }
+            public global::System.Data.DataColumn IDProbeColumn { get { return this.Columns["IDProbe"]; } }
+            public global::System.Data.DataColumn FactorColumn { get { return this.Columns["Factor"]; } }
+        }
+        
+        public class CharacteristicFactorsDataTable : CharacteristicFactorsDataTable<CharacteristicFactorsRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public CharacteristicFactorsDataTable() : 
+                    base(rb => new CharacteristicFactorsRow(rb)) {
+            }
+        }
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class of the query joining Probe and
+        ///CharacteristicFactors.
+        ///</summary>
+        public class ProbeCharacteristicFactorsJoinedDataTable<TRow> : TypedDataTable<TRow> where TRow : global::System.Data.DataRow {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal ProbeCharacteristicFactorsJoinedDataTable(global::System.Func<global::System.Data.DataRowBuilder, TRow> newRow) : 
+                    base("ProbeCharacteristicFactorsJoined", newRow, "IDCheckroutine", typeof(int), "IDProbeType", typeof(int), "AdditionalInfo", typeof(string), "Number", typeof(int), 
+                         "Sequence", typeof(int), "Factor", typeof(float), "IDProbe", typeof(int), "IDCharacteristic", typeof(int)) {
+            }
+            
+            public global::System.Data.DataColumn IDCheckroutineColumn { get { return this.Columns["IDCheckroutine"]; } }
+            public global::System.Data.DataColumn IDProbeTypeColumn { get { return this.Columns["IDProbeType"]; } }
+            public global::System.Data.DataColumn AdditionalInfoColumn { get { return this.Columns["AdditionalInfo"]; } }
+            public global::System.Data.DataColumn NumberColumn { get { return this.Columns["Number"]; } }
+            public global::System.Data.DataColumn SequenceColumn { get { return this.Columns["Sequence"]; } }
+            public global::System.Data.DataColumn FactorColumn { get { return this.Columns["Factor"]; } }
+            public global::System.Data.DataColumn IDProbeColumn { get { return this.Columns["IDProbe"]; } }
+        }
+        
+        public class ProbeCharacteristicFactorsJoinedDataTable : ProbeCharacteristicFactorsJoinedDataTable<ProbeCharacteristicFactorsJoinedRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public ProbeCharacteristicFactorsJoinedDataTable() : 
+                    base(rb => new ProbeCharacteristicFactorsJoinedRow(rb)) {
+            }
+        }
+        
+        public class CheckRoutineDataTable : TypedDataTable<CheckRoutineRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public CheckRoutineDataTable() : 
+                    base("CheckRoutine", rb => new CheckRoutineRow(rb), "ID", typeof(int), "Name", typeof(string), "NameProtron", typeof(string), "RingMemory", typeof(bool), "TimeLastSaved", typeof(global::System.DateTime)) {
+            }
+            
+            public global::System.Data.DataColumn IDColumn { get { return this.Columns["ID"]; } }
+            public global::System.Data.DataColumn NameColumn { get { return this.Columns["Name"]; } }
+            public global::System.Data.DataColumn NameProtronColumn { get { return this.Columns["NameProtron"]; } }
+            public global::System.Data.DataColumn RingMemoryColumn { get { return this.Columns["RingMemory"]; } }
+            public global::System.Data.DataColumn TimeLastSavedColumn { get { return this.Columns["TimeLastSaved"]; } }
+        }
+        
+        public class MathFunctionsDataTable : TypedDataTable<MathFunctionsRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public MathFunctionsDataTable() : 
+                    base("MathFunctions", rb => new MathFunctionsRow(rb), "ID", typeof(int), "IDExportable", typeof(int), "Name", typeof(string), "IDTextLocalizeEntry", typeof(int)) {
+            }
+            
+            public global::System.Data.DataColumn IDColumn { get { return this.Columns["ID"]; } }
+            public global::System.Data.DataColumn IDExportableColumn { get { return this.Columns["IDExportable"]; } }
+            public global::System.Data.DataColumn NameColumn { get { return this.Columns["Name"]; } }
+            public global::System.Data.DataColumn IDTextLocalizeEntryColumn { get { return this.Columns["IDTextLocalizeEntry"]; } }
+        }
+        
+        public class FirmwareSpecsDataTable : TypedDataTable<FirmwareSpecsRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public FirmwareSpecsDataTable() : 
+                    base("FirmwareSpecs", rb => new FirmwareSpecsRow(rb), "Firmware", typeof(string), "CheckroutineBinFileVersion", typeof(byte), "ID", typeof(int)) {
+            }
+            
+            public global::System.Data.DataColumn FirmwareColumn { get { return this.Columns["Firmware"]; } }
+            public global::System.Data.DataColumn CheckroutineBinFileVersionColumn { get { return this.Columns["CheckroutineBinFileVersion"]; } }
+            public global::System.Data.DataColumn IDColumn { get { return this.Columns["ID"]; } }
+        }
+        
+        public class DeviceDataTable : TypedDataTable<DeviceRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public DeviceDataTable() : 
+                    base("Device", rb => new DeviceRow(rb), "ID", typeof(int), "Name", typeof(string)) {
+            }
+            
+            public global::System.Data.DataColumn IDColumn { get { return this.Columns["ID"]; } }
+            public global::System.Data.DataColumn NameColumn { get { return this.Columns["Name"]; } }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class CheckRoutineRow : global::System.Data.DataRow {
+            
+            private CheckRoutineDataTable tableCheckRoutine;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal CheckRoutineRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableCheckRoutine = ((CheckRoutineDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int ID {
+                get {
+                    return ((int)(this[this.tableCheckRoutine.IDColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string Name {
+                get {
+                    return ((string)(this[this.tableCheckRoutine.NameColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string NameProtron {
+                get {
+                    return ((string)(this[this.tableCheckRoutine.NameProtronColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool RingMemory {
+                get {
+                    return ((bool)(this[this.tableCheckRoutine.RingMemoryColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.DateTime TimeLastSaved {
+                get {
+                    return ((global::System.DateTime)(this[this.tableCheckRoutine.TimeLastSavedColumn]));
+                }
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class MathFunctionsRow : global::System.Data.DataRow {
+            
+            private MathFunctionsDataTable tableMathFunctions;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal MathFunctionsRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableMathFunctions = ((MathFunctionsDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int ID {
+                get {
+                    return ((int)(this[this.tableMathFunctions.IDColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int IDExportable {
+                get {
+                    return ((int)(this[this.tableMathFunctions.IDExportableColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string Name {
+                get {
+                    return ((string)(this[this.tableMathFunctions.NameColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int IDTextLocalizeEntry {
+                get {
+                    return ((int)(this[this.tableMathFunctions.IDTextLocalizeEntryColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsIDTextLocalizeEntryNull() {
+                return this.IsNull(this.tableMathFunctions.IDTextLocalizeEntryColumn);
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class FirmwareSpecsRow : global::System.Data.DataRow {
+            
+            private FirmwareSpecsDataTable tableFirmwareSpecs;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal FirmwareSpecsRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFirmwareSpecs = ((FirmwareSpecsDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string Firmware {
+                get {
+                    return ((string)(this[this.tableFirmwareSpecs.FirmwareColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public byte CheckroutineBinFileVersion {
+                get {
+                    return ((byte)(this[this.tableFirmwareSpecs.CheckroutineBinFileVersionColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int ID {
+                get {
+                    return ((int)(this[this.tableFirmwareSpecs.IDColumn]));
+                }
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class DeviceRow : global::System.Data.DataRow {
+            
+            private DeviceDataTable tableDevice;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal DeviceRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableDevice = ((DeviceDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int ID {
+                get {
+                    return ((int)(this[this.tableDevice.IDColumn]));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string Name {
+                get {
+                    return ((string)(this[this.tableDevice.NameColumn]));
+                }
+            }
         }
     }
 }

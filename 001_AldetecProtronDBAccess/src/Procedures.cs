@@ -13,7 +13,7 @@ namespace Aldetec.Protron.DBAccess
 {
     public class Procedures
     {
-        public enum DBAction { CreateNew, ImportCheckroutine, SaveCurrent, ScanImportFilesDir, ConvertMeasurementData };
+        public enum DBAction { CreateNew, ImportData, SaveCurrent, ScanImportFileDir, ExportMeasurementData, Update, Insert, Finished, ReadCheckrounteFileTimestamp };
         public delegate void DBActionProgressedHandler(String strCheckroutineName, object[] objTextParams, Procedures.DBAction action, int iMaxSteps, int iStartStep, bool bFirst);
         private static DBActionProgressedHandler mDBActionProgressedHandler;
         public static event DBActionProgressedHandler DBActionProgressed
@@ -613,12 +613,12 @@ namespace Aldetec.Protron.DBAccess
             int ScanPerProbe, Fangbereich;
             try
             {
-                // The accessors from OldVersions.Prior14 are used because the Probe table still
-                // lacks the columns added in 1.4.
-                Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.ProbeTypesAccessor probeTypesAccessor = new Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.ProbeTypesAccessor();
+                // ProbeTypes and Systemdata are read as they are now; only the Probe table still
+                // lacks the columns added in 1.4 (see OldVersions.Prior14 below).
+                Aldetec.Protron.DBAccess.DatabaseTableAdapters.ProbeTypesAccessor probeTypesAccessor = new Aldetec.Protron.DBAccess.DatabaseTableAdapters.ProbeTypesAccessor();
                 Id = probeTypesAccessor.getAll()[0].ID;
 
-                Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.SystemdataAccessor systemdataAccessor = new Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.SystemdataAccessor();
+                Aldetec.Protron.DBAccess.DatabaseTableAdapters.SystemdataAccessor systemdataAccessor = new Aldetec.Protron.DBAccess.DatabaseTableAdapters.SystemdataAccessor();
                 ScanPerProbe = (int)systemdataAccessor.getDefaultValueScansPerProbe().GetValueOrDefault();
                 IsInvert = ((int)systemdataAccessor.getDefaultValueProbeInvert().GetValueOrDefault() == 0 ? false : true);
                 // Fangbereich is truncated to an integer here, before step 1.4 converts it to mm.
@@ -632,10 +632,10 @@ namespace Aldetec.Protron.DBAccess
             //Erzeugung von Tastern 5-8, Taster 1-4 bleiben unangetastet
             try
             {
-                Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.CheckRoutineAccessor checkRoutineAccessor = new Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.CheckRoutineAccessor();
+                Aldetec.Protron.DBAccess.DatabaseTableAdapters.CheckRoutineAccessor checkRoutineAccessor = new Aldetec.Protron.DBAccess.DatabaseTableAdapters.CheckRoutineAccessor();
                 Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.ProbeAccessor probeAccessor = new Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.ProbeAccessor();
 
-                foreach (Aldetec.Protron.DBAccess.OldVersions.Prior14.Database.CheckRoutineRow checkRoutineRow in checkRoutineAccessor.getAll())
+                foreach (Aldetec.Protron.DBAccess.Database.CheckRoutineRow checkRoutineRow in checkRoutineAccessor.getAll())
                 {
                     int checkRoutineID = checkRoutineRow.ID;
 
@@ -651,7 +651,7 @@ namespace Aldetec.Protron.DBAccess
                     //Erzeugung der Merkmal/Taster-Faktoren für die neuen Taster
                     try
                     {
-                        Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.CharacteristicFactorsAccessor factorsAccessor = new Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.CharacteristicFactorsAccessor();
+                        Aldetec.Protron.DBAccess.DatabaseTableAdapters.CharacteristicFactorsAccessor factorsAccessor = new Aldetec.Protron.DBAccess.DatabaseTableAdapters.CharacteristicFactorsAccessor();
                         Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.CharacteristicAccessor characteristicAccessor = new Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.CharacteristicAccessor();
                         Aldetec.Protron.DBAccess.OldVersions.Prior14.Database.CharacteristicDataTable characteristicTable = characteristicAccessor.getByIDCheckroutine(checkRoutineID);
                         Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.ProbeCharacteristicFactorsJoinAccessor factorJoinAccessor = new Aldetec.Protron.DBAccess.OldVersions.Prior14.DatabaseTableAdapters.ProbeCharacteristicFactorsJoinAccessor();

@@ -1,5 +1,8 @@
 #pragma warning disable 1591
 
+using CheckRoutineRow = global::Aldetec.Protron.DBAccess.Database.CheckRoutineRow;
+using MathFunctionsRow = global::Aldetec.Protron.DBAccess.Database.MathFunctionsRow;
+
 namespace Aldetec.Protron.DBAccess.OldVersions.Prior14 {
     
     
@@ -11,6 +14,21 @@ namespace Aldetec.Protron.DBAccess.OldVersions.Prior14 {
         ///Represents strongly named DataRow class.
         ///</summary>
         public partial class CharacteristicRow : global::System.Data.DataRow {
+            
+            private CharacteristicDataTable tableCharacteristic;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal CharacteristicRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableCharacteristic = ((CharacteristicDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int ID {
+                get {
+                    return ((int)(this[this.tableCharacteristic.IDColumn]));
+                }
+            }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public float ValueSettingMaster {
@@ -877,6 +895,30 @@ namespace Aldetec.Protron.DBAccess.OldVersions.Prior14 {
                     this[this.tableProbeCharacteristicFactorsJoined.SequenceColumn] = value;
                 }
             }
+        }
+        
+        /// <summary>
+        ///The tables of the current Database with the rows of this version (Probe without the 1.4
+        ///columns); CheckRoutine and MathFunctions did not change, their rows are the current ones.
+        ///</summary>
+        public class CharacteristicDataTable : global::Aldetec.Protron.DBAccess.Database.CharacteristicDataTable<CharacteristicRow> {
+            public CharacteristicDataTable() : base(rb => new CharacteristicRow(rb)) { }
+        }
+        
+        public class ProbeDataTable : global::Aldetec.Protron.DBAccess.Database.ProbeDataTable<ProbeRow> {
+            public ProbeDataTable() : base(rb => new ProbeRow(rb)) { }
+        }
+        
+        public class ProbeTypesDataTable : global::Aldetec.Protron.DBAccess.Database.ProbeTypesDataTable<ProbeTypesRow> {
+            public ProbeTypesDataTable() : base(rb => new ProbeTypesRow(rb)) { }
+        }
+        
+        public class CharacteristicFactorsDataTable : global::Aldetec.Protron.DBAccess.Database.CharacteristicFactorsDataTable<CharacteristicFactorsRow> {
+            public CharacteristicFactorsDataTable() : base(rb => new CharacteristicFactorsRow(rb)) { }
+        }
+        
+        public class ProbeCharacteristicFactorsJoinedDataTable : global::Aldetec.Protron.DBAccess.Database.ProbeCharacteristicFactorsJoinedDataTable<ProbeCharacteristicFactorsJoinedRow> {
+            public ProbeCharacteristicFactorsJoinedDataTable() : base(rb => new ProbeCharacteristicFactorsJoinedRow(rb)) { }
         }
     }
 }
