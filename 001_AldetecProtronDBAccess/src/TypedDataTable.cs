@@ -5,7 +5,6 @@ namespace Aldetec.Protron.DBAccess {
     ///Base of the strongly typed DataTable classes: the columns given as name/type pairs, typed
     ///rows by index and in foreach, and the row class the table builds.
     ///</summary>
-    [global::System.Serializable()]
     public abstract class TypedDataTable<TRow> : global::System.Data.DataTable, global::System.Collections.IEnumerable where TRow : global::System.Data.DataRow {
         
         private global::System.Func<global::System.Data.DataRowBuilder, TRow> newRow;
