@@ -23,7 +23,7 @@ namespace Aldetec.Protron.DBAccess
             return FunctionEnabled(iIDCheckroutine, queryFunction, double.MinValue);
         }
         /// <summary>
-        /// The extra parameter is read only for MeasuringInterval (probes used above X); the other two functions ignore
+        /// The extra parameter is read only for MeasuringInterval; the other two functions ignore
         /// it.
         /// </summary>
         public static bool FunctionEnabled(int iIDCheckroutine, enuKnownFunctions queryFunction, double dParamFunctionSpecific)
