@@ -9,6 +9,8 @@ namespace Aldetec.Protron.Tests
     /// Text layer: TextResourceReader over the LANGSUPPLib stand-in and the shipped Prüfplanung.trc.
     /// The test config rewrites "Protron" to "P-100" (TextReplacement.*.1); pair 2 has Source equal
     /// to Target, so pair 3 ("on" to "at") must never be applied.
+    /// InlineData holds ints, not enums of Prüfplanung.exe: Mono cannot decode attribute values
+    /// whose type lives in an assembly with a non-ASCII name.
     /// </summary>
     public class TextTests
     {
@@ -27,40 +29,45 @@ namespace Aldetec.Protron.Tests
         }
 
         [Theory]
-        [InlineData(Language.German, "&Datei")]
-        [InlineData(Language.English, "&File")]
-        [InlineData(Language.Polish, "&Plik")]
-        public void GetText_GivesTheTextOfTheCurrentLanguage(Language language, string expected)
+        [InlineData(1031, "&Datei")]
+        [InlineData(1033, "&File")]
+        [InlineData(1045, "&Plik")]
+        public void GetText_GivesTheTextOfTheCurrentLanguage(int language, string expected)
         {
-            Assert.Equal(expected, inLanguage(language, () => TextResourceReader.getText(TextIDs.IDM_FILE)));
+            Assert.Equal(expected, inLanguage((Language)language, () => TextResourceReader.getText(TextIDs.IDM_FILE)));
         }
 
         [Theory]
-        [InlineData(Language.German)]
-        [InlineData(Language.English)]
-        [InlineData(Language.Polish)]
-        public void TextFile_HoldsEveryTextIdInTheLanguage(Language language)
+        [InlineData(1031)]
+        [InlineData(1033)]
+        [InlineData(1045)]
+        public void TextFile_HoldsEveryTextIdInTheLanguage(int language)
         {
             foreach (TextIDs id in Enum.GetValues(typeof(TextIDs)))
             {
                 if (id != TextIDs.IDT_DUMMY_DONT_CHANGE_FOLLOWING_IDS)
                 {
-                    string strText = inLanguage(language, () => TextResourceReader.getText(id));
+                    string strText = inLanguage((Language)language, () => TextResourceReader.getText(id));
                     Assert.False(strText == null || strText.StartsWith("["), id + " fehlt");
                 }
             }
         }
 
-        [Theory]
-        // left to right, null as "(null)", a TextIDs value translated
-        [InlineData(TextIDs.IDT_ERR_CONFIGKEY_ILLEGALVALUE, "Configuration key 'Key' has the invalid value '(null)': a valid file path is expected.", "Key", null, TextIDs.IDT_ERR_CONFIGKEY_STRINGVALUE_DIRECTORY)]
-        // a placeholder without a value stays
-        [InlineData(TextIDs.IDT_ERR_CONFIGKEY_ALLOWEDVALUES, "Configuration key 'Key': allowed values are %2.", "Key")]
-        // a '%' inside an inserted value is no placeholder
-        [InlineData(TextIDs.IDT_ERR_DB_NOCONNECT, "Cannot connect to the database 50%1.", "50%1")]
-        public void GetText_FillsPlaceholders(TextIDs id, string expected, params object[] values)
+        [Fact]
+        public void GetText_FillsPlaceholdersLeftToRight_NullAndTextIdParameters()
         {
-            Assert.Equal(expected, inLanguage(Language.English, () => TextResourceReader.getText(id, values)));
+            Assert.Equal("Configuration key 'Key' has the invalid value '(null)': a valid file path is expected.",
+                inLanguage(Language.English, () => TextResourceReader.getText(TextIDs.IDT_ERR_CONFIGKEY_ILLEGALVALUE, "Key", null, TextIDs.IDT_ERR_CONFIGKEY_STRINGVALUE_DIRECTORY)));
+        }
+
+        [Theory]
+        // a placeholder without a value stays
+        [InlineData((int)TextIDs.IDT_ERR_CONFIGKEY_ALLOWEDVALUES, "Key", "Configuration key 'Key': allowed values are %2.")]
+        // a '%' inside an inserted value is no placeholder
+        [InlineData((int)TextIDs.IDT_ERR_DB_NOCONNECT, "50%1", "Cannot connect to the database 50%1.")]
+        public void GetText_PlaceholderEdgeCases(int id, string value, string expected)
+        {
+            Assert.Equal(expected, inLanguage(Language.English, () => TextResourceReader.getText((TextIDs)id, value)));
         }
 
         [Theory]
