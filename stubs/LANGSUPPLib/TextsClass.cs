@@ -38,11 +38,19 @@ namespace LANGSUPPLib
         private readonly Dictionary<int, Text> m_texts = new Dictionary<int, Text>();
         private readonly List<Text> m_order = new List<Text>();
 
+        private bool m_loaded;
+
         /// <summary>
-        /// Loads the first *.trc file of the program's folder; without one the object holds no texts.
+        /// Loads the first *.trc file of the program's folder on first use; without one the object
+        /// holds no texts.
         /// </summary>
-        public TextsClass()
+        private void Load()
         {
+            if (m_loaded)
+            {
+                return;
+            }
+            m_loaded = true;
             string[] files = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.trc");
             if (files.Length == 0)
             {
@@ -76,7 +84,7 @@ namespace LANGSUPPLib
 
         public int Count
         {
-            get { return m_order.Count; }
+            get { Load(); return m_order.Count; }
         }
 
         /// <summary>
@@ -84,6 +92,7 @@ namespace LANGSUPPLib
         /// </summary>
         public string GetText(int id, int lang)
         {
+            Load();
             Text text;
             return m_texts.TryGetValue(id, out text) ? text.get_LangText(lang) : null;
         }
@@ -93,11 +102,13 @@ namespace LANGSUPPLib
         /// </summary>
         public object Exist(int id)
         {
+            Load();
             return m_texts.ContainsKey(id);
         }
 
         public IEnumerator GetEnumerator()
         {
+            Load();
             return m_order.GetEnumerator();
         }
 
