@@ -8,6 +8,8 @@ namespace System.Data.OleDb
 {
     public enum OleDbType
     {
+        Boolean,
+        Date,
         Integer,
         Single,
         WChar
@@ -37,6 +39,10 @@ namespace System.Data.OleDb
                     return DBNull.Value;
                 switch (oleDbType)
                 {
+                    case OleDbType.Boolean:
+                        return Convert.ToBoolean(Value, CultureInfo.InvariantCulture);
+                    case OleDbType.Date:
+                        return Convert.ToDateTime(Value, CultureInfo.InvariantCulture);
                     case OleDbType.Integer:
                         return Convert.ToInt32(Value, CultureInfo.InvariantCulture);
                     case OleDbType.Single:
