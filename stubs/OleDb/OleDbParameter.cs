@@ -30,7 +30,7 @@ namespace System.Data.OleDb
 
         public object Value { get; set; }
 
-        /// <summary>Value as stored: Single rounded to float, text cut to Size characters.</summary>
+        /// <summary>Value as stored: Single rounded to float, dates to milliseconds, text cut to Size characters.</summary>
         internal object StoredValue
         {
             get
@@ -42,7 +42,8 @@ namespace System.Data.OleDb
                     case OleDbType.Boolean:
                         return Convert.ToBoolean(Value, CultureInfo.InvariantCulture);
                     case OleDbType.Date:
-                        return Convert.ToDateTime(Value, CultureInfo.InvariantCulture);
+                        // The engine keeps a date as an OLE Automation date: whole milliseconds
+                        return DateTime.FromOADate(Convert.ToDateTime(Value, CultureInfo.InvariantCulture).ToOADate());
                     case OleDbType.Integer:
                         return Convert.ToInt32(Value, CultureInfo.InvariantCulture);
                     case OleDbType.Single:
