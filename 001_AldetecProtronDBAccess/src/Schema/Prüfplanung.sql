@@ -1,7 +1,7 @@
 -- Programmdatenbank (Prüfpläne), Version 1.5: Schema und Grunddaten.
 -- Aus dieser Datei macht der Build mit sqlite3 die Vorlage "Prüfplanung Empty.mdb".
 -- Spaltentypen in Jet-Schreibweise (INTEGER, TINYINT, SINGLE, BIT, TEXT(n), DATETIME),
--- damit der OleDb-Stand-in die Jet-Typen zurückgibt.
+-- damit der OleDb-Stand-in die Jet-Typen zurückgibt; Namen vergleicht Jet ohne Groß-/Kleinschreibung.
 
 CREATE TABLE Systemdata (
     ID INTEGER PRIMARY KEY NOT NULL,
@@ -12,8 +12,8 @@ CREATE TABLE Systemdata (
 
 CREATE TABLE Checkroutine (
     ID INTEGER PRIMARY KEY NOT NULL,
-    [Name] TEXT (50) NOT NULL,
-    NameProtron TEXT (8) NOT NULL,
+    [Name] TEXT (50) NOT NULL COLLATE NOCASE,
+    NameProtron TEXT (8) NOT NULL COLLATE NOCASE,
     TimeLastSaved DATETIME,
     RingMemory BIT NOT NULL
 );
@@ -81,7 +81,7 @@ CREATE TABLE FirmwareSpecs (
 
 CREATE TABLE Device (
     ID INTEGER PRIMARY KEY NOT NULL,
-    [Name] TEXT (50) NOT NULL,
+    [Name] TEXT (50) NOT NULL COLLATE NOCASE,
     CONSTRAINT [NameUnique] UNIQUE ([Name])
 );
 
