@@ -199,9 +199,9 @@ namespace Aldetec.Protron.Logic
         }
         public static int ConvertExcelRowStartMeasuringdata
         {
-            // The default here is the math function constant, which is 12, so data rows start at
-            // row 12 unless the app config sets another value.
-            get { return readIntValueFromAppConfig("Convert.Excel.RowStartMeasuringdata", MATHFUNCTION_PROTRONID_AVGM1TO3); }
+            // The data rows start below the 12 metadata rows (header from row 1) unless the app
+            // config sets another value.
+            get { return readIntValueFromAppConfig("Convert.Excel.RowStartMeasuringdata", 13); }
         }
         public static int ConvertExcelColumnStart
         {

@@ -413,8 +413,21 @@ namespace Aldetec.Protron.GUI.Forms
                                     // Konflikt: Plan mit diesem Namen bzw Plan mit diesem Namen am Steuergerät existiert schon.
                                     if (iNumberOfExistingCheckroutines != 0)
                                     {
+                                        // A clash by Name only stands for the routine of that Name: its Protron name
+                                        // gives the timestamp below and, on Yes, the routine the import overwrites.
+                                        string strNameProtronInDB = strPlanNameProtron;
+                                        if (checkRoutineAccessor.getCheckroutineCountByProtronname(strPlanNameProtron).GetValueOrDefault() == 0)
+                                        {
+                                            foreach (Database.CheckRoutineRow row in checkRoutineAccessor.getAll())
+                                            {
+                                                if (string.Equals(row.Name, strPlanName, StringComparison.OrdinalIgnoreCase))
+                                                {
+                                                    strNameProtronInDB = row.NameProtron;
+                                                }
+                                            }
+                                        }
                                         // get TimeStamp who is in DB
-                                        DateTime dtDBSaved = checkRoutineAccessor.getTimestampByNameProtron(strPlanNameProtron).GetValueOrDefault();
+                                        DateTime dtDBSaved = checkRoutineAccessor.getTimestampByNameProtron(strNameProtronInDB).GetValueOrDefault();
                                         // remove Milliseconds
                                         dtDBSaved = dtDBSaved.AddMilliseconds(-dtDBSaved.Millisecond);
 
@@ -440,6 +453,10 @@ namespace Aldetec.Protron.GUI.Forms
                                         // the rename dialog. Cancel skips this file, but its
                                         // progress steps are still made up below.
                                         bShowSaveAsDialog = dr == DialogResult.No;
+                                        if (dr == DialogResult.Yes)
+                                        {
+                                            strPlanNameProtron = strNameProtronInDB;
+                                        }
                                         if (dr == DialogResult.Cancel)
                                         {
                                             bDoImport = false;
