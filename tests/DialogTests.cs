@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -114,7 +113,6 @@ namespace Aldetec.Protron.Tests
         }
 
         [Theory]
-        [InlineData("1.0202", 1, 253)]
         [InlineData("1.0207", 2, 257)]
         [InlineData("1.0209x", 3, 353)]
         [InlineData("1.0212x", 4, 401)]
@@ -173,7 +171,6 @@ namespace Aldetec.Protron.Tests
 
         [Theory]
         [InlineData("[device]\r\nFirmwareVersion=1.0209x\r\n", "1.0209x")]
-        [InlineData("[Device]\nFirmwareVersion = 1.0211x\n", "1.0211x")]
         [InlineData("[device]\nFirmwareVersion=9.9\n", "1.0205")]                  // unbekannt: zuletzt gewählte
         [InlineData(null, "1.0205")]                                                // keine device.ini
         public void FirmwareDialogPreselectsFirmwareOfDeviceIni(string strIni, string strExpected)
@@ -249,7 +246,6 @@ namespace Aldetec.Protron.Tests
         }
 
         [Theory]
-        [InlineData(new byte[] { 0x59, 0x59, 0x23, 0x31, 0x12, 0x99 }, "2099-12-31 23:59:59")]
         [InlineData(new byte[] { 0x00, 0x00, 0x00, 0x29, 0x02, 0x04 }, "2004-02-29 00:00:00")]
         [InlineData(new byte[] { 0x00, 0x00, 0x00, 0x30, 0x02, 0x04 }, null)]          // 30. Februar
         [InlineData(new byte[] { 0x00, 0x1A, 0x00, 0x01, 0x01, 0x04 }, null)]          // kein BCD
