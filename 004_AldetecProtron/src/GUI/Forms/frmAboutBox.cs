@@ -155,8 +155,8 @@ namespace Aldetec.Protron.GUI.Forms
             {
                 logException(ex);
             }
-            this.lblDBVersion.Text = getText(TextIDs.IDT_ABOUTBOX_TXT_DBVERSION, strDBVersion);
-            this.lblDBFile.Text = getText(TextIDs.IDT_ABOUTBOX_TXT_DBFILE, strDBFile);
+            this.lblDBVersion.Text = getText(TextIDs.IDT_ABOUTBOX_TXT_DBVERSION) + ": " + strDBVersion;
+            this.lblDBFile.Text = getText(TextIDs.IDT_ABOUTBOX_TXT_DBFILE) + ": " + strDBFile;
 
             btnOK.Text = getText(TextIDs.IDT_DLG_GLOBAL_OK);
         }

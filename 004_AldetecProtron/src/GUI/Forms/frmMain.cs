@@ -1066,6 +1066,9 @@ namespace Aldetec.Protron.GUI.Forms
                 }
             }
 
+            // Fokus vorher aus den Seiten nehmen: sonst wählt Mono beim Entfernen der Seite mit dem
+            // Fokus das TabControl an, dessen Auswahl noch auf die entfernte Seite zeigt
+            this.lstCheckroutines.Select();
             this.tabPages.TabPages.Clear();
         } // clearTabPages
 
