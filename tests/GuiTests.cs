@@ -31,6 +31,7 @@ namespace Aldetec.Protron.Tests
     {
         private readonly string m_strDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly List<Form> m_lstForms = new List<Form>();
+        private readonly CultureInfo m_culture = Thread.CurrentThread.CurrentCulture;
 
         public GuiTests()
         {
@@ -60,6 +61,7 @@ namespace Aldetec.Protron.Tests
                 typeof(TextResourceReader).GetField(strEvent, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             }
             TextResourceReader.Language = Language.German;
+            Thread.CurrentThread.CurrentCulture = m_culture;
             Directory.Delete(m_strDir, true);
         }
 
@@ -350,7 +352,7 @@ namespace Aldetec.Protron.Tests
         [Fact]
         public void Language_SwitchesTexts_IsKeptForNextStart_AndDoesNotMarkDirty()
         {
-            newCheckroutine("Welle 1", "W1");
+            int iID = newCheckroutine("Welle 1", "W1");
             frmMain frm = showMain();
 
             click(frm, "mnuLanguageEnglish");
@@ -358,6 +360,12 @@ namespace Aldetec.Protron.Tests
             Assert.Equal("Characteristic 1", pages(frm).TabPages[0].Text);
             Assert.Equal("Check Routine Planning", frm.Text);
             click(frm, "mnuLanguagePolski");
+            // Zahlen im polnischen Format, auch auf noch nicht gezeigten Seiten; beim Speichern so gelesen
+            Assert.Equal("10,75", find<TextBox>(page(frm, 3), "txtUT").Text);
+            Dialogs dialogs = new Dialogs();
+            dialogs.Run(() => click(frm, "mnuFileSave"));
+            Assert.Empty(dialogs.Messages);
+            Assert.Equal(10.75f, new CharacteristicAccessor().getByIDCheckroutine(iID)[3].ValueUT);
             close(frm);
             Assert.Equal(1045, new SettingsAccessor().getLanguage());
 

@@ -62,8 +62,8 @@ namespace Aldetec.Protron.GUI.Forms
             int iLCID2Use
             )
         {
-            //set correct culture
-            Application.CurrentCulture = new CultureInfo(iLCID2Use, true);
+            //set correct culture (Mono setzt mit Application.CurrentCulture allein nicht die des Threads)
+            Application.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo(iLCID2Use, true);
             //culture 0x0001 --> NaNSymbol = ?
             Application.CurrentCulture.NumberFormat.NaNSymbol = string.Empty;
             //culture 0x0001 --> GroupSeparator = ?     (->ToString(strCustomNumberFormat, currentCulture)

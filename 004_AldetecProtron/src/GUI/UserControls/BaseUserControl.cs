@@ -23,16 +23,13 @@ namespace Aldetec.Protron.GUI.UserControls
         
         public event DBActionProgressedHandler saveDBDataStep;
 
-        protected override void OnLoad(EventArgs e)
+        public BaseUserControl()
         {
-            base.OnLoad(e);
-            if (!this.DesignMode)
-            {
-                // Handlers are attached only at run time, because the designer must not react to
-                // language changes.
-                TextResourceReader.PreLanguageChanged += new TextResourceReader.LanguageChangedHandler(OnPreLanguageChanged);
-                TextResourceReader.LanguageChanged += new TextResourceReader.LanguageChangedHandler(OnLanguageChanged);
-            }
+            // Schon bei der Erzeugung anmelden, nicht erst in OnLoad: Seiten, die noch nicht
+            // angezeigt wurden, laden nicht, müssen Zahlen und Texte beim Sprachwechsel aber
+            // ebenfalls umstellen (sonst werden sie in der neuen Kultur falsch gelesen).
+            TextResourceReader.PreLanguageChanged += new TextResourceReader.LanguageChangedHandler(OnPreLanguageChanged);
+            TextResourceReader.LanguageChanged += new TextResourceReader.LanguageChangedHandler(OnLanguageChanged);
         }
 
         protected override void OnControlRemoved(ControlEventArgs e)
