@@ -91,7 +91,7 @@ namespace Aldetec.Protron.GUI.Forms
             this.txtValue.Location = new System.Drawing.Point(216, 12);
             this.txtValue.MaxLength = 50;
             this.txtValue.Name = "txtValue";
-            this.txtValue.Size = new System.Drawing.Size(218, 20);
+            this.txtValue.Size = new System.Drawing.Size(196, 20);
             this.txtValue.TabIndex = 1;
             // 
             // frmGetStringFromUser
