@@ -389,6 +389,43 @@ namespace Aldetec.Protron.Tests
         }
 
         [Fact]
+        public void Devices_NewRenameDelete_RefuseDuplicateName()
+        {
+            frmMeasurementDataConvert frm = new frmMeasurementDataConvert();
+            m_lstForms.Add(frm);
+            frm.Show();
+            Application.DoEvents();
+            ListBox lstDevices = find<ListBox>(frm, "lstDevicesKnown");
+            Func<Form, bool> isInput = f => f is frmGetStringFromUser;
+            Action<string> typeName = strName => new Dialogs().Then(isInput, f =>
+            {
+                find<TextBox>(f, "txtValue").Text = strName;
+                find<Button>(f, "btnOK").PerformClick();
+            }).Run(() => find<Button>(frm, "btnDevicesNew").PerformClick());
+
+            typeName("Gerät 1");
+            typeName("Gerät 2");
+            Dialogs dialogs = new Dialogs().Then(isInput, f =>
+            {
+                find<TextBox>(f, "txtValue").Text = "gerät 2";
+                find<Button>(f, "btnOK").PerformClick();
+            }).Answer("OK");
+            dialogs.Run(() => find<Button>(frm, "btnDevicesNew").PerformClick());
+            Assert.Single(dialogs.Messages);
+            lstDevices.SelectedIndex = 0;
+            new Dialogs().Then(isInput, f =>
+            {
+                find<TextBox>(f, "txtValue").Text = "Gerät A";
+                find<Button>(f, "btnOK").PerformClick();
+            }).Run(() => find<Button>(frm, "btnDevicesEdit").PerformClick());
+            lstDevices.SelectedIndex = lstDevices.Items.Cast<object>().ToList().FindIndex(i => get<string>(i, "Value") == "Gerät 2");
+            new Dialogs().Answer("Yes").Run(() => find<Button>(frm, "btnDevicesDelete").PerformClick());
+
+            Assert.Equal(new[] { "Gerät A" }, new DeviceAccessor().getAll().Cast<Database.DeviceRow>().Select(r => r.Name));
+            Assert.Single(lstDevices.Items);
+        }
+
+        [Fact]
         public void FormSizeAndPosition_AreKeptForTheNextStart()
         {
             frmMain frm = showMain();
