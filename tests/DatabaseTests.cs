@@ -14,27 +14,12 @@ namespace Aldetec.Protron.Tests
 {
     /// <summary>
     /// Datenbankschicht (Procedures und Accessoren) auf frischen Kopien der leeren Vorlagen, über
-    /// |DataDirectory| in einem eigenen Temp-Ordner. Die Formulartests brauchen xvfb-run -a.
-    /// Collection "Database": DataDirectory gilt für die ganze AppDomain, also nicht parallel.
+    /// |DataDirectory| in einem eigenen Temp-Ordner (FreshDatabases). Die Formulartests brauchen xvfb-run -a.
     /// </summary>
-    [Collection("Database")]
-    public class DatabaseTests : IDisposable
+    public class DatabaseTests : FreshDatabases
     {
-        private readonly string m_strDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
-        public DatabaseTests()
-        {
-            Directory.CreateDirectory(m_strDir);
-            string strTemplates = AppDomain.CurrentDomain.BaseDirectory;
-            File.Copy(Path.Combine(strTemplates, "Prüfplanung Empty.mdb"), Path.Combine(m_strDir, "Prüfplanung.mdb"));
-            File.Copy(Path.Combine(strTemplates, "Prüfplanung Settings Empty.mdb"), Path.Combine(m_strDir, "Prüfplanung Settings.mdb"));
-            AppDomain.CurrentDomain.SetData("DataDirectory", m_strDir);
-        }
 
-        public void Dispose()
-        {
-            Directory.Delete(m_strDir, true);
-        }
 
         private static int newCheckroutine(string strName)
         {

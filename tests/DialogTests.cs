@@ -19,20 +19,13 @@ namespace Aldetec.Protron.Tests
     /// Export, Import und Messdaten-Konvertierung (Jobs 6-8) auf frischen Kopien der leeren
     /// Datenbanken; die Formulare brauchen xvfb-run -a.
     /// </summary>
-    [Collection("Database")]
-    public class DialogTests : IDisposable
+    public class DialogTests : FreshDatabases
     {
         private static readonly Assembly PROGRAM = typeof(Import).Assembly;
-        private readonly string m_strDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private static readonly DateTime SAVED = new DateTime(2015, 7, 9, 13, 45, 30);
 
         public DialogTests()
         {
-            Directory.CreateDirectory(m_strDir);
-            string strTemplates = AppDomain.CurrentDomain.BaseDirectory;
-            File.Copy(Path.Combine(strTemplates, "Prüfplanung Empty.mdb"), Path.Combine(m_strDir, "Prüfplanung.mdb"));
-            File.Copy(Path.Combine(strTemplates, "Prüfplanung Settings Empty.mdb"), Path.Combine(m_strDir, "Prüfplanung Settings.mdb"));
-            AppDomain.CurrentDomain.SetData("DataDirectory", m_strDir);
             // wie frmMain beim Start: Textlänge und erwartete Dateigröße je Version
             Type fileIO = PROGRAM.GetType("Aldetec.Protron.Logic.FileIO");
             fileIO.GetProperty("StringLength").SetValue(null, 8L);
@@ -40,10 +33,6 @@ namespace Aldetec.Protron.Tests
                 fileIO.GetMethod("setCheckroutineExpectedFilesize").Invoke(null, new object[] { v, (long)new SystemdataAccessor().getExpectedProtronFileSizeByFileVersionPlusBaseID(1000 + v) });
         }
 
-        public void Dispose()
-        {
-            Directory.Delete(m_strDir, true);
-        }
 
         private static byte bcd(int n)
         {

@@ -26,25 +26,18 @@ namespace Aldetec.Protron.Tests
     /// Kopien der leeren Datenbanken. Modale Dialoge und Meldungen beantwortet ein Timer
     /// (Dialogs), der der Reihe nach je einen Schritt auf das oberste modale Fenster anwendet.
     /// </summary>
-    [Collection("Database")]
-    public class GuiTests : IDisposable
+    public class GuiTests : FreshDatabases
     {
-        private readonly string m_strDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly List<Form> m_lstForms = new List<Form>();
         private readonly CultureInfo m_culture = Thread.CurrentThread.CurrentCulture;
 
         public GuiTests()
         {
-            Directory.CreateDirectory(m_strDir);
-            string strTemplates = AppDomain.CurrentDomain.BaseDirectory;
-            File.Copy(Path.Combine(strTemplates, "Prüfplanung Empty.mdb"), Path.Combine(m_strDir, "Prüfplanung.mdb"));
-            File.Copy(Path.Combine(strTemplates, "Prüfplanung Settings Empty.mdb"), Path.Combine(m_strDir, "Prüfplanung Settings.mdb"));
-            AppDomain.CurrentDomain.SetData("DataDirectory", m_strDir);
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             TextResourceReader.Language = Language.German;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (Form frm in m_lstForms)
             {
@@ -62,7 +55,7 @@ namespace Aldetec.Protron.Tests
             }
             TextResourceReader.Language = Language.German;
             Thread.CurrentThread.CurrentCulture = m_culture;
-            Directory.Delete(m_strDir, true);
+            base.Dispose();
         }
 
         #region Hilfen

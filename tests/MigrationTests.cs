@@ -16,8 +16,7 @@ namespace Aldetec.Protron.Tests
     /// auf Kopien der leeren Vorlagen in einem Temp-Ordner (|DataDirectory|), die der Test auf den
     /// alten Stand zurückbaut. Braucht xvfb-run -a (Hinweis-MessageBox).
     /// </summary>
-    [Collection("Database")]
-    public class MigrationTests : IDisposable
+    public class MigrationTests : FreshDatabases
     {
         /// <summary>
         /// Programmdatenbank 1.0: das Schema 1.5 ohne das, was die Migrationen anlegen (Fangbereich
@@ -39,21 +38,8 @@ namespace Aldetec.Protron.Tests
             INSERT INTO Probe (IDCheckroutine, IDProbeType, AdditionalInfo, [Number], Sequence, Scans, Inverted, Fangbereich) VALUES (1, 1, '', 1, 1, 1, 0, 250), (1, 1, '', 2, 1, 1, 0, 250), (1, 1, '', 3, 1, 1, 0, 250), (1, 1, '', 4, 1, 1, 0, 250);
             INSERT INTO CharacteristicFactors (IDCharacteristic, IDProbe, Factor) SELECT c.ID, p.ID, 0.5 * (c.[Number] = p.[Number]) FROM Characteristic c, Probe p;";
 
-        private readonly string m_strDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
-        public MigrationTests()
-        {
-            Directory.CreateDirectory(m_strDir);
-            string strTemplates = AppDomain.CurrentDomain.BaseDirectory;
-            File.Copy(Path.Combine(strTemplates, "Prüfplanung Empty.mdb"), Path.Combine(m_strDir, "Prüfplanung.mdb"));
-            File.Copy(Path.Combine(strTemplates, "Prüfplanung Settings Empty.mdb"), Path.Combine(m_strDir, "Prüfplanung Settings.mdb"));
-            AppDomain.CurrentDomain.SetData("DataDirectory", m_strDir);
-        }
 
-        public void Dispose()
-        {
-            Directory.Delete(m_strDir, true);
-        }
 
         private void execute(string strFile, string strSQL)
         {
