@@ -34,16 +34,7 @@ namespace System.Data.OleDb
             char quote = '\0';
             foreach (char c in sql)
             {
-                if (quote != '\0')
-                {
-                    if (c == quote)
-                        quote = '\0';
-                }
-                else if (c == '\'' || c == '"')
-                    quote = c;
-                else if (c == '[')
-                    quote = ']';
-                else if (c == '/')
+                if (Outside(ref quote, c) && c == '/')
                     result.Append("*1.0");
                 result.Append(c);
             }
@@ -135,16 +126,9 @@ namespace System.Data.OleDb
             for (int i = 0; i < list.Length; i++)
             {
                 char c = list[i];
-                if (quote != '\0')
-                {
-                    if (c == quote)
-                        quote = '\0';
-                }
-                else if (c == '\'' || c == '"')
-                    quote = c;
-                else if (c == '[')
-                    quote = ']';
-                else if (c == '(')
+                if (!Outside(ref quote, c))
+                    continue;
+                if (c == '(')
                     depth++;
                 else if (c == ')')
                     depth--;
@@ -156,6 +140,25 @@ namespace System.Data.OleDb
             }
             items.Add(list.Substring(start));
             return items;
+        }
+
+        /// <summary>
+        /// Follows strings and [names] through a statement, one character at a time: true when c
+        /// stands outside them and opens none.
+        /// </summary>
+        private static bool Outside(ref char quote, char c)
+        {
+            if (quote != '\0')
+            {
+                if (c == quote)
+                    quote = '\0';
+                return false;
+            }
+            if (c == '\'' || c == '"')
+                quote = c;
+            else if (c == '[')
+                quote = ']';
+            return quote == '\0';
         }
 
         private static string Unquote(string name)
