@@ -39,6 +39,29 @@ namespace Aldetec.Components.WinControls
 			}
 		}
 
+		/// <summary>
+		/// erst die Click-Handler, dann das DialogResult der Form (wie der Button des .NET Framework;
+		/// Mono setzt es vorher und schließt die Form, bevor ein Handler das Schließen verweigern kann)
+		/// </summary>
+		protected override void OnClick(EventArgs e)
+		{
+			DialogResult dlgResult = this.DialogResult;
+			this.DialogResult = DialogResult.None;
+			try
+			{
+				base.OnClick(e);
+			}
+			finally
+			{
+				this.DialogResult = dlgResult;
+			}
+			Form frm = this.FindForm();
+			if ((frm != null) && (dlgResult != DialogResult.None))
+			{
+				frm.DialogResult = dlgResult;
+			}
+		}
+
 		protected override void OnMouseEnter(EventArgs e)
 		{
 			setGlow(true);
