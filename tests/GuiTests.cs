@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Aldetec.Protron.DBAccess;
@@ -279,6 +280,26 @@ namespace Aldetec.Protron.Tests
         }
 
         [Fact]
+        public void Rename_OntoAnotherRoutinesName_IsRefusedWithTheRenameError_OwnNameInOtherCaseIsKept()
+        {
+            int iID = newCheckroutine("Welle 1", "W1");
+            int iIDNext = newCheckroutine("Welle 2", "W2");
+            frmMain frm = showMain();
+            routines(frm).SelectedIndex = 1;
+            string strError = null;
+            Func<Form, bool> isErrorLogger = f => f.GetType() == typeof(Form);
+            Action<Form> readAndClose = f => { strError += f.Controls.OfType<TextBox>().Single().Text; f.Controls.OfType<Button>().Single().PerformClick(); };
+
+            new Dialogs().Names("welle 1", "W2").Then(isErrorLogger, readAndClose).Run(() => click(frm, "mnuCheckroutineRename"));
+            new Dialogs().Names("Welle 2", "w1").Then(isErrorLogger, readAndClose).Run(() => click(frm, "mnuCheckroutineRename"));
+            new Dialogs().Names("WELLE 2", "W2").Run(() => click(frm, "mnuCheckroutineRename"));
+
+            Assert.Equal(2, Regex.Matches(strError, "Der Prüfplan konnte nicht umbenannt werden.").Count);
+            Assert.Equal(new[] { "Welle 1", "W1" }, new[] { new CheckRoutineAccessor().getByID(iID)[0].Name, new CheckRoutineAccessor().getByID(iID)[0].NameProtron });
+            Assert.Equal(new[] { "WELLE 2", "W2" }, new[] { new CheckRoutineAccessor().getByID(iIDNext)[0].Name, new CheckRoutineAccessor().getByID(iIDNext)[0].NameProtron });
+        }
+
+        [Fact]
         public void Delete_AsksFirst_ThenRemovesRoutine()
         {
             newCheckroutine("Welle 1", "W1");
@@ -295,6 +316,30 @@ namespace Aldetec.Protron.Tests
             Assert.Equal(0, new CheckRoutineAccessor().getByID(iID).Count);
             Assert.Equal(0, new CharacteristicAccessor().getByIDCheckroutine(iID).Count);
             Assert.Equal(new[] { "Welle 1" }, routines(frm).Items.Cast<object>().Select(i => get<string>(i, "Value")));
+        }
+
+        [Fact]
+        public void Export_OKWithEmptyTargetFolder_MarksFieldAndStaysOpen_WritesNothing()
+        {
+            newCheckroutine("Welle 1", "W1");
+            new SettingsAccessor().setLastExportFolder(m_strDir);
+            frmMain frm = showMain();
+            string strError = null;
+
+            new Dialogs().Then(f => f is frmExport, f =>
+            {
+                find<Button>(f, "btnExport").PerformClick();
+                TextBox txtTargetFolder = find<TextBox>(f, "txtTargetFolder");
+                txtTargetFolder.Text = "";
+                find<Button>(f, "btnOK").PerformClick();
+                Application.DoEvents();
+                strError = f.Visible ? get<ErrorProvider>(f, "errorProvider").GetError(txtTargetFolder) : "geschlossen";
+                find<Button>(f, "btnCancel").PerformClick();
+            }).Run(() => click(frm, "mnuFileExport"));
+
+            Assert.Contains("Zielverzeichnis", strError);
+            Assert.Equal(m_strDir, new SettingsAccessor().getLastExportFolder());
+            Assert.Empty(Directory.GetFiles(m_strDir, "PRG*"));
         }
 
         [Fact]
@@ -340,6 +385,25 @@ namespace Aldetec.Protron.Tests
             Assert.Equal("Merkmal1", find<TextBox>(page(frm, 0), "txtCharacteristicName").Text);
             Assert.Equal(10f, new CharacteristicAccessor().getByIDCheckroutine(iID)[0].ValueNominal);
             Assert.Contains("gespeichert", dialogs.Messages.Single());
+        }
+
+        [Fact]
+        public void LeavingUnsavedRoutine_YesSavesAndStampsTheEditedRoutine()
+        {
+            DateTime dtOld = new DateTime(2015, 7, 9, 13, 45, 30);
+            CheckRoutineAccessor accessor = new CheckRoutineAccessor();
+            int iID = newCheckroutine("Welle 1", "W1");
+            int iIDNext = newCheckroutine("Welle 2", "W2");
+            accessor.updateTimestamp(dtOld, iID);
+            accessor.updateTimestamp(dtOld, iIDNext);
+            frmMain frm = showMain();
+            find<TextBox>(page(frm, 0), "txtNominalValue").Text = "12";
+
+            new Dialogs().Answer("Yes").Run(() => routines(frm).SelectedIndex = 1);
+
+            Assert.Equal(12f, new CharacteristicAccessor().getByIDCheckroutine(iID)[0].ValueNominal);
+            Assert.True(accessor.getByID(iID)[0].TimeLastSaved > dtOld);
+            Assert.Equal(dtOld, accessor.getByID(iIDNext)[0].TimeLastSaved);
         }
 
         [Fact]

@@ -15,7 +15,9 @@ CREATE TABLE Checkroutine (
     [Name] TEXT (50) NOT NULL COLLATE NOCASE,
     NameProtron TEXT (8) NOT NULL COLLATE NOCASE,
     TimeLastSaved DATETIME,
-    RingMemory BIT NOT NULL
+    RingMemory BIT NOT NULL,
+    CONSTRAINT [NameUnique] UNIQUE ([Name]),
+    CONSTRAINT [NameProtronUnique] UNIQUE (NameProtron)
 );
 
 CREATE TABLE MathFunctions (

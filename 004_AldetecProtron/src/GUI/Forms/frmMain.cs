@@ -1263,13 +1263,15 @@ namespace Aldetec.Protron.GUI.Forms
                         }
                     }
 
-                    // The timestamp is written after all pages are saved. Without a selected plan
-                    // an exception is thrown after the data has already been written.
-                    if (this.lstCheckroutines.SelectedItem is BaseListControlItem checkroutineItem)
+                    // The timestamp is written after all pages are saved, to the plan the pages
+                    // show (while the selection changes, the list already points at the next
+                    // one). Without a shown plan an exception is thrown after the data has
+                    // already been written.
+                    if (this.m_iIDLastSelectedCheckroutinePriorChange != int.MinValue)
                     {
                         // Zeitstempel setzen
                         var checkroutineAccessor = new DatabaseTableAdapters.CheckRoutineAccessor();
-                        checkroutineAccessor.updateTimestamp(Protron.DBAccess.Procedures.DateTimeNowForDB, checkroutineItem.ID);
+                        checkroutineAccessor.updateTimestamp(Protron.DBAccess.Procedures.DateTimeNowForDB, this.m_iIDLastSelectedCheckroutinePriorChange);
                     }
                     else
                     {
