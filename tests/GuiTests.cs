@@ -97,13 +97,17 @@ namespace Aldetec.Protron.Tests
             return (T)parent.Controls.Find(strName, true).Single();
         }
 
-        private frmMain showMain()
+        private T show<T>(T frm) where T : Form
         {
-            frmMain frm = new frmMain();
             m_lstForms.Add(frm);
             frm.Show();
             Application.DoEvents();
             return frm;
+        }
+
+        private frmMain showMain()
+        {
+            return show(new frmMain());
         }
 
         private static void close(Form frm)
@@ -295,8 +299,9 @@ namespace Aldetec.Protron.Tests
             new Dialogs().Names("WELLE 2", "W2").Run(() => click(frm, "mnuCheckroutineRename"));
 
             Assert.Equal(2, Regex.Matches(strError, "Der Prüfplan konnte nicht umbenannt werden.").Count);
-            Assert.Equal(new[] { "Welle 1", "W1" }, new[] { new CheckRoutineAccessor().getByID(iID)[0].Name, new CheckRoutineAccessor().getByID(iID)[0].NameProtron });
-            Assert.Equal(new[] { "WELLE 2", "W2" }, new[] { new CheckRoutineAccessor().getByID(iIDNext)[0].Name, new CheckRoutineAccessor().getByID(iIDNext)[0].NameProtron });
+            Database.CheckRoutineRow routine = new CheckRoutineAccessor().getByID(iID)[0], next = new CheckRoutineAccessor().getByID(iIDNext)[0];
+            Assert.Equal(new[] { "Welle 1", "W1" }, new[] { routine.Name, routine.NameProtron });
+            Assert.Equal(new[] { "WELLE 2", "W2" }, new[] { next.Name, next.NameProtron });
         }
 
         [Fact]
@@ -435,10 +440,7 @@ namespace Aldetec.Protron.Tests
         [Fact]
         public void About_ShowsProgramAndDatabase()
         {
-            frmAboutBox frm = new frmAboutBox();
-            m_lstForms.Add(frm);
-            frm.Show();
-            Application.DoEvents();
+            frmAboutBox frm = show(new frmAboutBox());
 
             Assert.Equal("Über Prüfplanung", frm.Text);
             Assert.Contains("1.5", get<Label>(frm, "lblDBVersion").Text);
@@ -448,10 +450,7 @@ namespace Aldetec.Protron.Tests
         [Fact]
         public void Devices_NewRenameDelete_RefuseDuplicateName()
         {
-            frmMeasurementDataConvert frm = new frmMeasurementDataConvert();
-            m_lstForms.Add(frm);
-            frm.Show();
-            Application.DoEvents();
+            frmMeasurementDataConvert frm = show(new frmMeasurementDataConvert());
             ListBox lstDevices = find<ListBox>(frm, "lstDevicesKnown");
             Func<Form, bool> isInput = f => f is frmGetStringFromUser;
             Action<string> typeName = strName => new Dialogs().Then(isInput, f =>
