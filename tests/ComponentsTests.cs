@@ -49,7 +49,16 @@ namespace Aldetec.Protron.Tests
                 Assert.Contains(strError, Assert.Single(lstErrors).ErrorText);
             else
                 Assert.Empty(lstErrors);
-            Assert.True(strError != null || lstOk.Contains(txt));
+            Assert.Equal(strError == null, lstOk.Contains(txt));
+        }
+
+        [Fact]
+        public void ArrayHelpersTakeArraysOfValueType()
+        {
+            Assert.Equal("{1, {2, 3}, 'a'}", Debug.ArrayToString(new object[] { 1, new[] { 2, 3 }, "a" }));
+            RuntimeChecks.checkParamsMandatory(new[] { 1, 2 }, "iWerte");
+            typeof(Aldetec.Protron.Logic.Checkroutine.Import).Assembly.GetType("Aldetec.Protron.Logic.Tools")
+                .GetMethod("checkParamsMandatory", new[] { typeof(object), typeof(string) }).Invoke(null, new object[] { new byte[] { 1 }, "bytWerte" });
         }
 
         [Theory]

@@ -190,16 +190,17 @@ namespace Aldetec.Protron.Tests
                 }
             data.Close();
             new SettingsAccessor().setLastDataImportFolder(m_strDir);
-            using (var frm = new frmMeasurementDataConvert())
+            var frm = new frmMeasurementDataConvert();
+            using (frm)
             {
                 frm.Show();
                 Assert.Equal("DATA3.BIN (\"WELLE1\"", field<ListBox>(frm, "lstDataExisting").Items[0].ToString().Substring(0, 19));
-                frm.Close();
             }
+            Assert.True(frm.IsDisposed);
 
             var routine = new Checkroutine();
             routine.readFromProtronBinFile(Path.Combine(m_strDir, "PRG3.BIN"), "M");
-            routine.PartName = "Welle";
+            routine.PartName = "0815";
             var measuring = new MeasuringProcess(Path.Combine(m_strDir, "DATA3.BIN"), 4);
             string strBase = Path.Combine(m_strDir, "out");
             var excel = new ConvertExcel();
@@ -220,13 +221,13 @@ namespace Aldetec.Protron.Tests
             string[] csv = File.ReadAllLines(strBase + ".csv");
             Assert.Equal(14, csv.Length);
             Assert.EndsWith(";Geraet 7", csv[0]);
-            Assert.EndsWith(";Welle", csv[1]);
+            Assert.EndsWith(";0815", csv[1]);
             Assert.StartsWith(";M1v4;;M2v4;;M3v4;;M4v4", csv[2].Substring(csv[2].IndexOf(';')));
             Assert.StartsWith(";" + new DateTime(2016, 2, 1, 8, 5, 10) + ";" + 1.25f + ";", csv[12]);
             string[] xls = File.ReadAllLines(strBase + ".xls");
             Assert.Equal(csv.Select(l => l.TrimEnd(';')), xls.Select(l => l.Replace('\t', ';')));
             string dfd = File.ReadAllText(strBase + ".dfd");
-            Assert.Contains("K1001 Welle\r\n", dfd);
+            Assert.Contains("K1001 0815\r\n", dfd);
             Assert.Contains("K2407/0 Geraet 7\r\n", dfd);
             Assert.Contains("K2001/4 M4v4\r\n", dfd);
             Assert.Equal(2, File.ReadAllLines(strBase + ".dfx").Length);

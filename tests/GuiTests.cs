@@ -49,11 +49,6 @@ namespace Aldetec.Protron.Tests
                 frm.Close();
                 frm.Dispose();
             }
-            // Seiten früherer Prüfpläne bleiben am Sprachwechsel angemeldet (und an dieser Datenbank)
-            foreach (string strEvent in new[] { "LanguageChanged", "PreLanguageChanged" })
-            {
-                typeof(TextResourceReader).GetField(strEvent, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            }
             TextResourceReader.Language = Language.German;
             Thread.CurrentThread.CurrentCulture = m_culture;
             base.Dispose();
@@ -415,9 +410,15 @@ namespace Aldetec.Protron.Tests
         public void Language_SwitchesTexts_IsKeptForNextStart_AndDoesNotMarkDirty()
         {
             int iID = newCheckroutine("Welle 1", "W1");
+            newCheckroutine("Welle 2", "W2");
+            new CharacteristicAccessor().updateReferenceMathFunction(12, iID, 4);    // *Avg(M1..3) an Merkmal 4, in der Liste verborgen
             frmMain frm = showMain();
+            Label lblOld = find<Label>(page(frm, 0), "lblNominalValue");
+            routines(frm).SelectedIndex = 1;
+            routines(frm).SelectedIndex = 0;
 
             click(frm, "mnuLanguageEnglish");
+            Assert.Equal("Nennmaß", lblOld.Text);       // Seite vor dem Wechsel: freigegeben, abgemeldet
             Assert.Equal("&File", get<ToolStripItem>(frm, "mnuMainFile").Text);
             Assert.Equal("Characteristic 1", pages(frm).TabPages[0].Text);
             Assert.Equal("Check Routine Planning", frm.Text);
@@ -428,6 +429,7 @@ namespace Aldetec.Protron.Tests
             dialogs.Run(() => click(frm, "mnuFileSave"));
             Assert.Empty(dialogs.Messages);
             Assert.Equal(10.75f, new CharacteristicAccessor().getByIDCheckroutine(iID)[3].ValueUT);
+            Assert.Equal(12, new CharacteristicAccessor().getByIDCheckroutine(iID)[3].IDMathfunction);
             close(frm);
             Assert.Equal(1045, new SettingsAccessor().getLanguage());
 
@@ -514,6 +516,7 @@ namespace Aldetec.Protron.Tests
         [InlineData("txtSequenceNumber", "5", "txtSequenceNumber")]   // 4 Merkmale
         [InlineData("txtDecimalPlaces", "5", "txtDecimalPlaces")]     // 0..4
         [InlineData("txtSampleCount", "0", "txtSampleCount")]         // 1..255
+        [InlineData("txtSampleCount", "3000000000", "txtSampleCount")] // über int: gemeldet, kein Absturz
         [InlineData("txtFactor_NR2", "10.5", "txtFactor_NR2")]        // -10..10
         [InlineData("txtNominalValue", "1.2.3", "txtNominalValue")]   // keine Zahl
         [InlineData("txtCharacteristicName", "", "txtCharacteristicName")]
@@ -539,6 +542,7 @@ namespace Aldetec.Protron.Tests
         [InlineData("txtScans_NR3", "201", true)]
         [InlineData("txtFangbereich_NR3", "0", true)]        // 0 < Fangbereich <= 1
         [InlineData("txtFangbereich_NR3", "1", false)]
+        [InlineData("txtFangbereich_NR3", "0,1", true)]      // ',' ist hier Tausendertrenner: keine Zahl, nicht 1
         [InlineData("txtSequence_NR3", "9", true)]           // 1..8 Taster
         [InlineData("txtSequence_NR3", "", true)]
         public void ProbePlausibility(string strField, string strValue, bool bError)

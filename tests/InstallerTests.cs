@@ -16,7 +16,7 @@ namespace Aldetec.Protron.Tests
         public void CommitCopiesTemplatesWhereAbsentAndBacksUpExistingDatabases()
         {
             string strDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(Path.Combine(strDir, "Backup"));   // legt das Setup mit an
+            Directory.CreateDirectory(strDir);
             File.WriteAllText(Path.Combine(strDir, "Prüfplanung Empty.mdb"), "leer");
             File.WriteAllText(Path.Combine(strDir, "Prüfplanung Settings Empty.mdb"), "leer");
             File.WriteAllText(Path.Combine(strDir, "Prüfplanung.mdb"), "daten");

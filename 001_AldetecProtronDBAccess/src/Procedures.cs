@@ -230,8 +230,10 @@ namespace Aldetec.Protron.DBAccess
                         // Delete and then insert keeps at most one row per form name. loadFormData
                         // depends on that.
                         formsizeAccessor.deleteByFormname(strDBName);
-                        // The state is stored as the integer value of FormWindowState.
-                        formsizeAccessor.insertNew(strDBName, frm.Location.X, frm.Location.Y, frm.Width, frm.Height, (int)frm.WindowState);
+                        // The state is stored as the integer value of FormWindowState; a maximized
+                        // form stores its normal bounds, which loadFormData sets before the state.
+                        System.Drawing.Rectangle rcBounds = frm.WindowState == FormWindowState.Normal ? frm.Bounds : frm.RestoreBounds;
+                        formsizeAccessor.insertNew(strDBName, rcBounds.X, rcBounds.Y, rcBounds.Width, rcBounds.Height, (int)frm.WindowState);
                     }
                 }
                 catch (Exception)
@@ -763,7 +765,7 @@ namespace Aldetec.Protron.DBAccess
             try
             {
                 // The connection must be closed when this is called, because Open throws if it is
-                // already open.
+                // already open; it is closed again on success and on failure.
                 connection.Open();
                 System.Data.OleDb.OleDbCommand dbCommand = connection.CreateCommand();
                 dbCommand.CommandText = strSQL;
@@ -778,6 +780,8 @@ namespace Aldetec.Protron.DBAccess
             }
             catch (Exception ex)
             {
+                // closed here too, so the next statement can open the connection again
+                connection.Close();
                 throw new Aldetec.Components.ErrorHandling.AldetecDatabaseException("Fehler beim Update der Datenbank. Versuchtes Statement: " + strSQL + ", Datenbank: " + connection.Database, ex);
             }
         }

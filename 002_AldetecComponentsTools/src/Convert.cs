@@ -53,10 +53,9 @@ namespace Aldetec.Components.Tools
 					bool bParseRet = byte.TryParse(strNumber, out byte bNumber);
 					// byte.TryParse accepts digits 0-9 only, so anything but 0 or 1 fails the
 					// whole conversion.
-					if(bParseRet && bNumber >= 0 && bNumber <= 1)
+					// Beyond 64 digits only leading zeros fit into the ulong; a 1 there fails.
+					if(bParseRet && bNumber >= 0 && bNumber <= 1 && (i < 64 || bNumber == 0))
 					{
-						// Beyond 64 digits the shift count wraps modulo 64, so overlong input
-						// returns a wrong value instead of failing.
 						iNumber += (1UL << i) * bNumber;
 					}
 					else

@@ -116,9 +116,9 @@ namespace Aldetec.Components.Tools
 					{
 						if(objElem is System.Array)
 						{
-							// Only arrays of reference type cast to object[]; an int[] element
-							// makes this cast throw.
-							sb.Append(ArrayToString((object[])objElem));
+							// Copied into an object[], so arrays of value type (e.g. int[]) are
+							// formatted as well.
+							sb.Append(ArrayToString(new System.Collections.ArrayList((System.Array)objElem).ToArray()));
 						}
 						else if(objElem is string)
 						{

@@ -80,7 +80,8 @@ namespace Aldetec.Components.Tools
 				}
 				else
 				{
-					lstPlausibleControls.Add(ctrl2Check);
+					if(!lstPlausibleControls.Contains(ctrl2Check))
+						lstPlausibleControls.Add(ctrl2Check);
 					lstUnplausibleControls.Remove(ctrl2Check);
 				}
 			}
@@ -185,9 +186,10 @@ namespace Aldetec.Components.Tools
 						ctrl2Check.Text = decTest.ToString();
 					}
 
-					// Add does not deduplicate, so a control already in the plausible list appears
-					// there again.
-					lstPlausibleControls.Add(ctrl2Check);
+					// A control already in the plausible list from an earlier check is not added
+					// twice, so a later failing check removes it completely.
+					if(!lstPlausibleControls.Contains(ctrl2Check))
+						lstPlausibleControls.Add(ctrl2Check);
 					lstUnplausibleControls.Remove(ctrl2Check);
 				}
 				else
@@ -255,17 +257,15 @@ namespace Aldetec.Components.Tools
 
 					if(!bMinAllowed || !bMaxAllowed)
 					{
-						// The guard checks ErrorTextNumericFurtherNumber while
-						// ErrorTextNumericFurtherRange is the text used, so an unset range text is
-						// not caught by it.
-						RuntimeChecks.checkParamsMandatory(ErrorTextNumericFurtherNumber, "ErrorTextNumericFurtherNumber");
+						RuntimeChecks.checkParamsMandatory(ErrorTextNumericFurtherRange, "ErrorTextNumericFurtherRange");
 						strHelpText = ErrorTextNumericFurtherRange;
 					}
 				}
 
 				if(strHelpText == null || strHelpText == string.Empty)
 				{
-					lstPlausibleControls.Add(ctrl2Check);
+					if(!lstPlausibleControls.Contains(ctrl2Check))
+						lstPlausibleControls.Add(ctrl2Check);
 					lstUnplausibleControls.Remove(ctrl2Check);
 				}
 				else

@@ -78,7 +78,7 @@ namespace Aldetec.Components.Tools
 			// field name; the rest get numbered names.
 			if(objValue is System.Array)
 			{
-				checkParamsMandatory((object[])objValue, new string[] { strFieldName });
+				checkParamsMandatory(new System.Collections.ArrayList((System.Array)objValue).ToArray(), new string[] { strFieldName });
 			}
 			else
 			{

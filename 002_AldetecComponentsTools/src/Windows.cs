@@ -56,13 +56,17 @@ namespace Aldetec.Components.Tools
 		[DllImport("user32.dll", ExactSpelling = true, SetLastError = true)]
 		internal static extern bool ExitWindowsEx(int flg, int rea);
 
+		[DllImport("kernel32.dll", SetLastError = true)]
+		internal static extern bool CloseHandle(IntPtr h);
+
 		#endregion
 
 		/// <summary>
 		/// Windows rechnergebundenes ausfuehren diverser Aktionen (z.B. powerOff)
 		/// </summary>
 		/// <param name="flg"><see cref="ShutdownFlag"/></param>
-		public static void DoExitWin(ShutdownFlag flg)
+		/// <returns>true, wenn alle Schritte gelungen sind, sonst false</returns>
+		public static bool DoExitWin(ShutdownFlag flg)
 		{
 			bool ok;
 			TokPriv1Luid tp;
@@ -76,10 +80,15 @@ namespace Aldetec.Components.Tools
 			tp.Attr = SE_PRIVILEGE_ENABLED;
 			// SeShutdownPrivilege must be enabled in the process token before ExitWindowsEx may
 			// shut down or restart.
-			ok = LookupPrivilegeValue(null, SE_SHUTDOWN_NAME, ref tp.Luid);
-			ok = AdjustTokenPrivileges(htok, false, ref tp, 0, IntPtr.Zero, IntPtr.Zero);
+			ok = ok && LookupPrivilegeValue(null, SE_SHUTDOWN_NAME, ref tp.Luid);
+			ok = ok && AdjustTokenPrivileges(htok, false, ref tp, 0, IntPtr.Zero, IntPtr.Zero);
 			// Flags may be combined, e.g. EWX_REBOOT | EWX_FORCE; the reason code passed is 0.
-			ok = ExitWindowsEx((int)flg, 0);
+			ok = ok && ExitWindowsEx((int)flg, 0);
+			if(htok != IntPtr.Zero)
+			{
+				CloseHandle(htok);
+			}
+			return ok;
 		}
 
 		/// <summary>
@@ -106,8 +115,14 @@ namespace Aldetec.Components.Tools
 				if(regSubKey != null)
 				{
 					// The value's registry type follows its .NET type, e.g. int becomes DWORD.
-					regSubKey.SetValue(strKey, objValue);
-					regSubKey.Close();
+					try
+					{
+						regSubKey.SetValue(strKey, objValue);
+					}
+					finally
+					{
+						regSubKey.Close();
+					}
 					bRet = true;
 				}
 			}
@@ -142,6 +157,7 @@ namespace Aldetec.Components.Tools
 				if(regSubKey != null)
 				{
 					objRet = regSubKey.GetValue(strKey);
+					regSubKey.Close();
 				}
 			}
 			catch (Exception ex)
@@ -176,6 +192,7 @@ namespace Aldetec.Components.Tools
 				if(regSubKey != null)
 				{
 					object objRet = regSubKey.GetValue(strKey, strDefaultValue);
+					regSubKey.Close();
 					// A non-string value, such as a DWORD, also yields null.
 					strRet = objRet as string;
 				}
@@ -208,17 +225,16 @@ namespace Aldetec.Components.Tools
 				if(regSubKey != null)
 				{
 					object objRet = regSubKey.GetValue(strKey, bDefaultValue);
-					// A stored DWORD comes back as int, not bool, and so falls through to the
-					// string parse below.
+					regSubKey.Close();
 					if(objRet is bool)
 					{
 						bRet = (bool)objRet;
 					}
-					else
+					else if(!bool.TryParse(objRet as string, out bRet))
 					{
-						// Any value that does not parse as "True" or "False" sets the result to
-						// false, not to the default.
-						bool.TryParse(objRet as string, out bRet);
+						// A stored DWORD counts as true unless it is 0; any other value that does
+						// not parse as "True" or "False" gives the default.
+						bRet = objRet is int ? (int)objRet != 0 : bDefaultValue;
 					}
 				}
 			}

@@ -145,6 +145,8 @@ namespace Aldetec.Protron.Install
                 bool bDbBackedUp;
                 try
                 {
+                    // copyFile nimmt nur einen vorhandenen Ordner als Ziel-Ordner
+                    Directory.CreateDirectory(backupDir);
                     bDbBackedUp = copyFile(strDbPrg, backupDir);
                     // The non-short-circuit &= makes the settings database copy run even when the
                     // program database copy returned false. The flag is true only if both were
@@ -204,6 +206,7 @@ namespace Aldetec.Protron.Install
                 MessageBox.Show("Konnte nicht ermitteln, in welches Verzeichnis das Programm installiert werden soll. " +
                     "Vergabe der Rechte kann nicht erfolgen. Bitte ändern Sie die Rechte der Dateien *.mdb im Installationsordner manuell so ab, daß Benutzer der Gruppe 'Benutzer' Vollzugriff darauf haben.",
                     "Installationsfehler");
+                return;
             }
 
             // Verknüpfungen im Startmenü anlegen
@@ -212,8 +215,7 @@ namespace Aldetec.Protron.Install
             // These are folder names understood by WScript.Shell SpecialFolders.
             string specialPath = bAllUsers ? "AllUsersPrograms" : "Programs";
             // The old shortcut is deleted before a new one is created so that one left by an
-            // earlier installation is replaced. File.Delete does not complain if the file itself
-            // is absent.
+            // earlier installation is replaced. Nothing is deleted if it is absent.
             removeShortcut(specialPath, shortCutFile);
             createShortcut(specialPath, Path.Combine(targetDir, "Prüfplanung.exe"),
                 shortCutFile, "Erzeugen Sie auf Ihrem PC Prüfpläne, " +
@@ -290,6 +292,8 @@ namespace Aldetec.Protron.Install
             object wshShell = Activator.CreateInstance(wshShellType);
             object specialFolders = PropGet(wshShell, "SpecialFolders");
             string startPath = (Call(specialFolders, "Item", specialPath) as String);
+            // der Herstellerordner im Startmenü fehlt bei der Erstinstallation
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(startPath, shortCutFile)));
             object shortcut = Call(wshShell, "CreateShortcut", Path.Combine(startPath, shortCutFile));
 
             PropSet(shortcut, "Description", description);
@@ -302,6 +306,7 @@ namespace Aldetec.Protron.Install
 
             // The COM objects are released explicitly instead of waiting for the finalizer.
             System.Runtime.InteropServices.Marshal.ReleaseComObject(shortcut);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(specialFolders);
             System.Runtime.InteropServices.Marshal.ReleaseComObject(wshShell);
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
@@ -315,7 +320,11 @@ namespace Aldetec.Protron.Install
             object specialFolders = PropGet(wshShell, "SpecialFolders");
             string startPath = (Call(specialFolders, "Item", specialPath) as String);
 
-            File.Delete(Path.Combine(startPath, shortCutFile));
+            if (File.Exists(Path.Combine(startPath, shortCutFile)))
+            {
+                File.Delete(Path.Combine(startPath, shortCutFile));
+            }
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(specialFolders);
             System.Runtime.InteropServices.Marshal.ReleaseComObject(wshShell);
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }

@@ -45,16 +45,9 @@ namespace Aldetec.Components.ErrorHandling
 		/// <returns>string </returns>
 		public override string ToString()
 		{
-			// Returns just the cause, without message or stack trace. For value-type causes such
-			// as enums this null test is always false.
-			if (CauseType == null)
-			{
-				return "null";
-			}
-			else
-			{
-				return CauseType.ToString();
-			}
+			// Message already names the cause, so the base form gives message, cause, inner
+			// exceptions and stack trace.
+			return base.ToString();
 		}
 		/// <summary>
 		/// override of Message

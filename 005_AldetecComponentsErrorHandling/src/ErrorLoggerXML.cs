@@ -46,8 +46,7 @@ namespace Aldetec.Components.ErrorHandling
 
 		public static void Add(Exception ex)
 		{
-			// ToString() taugt nicht (AldetecComponentCausedException liefert nur die Ursache):
-			// die Kette wird hier selbst aufgezeichnet
+			// die Kette (Typ und Meldung je Ausnahme) wird hier selbst aufgezeichnet
 			StringBuilder strText = new StringBuilder();
 			for (Exception exCur = ex; exCur != null; exCur = exCur.InnerException)
 			{

@@ -81,10 +81,8 @@ namespace Aldetec.Protron.Logic
 		/// <param name="value">value</param>
 		private static void WriteAppSetting(string key, string value)
 		{
-			// Updates the in-memory settings so they take effect without a reload, then mirrors
-			// the value into the file-backed collection.
-			ConfigurationManager.AppSettings[key] = value;
-
+			// Writes the value into the file-backed collection; after saving, the in-memory
+			// settings are reread so it takes effect without a restart.
 			if (m_secAppSettings[key] == null)
 			{
 				m_secAppSettings.Add(key, value);
@@ -94,6 +92,7 @@ namespace Aldetec.Protron.Logic
 				m_secAppSettings[key].Value = value;
 			}
 			Save();
+			ConfigurationManager.RefreshSection("appSettings");
 		}
 
 		/// <summary>

@@ -79,11 +79,11 @@ namespace Aldetec.Protron.Logic
         /// <param name="strFieldName">Name des Feldes für die Exception</param>
         public static void checkParamsMandatory(object objValue, string strFieldName)
         {
-            // An array argument is checked element by element; all its elements after the first
-            // are reported with the placeholder names.
+            // An array argument (also one of value type, e.g. byte[]) is checked element by
+            // element; all its elements after the first are reported with the placeholder names.
             if (objValue is Array)
             {
-                checkParamsMandatory((object[])objValue, new string[] { strFieldName });
+                checkParamsMandatory(new System.Collections.ArrayList((Array)objValue).ToArray(), new string[] { strFieldName });
             }
             else
             {

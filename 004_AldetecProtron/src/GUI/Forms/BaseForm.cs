@@ -99,6 +99,8 @@ namespace Aldetec.Protron.GUI.Forms
 
         protected override void OnClosing(CancelEventArgs e)
         {
+            // Closing-Abonnenten zuerst: ihr Abbruch lässt Formulardaten und Sprach-Handler unberührt
+            base.OnClosing(e);
             //Wenn der Dialog geschlossen wird (implizit durch den umgebenden TabControl)
             if (!e.Cancel)
             {
@@ -117,8 +119,6 @@ namespace Aldetec.Protron.GUI.Forms
                 //einen Fehler, weil der Eventhandler von Neuem  registriert wird
                 TextResourceReader.LanguageChanged -= new TextResourceReader.LanguageChangedHandler(this.OnLanguageChanged);
             }
-            
-            base.OnClosing(e);
         }
         #endregion //eventhandlers
 

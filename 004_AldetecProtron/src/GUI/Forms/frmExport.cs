@@ -305,6 +305,7 @@ namespace Aldetec.Protron.GUI.Forms
 				if ( dlgResult == DialogResult.OK ) {
 					strFirmware = frmFirmware.SelectedFirmware;
 				}
+				frmFirmware.Dispose();
 				// Cancelling the firmware dialog or choosing an empty firmware counts as missing
 				// input, so no files are written and the dialog stays open.
 				bMandatoryOK = ( strFirmware != null ) && ( strFirmware.Length > 0 );

@@ -509,6 +509,7 @@ namespace Aldetec.Protron.GUI.Forms
                                             bExit = true;
                                             bDoImport = false;
                                         }
+                                        frmCheckroutineDetails.Dispose();
                                     }
                                     else
                                     {

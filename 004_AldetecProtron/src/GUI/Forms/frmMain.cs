@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using Aldetec.Components.ErrorHandling;
 using Aldetec.Components.WinControls;
@@ -436,6 +437,7 @@ namespace Aldetec.Protron.GUI.Forms
         {
             var aboutForm = new Aldetec.Protron.GUI.Forms.frmAboutBox();
             aboutForm.ShowDialog();
+            aboutForm.Dispose();
         }
 
         /// <summary>
@@ -597,6 +599,7 @@ namespace Aldetec.Protron.GUI.Forms
                         handleException(TextIDs.IDT_ERR_DB_UPDATE_CHECKROUTINE_RENAME, ex);
                     }
                 }
+                frmEditCheckroutine.Dispose();
             }
         } // mnuCheckroutineRename_Click
 
@@ -665,6 +668,7 @@ namespace Aldetec.Protron.GUI.Forms
                 {
                     var frmExport = new frmExport(item.ID);
                     frmExport.ShowDialog();
+                    frmExport.Dispose();
                 }
                 else
                 {
@@ -726,6 +730,7 @@ namespace Aldetec.Protron.GUI.Forms
                         this.editCheckroutine(iID2Select);
                     }
                 }
+                frmImport.Dispose();
             }
         } // mnuFileImport_Click
 
@@ -1069,7 +1074,13 @@ namespace Aldetec.Protron.GUI.Forms
             // Fokus vorher aus den Seiten nehmen: sonst wählt Mono beim Entfernen der Seite mit dem
             // Fokus das TabControl an, dessen Auswahl noch auf die entfernte Seite zeigt
             this.lstCheckroutines.Select();
+            var lstPages = this.tabPages.TabPages.Cast<TabPage>().ToList();
             this.tabPages.TabPages.Clear();
+            // die entfernten Seiten samt Userkontrols freigeben (meldet sie auch vom Sprachwechsel ab)
+            foreach (var page in lstPages)
+            {
+                page.Dispose();
+            }
         } // clearTabPages
 
         /// <summary>
@@ -1357,6 +1368,7 @@ namespace Aldetec.Protron.GUI.Forms
                     }
                 }
             }
+            frmCheckroutine.Dispose();
         }
         #endregion
         #endregion

@@ -929,6 +929,8 @@ namespace Aldetec.Protron.GUI.Forms {
 				this.m_exportExcel.Dispose();
 				this.m_exportExcel = null;
 			}
+			// then the form itself (Component.Dispose, not this interface method)
+			this.Dispose();
 		}
 		#endregion
 

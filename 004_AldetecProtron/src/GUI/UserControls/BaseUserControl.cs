@@ -32,10 +32,11 @@ namespace Aldetec.Protron.GUI.UserControls
             TextResourceReader.LanguageChanged += new TextResourceReader.LanguageChangedHandler(OnLanguageChanged);
         }
 
-        protected override void OnControlRemoved(ControlEventArgs e)
+        protected override void Dispose(bool disposing)
         {
-            base.OnControlRemoved(e);
-            // Every removal of a child control detaches this control's own language handlers.
+            base.Dispose(disposing);
+            // Detached only when this control itself is disposed (e.g. with its page), so the
+            // static events no longer hold it.
             TextResourceReader.PreLanguageChanged -= new TextResourceReader.LanguageChangedHandler(OnPreLanguageChanged);
             TextResourceReader.LanguageChanged -= new TextResourceReader.LanguageChangedHandler(OnLanguageChanged);
         }
@@ -172,9 +173,11 @@ namespace Aldetec.Protron.GUI.UserControls
             {
                 decimal dValue;
                 // Parses with the current culture, so a value passes or fails depending on the
-                // active language. If parsing fails, dValue is 0, so the sign and integer tests
-                // below act on 0 and rely on bIsPlausible already being false.
-                bool bIsPlausible = decimal.TryParse(ctrl2Check.Text, out dValue);
+                // active language. Group separators are not allowed, so the decimal mark of the
+                // other culture fails instead of being skipped ("0,5" is not read as 5). If
+                // parsing fails, dValue is 0, so the sign and integer tests below act on 0 and
+                // rely on bIsPlausible already being false.
+                bool bIsPlausible = decimal.TryParse(ctrl2Check.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out dValue);
                 string strAllowedValues = string.Empty;
                 switch (ctrl2Check.AllowedRegEx)
                 {
@@ -188,9 +191,9 @@ namespace Aldetec.Protron.GUI.UserControls
                         break;
                     case @"-?[0-9]*":
                         {
-                            // An integer means the value equals its truncation to int. Example:
-                            // 3.0 passes and 3.5 fails.
-                            bIsPlausible = (bIsPlausible && dValue == ((int)dValue));
+                            // An integer means the value lies in the int range and equals its
+                            // truncation to int. Example: 3.0 passes and 3.5 fails.
+                            bIsPlausible = (bIsPlausible && dValue >= int.MinValue && dValue <= int.MaxValue && dValue == ((int)dValue));
                             if (bIsPlausible == false)
                             {
                                 strAllowedValues = getText(TextIDs.IDT_UCCHAR_ERRPLAUSI_NUMERIC_FURTHER_INTEGER);
@@ -207,7 +210,7 @@ namespace Aldetec.Protron.GUI.UserControls
                     case @"[0-9]*":
                         {
                             // Zero counts as allowed here, because the test is dValue >= 0.
-                            bIsPlausible = (bIsPlausible && dValue >= 0 && dValue == ((int)dValue));
+                            bIsPlausible = (bIsPlausible && dValue >= 0 && dValue <= int.MaxValue && dValue == ((int)dValue));
                             if (bIsPlausible == false)
                             {
                                 strAllowedValues = getText(TextIDs.IDT_UCCHAR_ERRPLAUSI_NUMERIC_FURTHER_POSITIVEINTEGER);
@@ -414,8 +417,8 @@ namespace Aldetec.Protron.GUI.UserControls
             // language's culture; the result is then written back in the new culture's format.
             // Example: "1,5" under a German culture parses to 1.5 and becomes "1.5" under an
             // English culture. Any text that parses as a number is rewritten, whatever the
-            // control.
-            if (ctrl.Text.Length > 0 && double.TryParse(ctrl.Text, out dbDummy))
+            // control. Group separators are not allowed here either (see checkFieldPlausiNumeric).
+            if (ctrl.Text.Length > 0 && double.TryParse(ctrl.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out dbDummy))
             {
                 string strThisNumberInNewFormat = dbDummy.ToString(cultureNew);
                 ctrl.Text = strThisNumberInNewFormat;

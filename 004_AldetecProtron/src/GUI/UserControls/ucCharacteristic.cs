@@ -275,10 +275,17 @@ namespace Aldetec.Protron.GUI.UserControls
             }
 
             // The list is rebuilt from the database in the new language and the selection is
-            // restored by index only. An entry added by ensureMathFunctionAvgM1To3Exists stays out
-            // of the rebuilt list when Constants hides it. Before the first fill, SelectedIndex is
-            // -1, which fillComboMath clamps to 0.
+            // restored by index, then by the item (its ID): an entry added by
+            // ensureMathFunctionAvgM1To3Exists, which the rebuilt list leaves out when Constants
+            // hides it, is added back. Before the first fill, SelectedIndex is -1, which
+            // fillComboMath clamps to 0.
+            object itemSelected = cmbMathematicalFunction.SelectedItem;
             fillComboMath(cmbMathematicalFunction.SelectedIndex);
+            if (itemSelected != null && !cmbMathematicalFunction.Items.Contains(itemSelected))
+            {
+                ensureMathFunctionAvgM1To3Exists();
+                cmbMathematicalFunction.SelectedItem = itemSelected;
+            }
         }
 
         protected void addMathFunctionDBEntry2Combobox(MathFunctionsRow rowMathFunction)
@@ -539,8 +546,9 @@ namespace Aldetec.Protron.GUI.UserControls
         #region interface IWithDBData
         /// <summary>
         /// The 3 fixed steps match the three raiseDBStepEvent calls before the factor loop, and
-        /// each factor adds one more. For example, 4 probes give 7 steps. If the probe count cannot
-        /// be read, the getter returns 3.
+        /// each factor adds one more: one factor box per probe of this check routine, as
+        /// createControlsDynamic builds them. For example, 4 probes give 7 steps. If the probe
+        /// count cannot be read, the getter returns 3.
         /// </summary>
         public override int saveDBDataStepCount
         {
@@ -549,8 +557,8 @@ namespace Aldetec.Protron.GUI.UserControls
                 int         iStepCount = 3;
                 try
                 { 
-                    SystemdataAccessor      sysdata = new SystemdataAccessor();
-                    iStepCount += (int)sysdata.getProbeCount().GetValueOrDefault();
+                    ProbeAccessor           probe = new ProbeAccessor();
+                    iStepCount += probe.getProbeCountForCheckroutine(m_iIDCheckroutine).GetValueOrDefault();
                 }
                 catch (Exception)
                 {

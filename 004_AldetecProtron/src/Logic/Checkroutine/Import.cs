@@ -286,11 +286,11 @@ namespace Aldetec.Protron.Logic.Checkroutine
 
 		protected void raiseStepEvent (string strCheckroutineName)
 		{
-			// The handler is read twice without a local copy; an unsubscribe between the check and
-			// the call can leave it null.
-			if (m_importStepHandler != null)
+			// A local copy, so an unsubscribe between the check and the call cannot leave it null.
+			var importStepHandler = m_importStepHandler;
+			if (importStepHandler != null)
 			{
-				m_importStepHandler(strCheckroutineName);
+				importStepHandler(strCheckroutineName);
 			}
 		}
 

@@ -205,10 +205,9 @@ namespace Aldetec.Protron.Logic.MeasurementData
 
             string strValue = objValue.ToString();
             decimal decValue;
-            // Any value that parses as a decimal under the current culture is rewritten with a
-            // point. Strings that look numeric are rewritten too, and with a comma culture "1,5"
-            // becomes "1.5".
-            if (decimal.TryParse(strValue, out decValue))
+            // A numeric value is rewritten with a point, so with a comma culture 1.5 is written as
+            // "1.5". Strings (names) are written as they are, even if they look numeric.
+            if (!(objValue is string) && decimal.TryParse(strValue, out decValue))
             {
                 strValue = decValue.ToString(ConvertQDas.FORMAT_MEASURINGDATA);
             }

@@ -171,9 +171,9 @@ namespace Aldetec.Protron.Logic.Resources
                     }
                     catch (Exception exc)
                     {
-                        // Any failure during creation or replacement is wrapped. The field may
-                        // already be set at this point, so a later call will not retry the
-                        // replacements.
+                        // Any failure during creation or replacement is wrapped. The field is
+                        // reset, so a later call creates the component and replaces again.
+                        LANGSUPP_INSTANCE_READER = null;
                         throw new AldetecComponentException("konnte Com-Interface für LangSupp-DLL nicht benutzen", exc);
                     }
                     if (LANGSUPP_INSTANCE_READER == null)
@@ -182,6 +182,7 @@ namespace Aldetec.Protron.Logic.Resources
                     }
                     else if (LANGSUPP_INSTANCE_READER.Count == 0)
                     {
+                        LANGSUPP_INSTANCE_READER = null;
                         throw new AldetecComponentException("Resource-Textfile (.trc) wurde nicht gefunden oder ist leer");
                     }
                 }
@@ -190,8 +191,7 @@ namespace Aldetec.Protron.Logic.Resources
         }
 
         /// <summary>
-        /// True only after READER has been used at least once and Dispose has not been called
-        /// since.
+        /// True only after READER has loaded the texts and Dispose has not been called since.
         /// </summary>
         public static bool IsConnected
         {
@@ -282,8 +282,9 @@ namespace Aldetec.Protron.Logic.Resources
                     if (iParamsIndex < objParams.Length)
                     {
                         // Removes two characters, so a placeholder such as "%1" is replaced
-                        // whatever its digit. The digit does not choose the parameter.
-                        strText=strText.Remove(iPlaceholderIndex, 2);
+                        // whatever its digit. The digit does not choose the parameter. A '%' at
+                        // the end of the text is removed alone.
+                        strText=strText.Remove(iPlaceholderIndex, Math.Min(2, strText.Length - iPlaceholderIndex));
                         object objParam = objParams[iParamsIndex++];
                         if (objParam == null)
                         {
