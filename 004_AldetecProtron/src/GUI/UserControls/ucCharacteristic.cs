@@ -546,9 +546,8 @@ namespace Aldetec.Protron.GUI.UserControls
         #region interface IWithDBData
         /// <summary>
         /// The 3 fixed steps match the three raiseDBStepEvent calls before the factor loop, and
-        /// each factor adds one more: one factor box per probe of this check routine, as
-        /// createControlsDynamic builds them. For example, 4 probes give 7 steps. If the probe
-        /// count cannot be read, the getter returns 3.
+        /// each factor adds one more: the factor boxes are counted as the save loop walks them
+        /// (one per probe of this check routine). For example, 4 probes give 7 steps.
         /// </summary>
         public override int saveDBDataStepCount
         {
@@ -557,8 +556,7 @@ namespace Aldetec.Protron.GUI.UserControls
                 int         iStepCount = 3;
                 try
                 { 
-                    ProbeAccessor           probe = new ProbeAccessor();
-                    iStepCount += probe.getProbeCountForCheckroutine(m_iIDCheckroutine).GetValueOrDefault();
+                    iStepCount += getAllDynamicControls(CTRL_NAME_FACTOR, tlContainer).Count;
                 }
                 catch (Exception)
                 {
