@@ -156,8 +156,7 @@ namespace Aldetec.Components.Tools
 		public static bool StringToNumber(string strNumber, out double dNumber)
 		{
 			// Despite the parameter doc, "0x" and "0b" prefixes are not recognized here.
-			bool bRet = double.TryParse(strNumber, out dNumber);
-			return bRet;
+			return double.TryParse(strNumber, out dNumber);
 		}
 
 		/// <summary>
