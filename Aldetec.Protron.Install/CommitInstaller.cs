@@ -105,8 +105,7 @@ namespace Aldetec.Protron.Install
             {
                 if (Directory.Exists(strTarget))
                 {
-                    string strF = Path.GetFileName(strSource);
-                    strTarget = Path.Combine(strTarget, strF);
+                    strTarget = Path.Combine(strTarget, Path.GetFileName(strSource));
                 }
                 File.Copy(strSource, strTarget, true);
                 bRetVal = true;
