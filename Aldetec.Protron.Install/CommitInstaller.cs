@@ -247,11 +247,11 @@ namespace Aldetec.Protron.Install
             FileSecurity fSecurity = File.GetAccessControl(fileName);
 
             // Add the FileSystemAccessRule to the security settings.
-            SecurityIdentifier folderSID = new SecurityIdentifier(accountGroup, null);
+            SecurityIdentifier groupSID = new SecurityIdentifier(accountGroup, null);
 
             // A well-known SID resolves to the group name of the installed Windows language (for
             // example 'Benutzer' for Users), so no localized name is hard-coded.
-            NTAccount account = (NTAccount)folderSID.Translate(typeof(NTAccount));
+            NTAccount account = (NTAccount)groupSID.Translate(typeof(NTAccount));
 
 
             // AddAccessRule merges with an existing rule of the same group and type, so a repeated
