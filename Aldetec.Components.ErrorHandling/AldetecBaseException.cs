@@ -35,10 +35,6 @@ namespace Aldetec.Components.ErrorHandling
 		/// </summary>
 		private void traceMe(Exception ex)
 		{
-			if( ex is AldetecComponentCausedException<object>)
-			{
-				AldetecComponentCausedException<object> exComp = ex as AldetecComponentCausedException<object>;
-			}
 			if (ex.InnerException != null)
 				traceMe(ex.InnerException);
 		}
