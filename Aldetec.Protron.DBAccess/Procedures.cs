@@ -610,7 +610,7 @@ namespace Aldetec.Protron.DBAccess
 
             //Update Datensätze
 
-            int Id;
+            int iIDProbeType;
             bool IsInvert;
             int ScanPerProbe, Fangbereich;
             try
@@ -618,7 +618,7 @@ namespace Aldetec.Protron.DBAccess
                 // ProbeTypes and Systemdata are read as they are now; only the Probe table still
                 // lacks the columns added in 1.4 (see OldVersions.Prior14 below).
                 Aldetec.Protron.DBAccess.DatabaseTableAdapters.ProbeTypesAccessor probeTypesAccessor = new Aldetec.Protron.DBAccess.DatabaseTableAdapters.ProbeTypesAccessor();
-                Id = probeTypesAccessor.getAll()[0].ID;
+                iIDProbeType = probeTypesAccessor.getAll()[0].ID;
 
                 Aldetec.Protron.DBAccess.DatabaseTableAdapters.SystemdataAccessor systemdataAccessor = new Aldetec.Protron.DBAccess.DatabaseTableAdapters.SystemdataAccessor();
                 ScanPerProbe = (int)systemdataAccessor.getDefaultValueScansPerProbe().GetValueOrDefault();
@@ -646,7 +646,7 @@ namespace Aldetec.Protron.DBAccess
                     int probeIdx = 4, probeCount = 4;
                     for (int iLoop = 0; iLoop < probeCount; ++iLoop)
                     {
-                        probeAccessor.addNew(checkRoutineID, Id, String.Empty, probeIdx + iLoop + 1, 1, ScanPerProbe, IsInvert, Fangbereich);
+                        probeAccessor.addNew(checkRoutineID, iIDProbeType, String.Empty, probeIdx + iLoop + 1, 1, ScanPerProbe, IsInvert, Fangbereich);
                     }
 
 
