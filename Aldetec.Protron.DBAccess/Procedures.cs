@@ -54,7 +54,7 @@ namespace Aldetec.Protron.DBAccess
             float fDefaultValueProbeFangbereich = systemdataAccessor.getDefaultValueProbeFangbereich().GetValueOrDefault();
             int iDefaultValueSampleCount = (int)systemdataAccessor.getDefaultValueSampleCount().GetValueOrDefault();
             bool bDefaultValueIsMaxMinTaster = (int)systemdataAccessor.getDefaultValueProbeIsMaxMinKalibration().GetValueOrDefault() == 0 ? false : true;
-            float fDefaultValueDiffMaxMinKalibration = (float)systemdataAccessor.getDefaultValueProbeDiffMaxMinKalibration().GetValueOrDefault();
+            float fDefaultValueDiffMaxMinKalibration = systemdataAccessor.getDefaultValueProbeDiffMaxMinKalibration().GetValueOrDefault();
 
 
             int iStepsCreateNew = 0;
@@ -295,9 +295,7 @@ namespace Aldetec.Protron.DBAccess
                 SystemdataAccessor systemdataAccessor = new SystemdataAccessor();
                 // This is the data source of the Systemdata connection, meaning the file of the
                 // program database.
-                string strProtronDBFile = systemdataAccessor.Connection.DataSource;
-
-                return strProtronDBFile;
+                return systemdataAccessor.Connection.DataSource;
             }
         }
 
