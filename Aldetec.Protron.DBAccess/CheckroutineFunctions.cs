@@ -93,10 +93,10 @@ namespace Aldetec.Protron.DBAccess
             bool bRet = false;
             Aldetec.Protron.DBAccess.DatabaseTableAdapters.CheckRoutineAccessor ta
                 = new DatabaseTableAdapters.CheckRoutineAccessor();
-            bool? bCheckStep = ta.getRingMemoryFlagByID(iIDCheckroutine);
+            bool? bRingMemory = ta.getRingMemoryFlagByID(iIDCheckroutine);
             // A null flag counts as no ring buffer.
-            if (bCheckStep != null)
-                bRet = (bool)bCheckStep;
+            if (bRingMemory != null)
+                bRet = (bool)bRingMemory;
             return bRet;
         }
         #endregion Methods
