@@ -25,8 +25,7 @@ namespace Aldetec.Protron.DBAccess
 
             if (iValue != null)
             {
-                int iTemp = (int)iValue;
-                bRet = !(iTemp == 0);
+                bRet = !((int)iValue == 0);
             }
 
             return bRet;
