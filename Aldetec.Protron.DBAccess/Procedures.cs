@@ -13,7 +13,7 @@ namespace Aldetec.Protron.DBAccess
 {
     public class Procedures
     {
-        public enum DBAction { CreateNew, ImportData, SaveCurrent, ScanImportFileDir, ExportMeasurementData, Update, Insert, Finished, ReadCheckrounteFileTimestamp };
+        public enum DBAction { CreateNew, ImportData, SaveCurrent, ScanImportFileDir, ExportMeasurementData, Update, Insert, Finished, ReadCheckroutineFileTimestamp };
         public delegate void DBActionProgressedHandler(String strCheckroutineName, object[] objTextParams, Procedures.DBAction action, int iMaxSteps, int iStartStep, bool bFirst);
         private static DBActionProgressedHandler mDBActionProgressedHandler;
         public static event DBActionProgressedHandler DBActionProgressed
@@ -38,7 +38,7 @@ namespace Aldetec.Protron.DBAccess
                                                        string strBaseNameCharacteristicProtron)
         {
             SystemdataAccessor systemdataAccessor = new SystemdataAccessor();
-            int iDefaultCharacteristicCountPerCheckroutine = (int)systemdataAccessor.getDefaultCharacteristCountPerCheckroutine().GetValueOrDefault();
+            int iDefaultCharacteristicCountPerCheckroutine = (int)systemdataAccessor.getDefaultCharacteristicCountPerCheckroutine().GetValueOrDefault();
             int iDefaultProbeCount = (int)systemdataAccessor.getProbeCount().GetValueOrDefault();
             float fDefaultValueNominalValue = systemdataAccessor.getDefaultValueNominalValue().GetValueOrDefault();
             double dDefaultValueSettingMaster = systemdataAccessor.getDefaultValueSettingMaster().GetValueOrDefault();

@@ -22,7 +22,7 @@ namespace Aldetec.Protron.DBAccess.DatabaseTableAdapters {
         public virtual string getFilenameBaseProtronCheckroutine() { return this.getTextValue(1); }
         public virtual string getFilenameExtensionProtronCheckroutine() { return this.getTextValue(2); }
         public virtual string getDBVersion() { return this.getTextValue(3); }
-        public virtual float? getDefaultCharacteristCountPerCheckroutine() { return this.getNumericValue(4); }
+        public virtual float? getDefaultCharacteristicCountPerCheckroutine() { return this.getNumericValue(4); }
         public virtual float? getProbeCount() { return this.getNumericValue(5); }
         public virtual float? getProtronNeededCharacteristics() { return this.getNumericValue(6); }
         public virtual float? getProtronFormatStringLength() { return this.getNumericValue(7); }

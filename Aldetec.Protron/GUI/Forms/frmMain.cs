@@ -1103,7 +1103,7 @@ namespace Aldetec.Protron.GUI.Forms
                 try
                 {
                     var systemdataAccessor = new DatabaseTableAdapters.SystemdataAccessor();
-                    var fCharCount = systemdataAccessor.getDefaultCharacteristCountPerCheckroutine();
+                    var fCharCount = systemdataAccessor.getDefaultCharacteristicCountPerCheckroutine();
                     // A null default count gives 0 characteristic pages, and only the probes page
                     // is shown.
                     iCharCount = (int?) fCharCount ?? default(int);

@@ -851,13 +851,13 @@ namespace Aldetec.Protron.GUI.Forms {
 							string[] strFilesMD = Directory.GetFiles(strPath, strMask);
 							//Progressbar initialisieren
 							raiseProcessStepEvent(String.Empty,
-								Aldetec.Protron.DBAccess.Procedures.DBAction.ReadCheckrounteFileTimestamp,
+								Aldetec.Protron.DBAccess.Procedures.DBAction.ReadCheckroutineFileTimestamp,
 								strFilesMD.Length,
 								BaseForm.ProgressbarStepAction.InitTo0);
 							foreach (string strFileMD in strFilesMD) {
 								//Progressbar-Text setzen
 								raiseProcessStepEvent(strFileMD,
-									Aldetec.Protron.DBAccess.Procedures.DBAction.ReadCheckrounteFileTimestamp,
+									Aldetec.Protron.DBAccess.Procedures.DBAction.ReadCheckroutineFileTimestamp,
 									int.MinValue,
 									BaseForm.ProgressbarStepAction.Step);
 								string strFileCR = Aldetec.Protron.Logic.FileIO.
