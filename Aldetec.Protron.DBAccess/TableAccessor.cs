@@ -63,9 +63,9 @@ namespace Aldetec.Protron.DBAccess {
             return new OleDbParameter(name, type, size, ParameterDirection.Input, 0, 0, name, DataRowVersion.Current, false, null);
         }
         
-        protected TTable Fill<TTable>(int command, TTable dataTable, params object[] values) where TTable : DataTable {
+        protected TTable Fill<TTable>(int commandIndex, TTable dataTable, params object[] values) where TTable : DataTable {
             OleDbDataAdapter adapter = new OleDbDataAdapter();
-            adapter.SelectCommand = this.Bind(command, values);
+            adapter.SelectCommand = this.Bind(commandIndex, values);
             adapter.Fill(dataTable);
             return dataTable;
         }
@@ -73,28 +73,28 @@ namespace Aldetec.Protron.DBAccess {
         /// <summary>
         /// The first column of the first row, or null when there is no row or the value is NULL.
         /// </summary>
-        protected Nullable<T> Scalar<T>(int command, params object[] values) where T : struct {
-            object returnValue = this.Execute(this.Bind(command, values), false);
+        protected Nullable<T> Scalar<T>(int commandIndex, params object[] values) where T : struct {
+            object returnValue = this.Execute(this.Bind(commandIndex, values), false);
             if (((returnValue == null) || (returnValue is DBNull))) {
                 return null;
             }
             return ((T)(global::System.Convert.ChangeType(returnValue, typeof(T))));
         }
         
-        protected string ScalarString(int command, params object[] values) {
-            object returnValue = this.Execute(this.Bind(command, values), false);
+        protected string ScalarString(int commandIndex, params object[] values) {
+            object returnValue = this.Execute(this.Bind(commandIndex, values), false);
             return (returnValue as string);
         }
         
         /// <summary>
         /// The number of rows the statement changed.
         /// </summary>
-        protected int NonQuery(int command, params object[] values) {
-            return ((int)(this.Execute(this.Bind(command, values), true)));
+        protected int NonQuery(int commandIndex, params object[] values) {
+            return ((int)(this.Execute(this.Bind(commandIndex, values), true)));
         }
         
-        private OleDbCommand Bind(int command, object[] values) {
-            OleDbCommand dbCommand = this.CommandCollection[command];
+        private OleDbCommand Bind(int commandIndex, object[] values) {
+            OleDbCommand dbCommand = this.CommandCollection[commandIndex];
             for (int i = 0; (i < values.Length); i = (i + 1)) {
                 dbCommand.Parameters[i].Value = (values[i] ?? DBNull.Value);
             }
