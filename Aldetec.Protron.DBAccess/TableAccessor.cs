@@ -82,8 +82,7 @@ namespace Aldetec.Protron.DBAccess {
         }
         
         protected string ScalarString(int commandIndex, params object[] values) {
-            object returnValue = this.Execute(this.Bind(commandIndex, values), false);
-            return (returnValue as string);
+            return (this.Execute(this.Bind(commandIndex, values), false) as string);
         }
         
         /// <summary>
