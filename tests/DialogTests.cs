@@ -16,7 +16,7 @@ using Xunit;
 namespace Aldetec.Protron.Tests
 {
     /// <summary>
-    /// Export, Import und Messdaten-Konvertierung (Jobs 6-8) auf frischen Kopien der leeren
+    /// Export, Import und Messdaten-Konvertierung auf frischen Kopien der leeren
     /// Datenbanken; die Formulare brauchen xvfb-run -a.
     /// </summary>
     public class DialogTests : FreshDatabases
