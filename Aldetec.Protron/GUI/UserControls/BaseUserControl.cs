@@ -289,8 +289,7 @@ namespace Aldetec.Protron.GUI.UserControls
                     objArrParams2Use = new object[1];
                 }
                 objArrParams2Use[0] = strBaseErrorText;
-                HelpTagObject objHelpTag = new HelpTagObject(textIDErrortext, objArrParams2Use);
-                lst2Add.Add(new PlausibilityError(ctrlError, objHelpTag));
+                lst2Add.Add(new PlausibilityError(ctrlError, new HelpTagObject(textIDErrortext, objArrParams2Use)));
             }
             else
             {
@@ -316,15 +315,15 @@ namespace Aldetec.Protron.GUI.UserControls
             {
                 string strControlName = getDynamicControlName(strBaseControlName, iIndex);
                 // Only direct children of layoutContainer are searched, not nested controls.
-                Control[] ctrls2Return = layoutContainer.Controls.Find(strControlName, false);
+                Control[] arrFound = layoutContainer.Controls.Find(strControlName, false);
                 // The search also stops when a name matches more than one control. A matching
                 // control that is not a MaskedOutTextbox is skipped, but the count still goes on.
-                if (ctrls2Return.Length == 1)
+                if (arrFound.Length == 1)
                 {
-                    MaskedOutTextbox tbDummy = (ctrls2Return[0] as MaskedOutTextbox);
-                    if (tbDummy != null)
+                    MaskedOutTextbox tbFound = (arrFound[0] as MaskedOutTextbox);
+                    if (tbFound != null)
                     {
-                        lstReturn.Add(tbDummy);
+                        lstReturn.Add(tbFound);
                     }
                     iIndex++;
                 }
@@ -341,12 +340,12 @@ namespace Aldetec.Protron.GUI.UserControls
         {
             Control ctrlReturn = null;
             string strControlName = getDynamicControlName(strBaseName, iNumber);
-            Control[] ctrls2Return = layoutContainer.Controls.Find(strControlName, false);
+            Control[] arrFound = layoutContainer.Controls.Find(strControlName, false);
             // When several controls share the name, the first one found is returned. When none
             // matches, the result is null.
-            if (ctrls2Return.Length > 0)
+            if (arrFound.Length > 0)
             {
-                ctrlReturn = ctrls2Return[0];
+                ctrlReturn = arrFound[0];
             }
             return ctrlReturn;
         }
@@ -412,16 +411,15 @@ namespace Aldetec.Protron.GUI.UserControls
         internal void changeControlValueToNewLanguage(Control ctrl, CultureInfo cultureNew)
         {
             //change the content for the control but only done for content that could be used with numeric content - so try to parse it as numeric value
-            double dbDummy;
+            double dValue;
             // Parses with the current thread culture, which at this point is still the old
             // language's culture; the result is then written back in the new culture's format.
             // Example: "1,5" under a German culture parses to 1.5 and becomes "1.5" under an
             // English culture. Any text that parses as a number is rewritten, whatever the
             // control. Group separators are not allowed here either (see checkFieldPlausiNumeric).
-            if (ctrl.Text.Length > 0 && double.TryParse(ctrl.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out dbDummy))
+            if (ctrl.Text.Length > 0 && double.TryParse(ctrl.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out dValue))
             {
-                string strThisNumberInNewFormat = dbDummy.ToString(cultureNew);
-                ctrl.Text = strThisNumberInNewFormat;
+                ctrl.Text = dValue.ToString(cultureNew);
             }
         }
     }
