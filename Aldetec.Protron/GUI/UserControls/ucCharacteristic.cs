@@ -415,12 +415,12 @@ namespace Aldetec.Protron.GUI.UserControls
                             var                     txtProbeFactor = arrControl[0];
 
                             txtProbeFactor.Text = rowProbeFactor.Factor.ToString();
-                            HelpTagObjectWithID     tomy = txtProbeFactor.Tag as HelpTagObjectWithID;
-                            if (tomy != null)
+                            HelpTagObjectWithID     objHelpTag = txtProbeFactor.Tag as HelpTagObjectWithID;
+                            if (objHelpTag != null)
                             {
                                 // The probe ID is kept in the box's tag. saveDBData reads it back
                                 // to write each factor to its probe.
-                                tomy.ID = rowProbeFactor.IDProbe;
+                                objHelpTag.ID = rowProbeFactor.IDProbe;
                             }
                             else
                             {
@@ -468,12 +468,12 @@ namespace Aldetec.Protron.GUI.UserControls
                 lstPlausibleControls.Remove(ctrl1);
                 lstPlausibleControls.Remove(ctrl2);
                 
-                HelpTagObject         tomy = new HelpTagObject(textIDErrortext, strBaseErrorText, ctrl1.validationContent, ctrl2.validationContent);
+                HelpTagObject         objHelpTag = new HelpTagObject(textIDErrortext, strBaseErrorText, ctrl1.validationContent, ctrl2.validationContent);
 
-                lst2Add.Add(new PlausibilityError(ctrl1, tomy));
+                lst2Add.Add(new PlausibilityError(ctrl1, objHelpTag));
                 // The second entry is passed false, while the first uses the constructor's
                 // default.
-                lst2Add.Add(new PlausibilityError(ctrl2, tomy, false));
+                lst2Add.Add(new PlausibilityError(ctrl2, objHelpTag, false));
             }
             else
             {
@@ -681,11 +681,11 @@ namespace Aldetec.Protron.GUI.UserControls
                     {
                         throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRPARSE_TEXT, m_iCharacteristicNr, m_iIDCheckroutine), ex);
                     }
-                    HelpTagObjectWithID         tomy = ctrlFactor.Tag as HelpTagObjectWithID;
+                    HelpTagObjectWithID         objHelpTag = ctrlFactor.Tag as HelpTagObjectWithID;
                     int                         iIDProbe;
-                    if (tomy != null)
+                    if (objHelpTag != null)
                     {
-                        iIDProbe = tomy.ID;
+                        iIDProbe = objHelpTag.ID;
                     }
                     else
                     {
@@ -694,10 +694,10 @@ namespace Aldetec.Protron.GUI.UserControls
 
                     // The characteristic ID is looked up again for each factor. Anything other
                     // than exactly one row stops the save at that factor.
-                    CharacteristicDataTable     dt_Charateristic_Row = characteristicLookup.get1ByIDCheckroutineAndNumber(m_iIDCheckroutine, m_iCharacteristicNr);
-                    if (dt_Charateristic_Row.Rows.Count == 1)
+                    CharacteristicDataTable     dt_Characteristic_Row = characteristicLookup.get1ByIDCheckroutineAndNumber(m_iIDCheckroutine, m_iCharacteristicNr);
+                    if (dt_Characteristic_Row.Rows.Count == 1)
                     {
-                        CharacteristicRow       row_Characteristic = dt_Charateristic_Row[0];
+                        CharacteristicRow       row_Characteristic = dt_Characteristic_Row[0];
                         int                     iIDCharacteristic = row_Characteristic.ID;
 
                         try
@@ -719,7 +719,7 @@ namespace Aldetec.Protron.GUI.UserControls
                     }
                     else
                     {
-                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRFACTORUPDATE_RECORDCOUNTCHARACTERISTIC_TEXT, i, dt_Charateristic_Row.Rows.Count, m_iCharacteristicNr, m_iIDCheckroutine));
+                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRFACTORUPDATE_RECORDCOUNTCHARACTERISTIC_TEXT, i, dt_Characteristic_Row.Rows.Count, m_iCharacteristicNr, m_iIDCheckroutine));
                     }
 
                     // One step per factor box saved.
@@ -900,10 +900,10 @@ namespace Aldetec.Protron.GUI.UserControls
                 if (!lstUnplausibleControls.Contains(txtDecimalPlaces))
                 {
                     int                     iDecimalPlaces = int.Parse(txtDecimalPlaces.Text);
-                    int                     iMinAllowedDecimales = m_iMinAllowedDecimalPlaces;
-                    int                     iMaxAllowedDecimales = m_iMaxAllowedDecimalPlaces;
-                    bool                    bError = iDecimalPlaces < iMinAllowedDecimales || iDecimalPlaces > iMaxAllowedDecimales;
-                    addPlausiErrorRange2List(bError, strBaseErrorText, TextIDs.IDT_UCCHAR_ERRPLAUSI_DECIMALPLACES_RANGE, iMinAllowedDecimales, iMaxAllowedDecimales, txtDecimalPlaces, ref vReturn, ref lstPlausibleControls, ref lstUnplausibleControls);
+                    int                     iMinAllowedDecimalPlaces = m_iMinAllowedDecimalPlaces;
+                    int                     iMaxAllowedDecimalPlaces = m_iMaxAllowedDecimalPlaces;
+                    bool                    bError = iDecimalPlaces < iMinAllowedDecimalPlaces || iDecimalPlaces > iMaxAllowedDecimalPlaces;
+                    addPlausiErrorRange2List(bError, strBaseErrorText, TextIDs.IDT_UCCHAR_ERRPLAUSI_DECIMALPLACES_RANGE, iMinAllowedDecimalPlaces, iMaxAllowedDecimalPlaces, txtDecimalPlaces, ref vReturn, ref lstPlausibleControls, ref lstUnplausibleControls);
                 }
 
                 if (!lstUnplausibleControls.Contains(txtSampleCount))
