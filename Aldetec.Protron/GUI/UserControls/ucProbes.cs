@@ -122,8 +122,7 @@ namespace Aldetec.Protron.GUI.UserControls
     {
       get
       {
-        int retVal = m_iMaxProbes;
-        return retVal;
+        return m_iMaxProbes;
       }
     }
 
@@ -210,7 +209,6 @@ namespace Aldetec.Protron.GUI.UserControls
         cmb.DropDownStyle = ComboBoxStyle.DropDownList;
         cmb.DisplayMember = "Value";
         cmb.Width = 10;//AutoSize ist auch gesetzt. das scheint für sehr kurze Inhalt dann aber nicht zu gefallen und breitet die Spalte zu sehr aus
-        MaskedOutTextbox tb = new MaskedOutTextbox(strName);
         BaseListControlItem selectedItem = null;
         foreach (BaseListControlItem item in lstListItems)
         {
@@ -766,11 +764,11 @@ namespace Aldetec.Protron.GUI.UserControls
               if (!lstNonPlausibleControls.Contains(tbox))//nur bei unbeanstandeten Feldern weitermachen
               {
                 float fValue = float.Parse(tbox.Text);
-                float fVal = m_fPlausiDiffMaxMinMin;
+                float fMin = m_fPlausiDiffMaxMinMin;
                 // The value must be strictly greater than the limit. The limit is passed as both
                 // bounds of the message.
                 bool bErr = fValue <= m_fPlausiDiffMaxMinMin;
-                BaseUserControl.addPlausiErrorRange2List(bErr, strBaseErrorText, TextIDs.IDT_UCPROBES_ERRPLAUSI_DIFFMAXMIN_RANGE, fVal, fVal, tbox, ref lstErrorReturn, ref lstPlausibleControls, ref lstNonPlausibleControls);
+                BaseUserControl.addPlausiErrorRange2List(bErr, strBaseErrorText, TextIDs.IDT_UCPROBES_ERRPLAUSI_DIFFMAXMIN_RANGE, fMin, fMin, tbox, ref lstErrorReturn, ref lstPlausibleControls, ref lstNonPlausibleControls);
               }
             }
             catch (Exception e)
