@@ -18,11 +18,11 @@ namespace Aldetec.Protron.GUI.Structures
         /// </summary>
         /// <param name="intID">ID zur Identifizierung desselben in der Datenbank.</param>
         /// <param name="strValue">Anzeigetext für diesen Eintrag.</param>
-        /// <param name="strProtonValue">Text der aus dem Protron gelesen wurde.</param>
-        public ListControlItemProtronValue(int intID, string strValue, string strProtonValue)
+        /// <param name="strProtronValue">Text der aus dem Protron gelesen wurde.</param>
+        public ListControlItemProtronValue(int intID, string strValue, string strProtronValue)
             : base(intID, strValue)
         {
-            this.m_strDataProtron = strProtonValue;
+            this.m_strDataProtron = strProtronValue;
         }
 
         /// <summary>
