@@ -183,13 +183,13 @@ namespace Aldetec.Protron.GUI.UserControls
                 {
                     // Each case matches only this exact pattern string. For any other AllowedRegEx
                     // the default case applies, and only the parse result decides.
-                    case @"-?[0-9]*\.?\,?[0-9]*":
+                    case Constants.REGEX_NUMERIC:
                         if (bIsPlausible == false)
                         {
                             strAllowedValues = getText(TextIDs.IDT_UCCHAR_ERRPLAUSI_NUMERIC_FURTHER_NUMBER);
                         }
                         break;
-                    case @"-?[0-9]*":
+                    case Constants.REGEX_NUMERIC_NOFRACTION:
                         {
                             // An integer means the value lies in the int range and equals its
                             // truncation to int. Example: 3.0 passes and 3.5 fails.
@@ -200,14 +200,14 @@ namespace Aldetec.Protron.GUI.UserControls
                             }
                         }
                         break;
-                    case @"[0-9]*\.?\,?[0-9]*":
+                    case Constants.REGEX_NUMERIC_POSITIVE:
                         bIsPlausible &= dValue < 0 ? false : true;
                         if (bIsPlausible == false)
                         {
                             strAllowedValues = getText(TextIDs.IDT_UCCHAR_ERRPLAUSI_NUMERIC_FURTHER_POSITIVE);
                         }
                         break;
-                    case @"[0-9]*":
+                    case Constants.REGEX_NUMERIC_POSITIVE_NOFRACTION:
                         {
                             // Zero counts as allowed here, because the test is dValue >= 0.
                             bIsPlausible = (bIsPlausible && dValue >= 0 && dValue <= int.MaxValue && dValue == ((int)dValue));

@@ -59,18 +59,18 @@ namespace Aldetec.Protron.GUI.UserControls
             m_iIDCheckroutine = iIDCheckroutine;
 
             // The name is limited to the printable ASCII range from space to tilde.
-            txtCharacteristicNameProtron.AllowedRegEx = "[ -~]";
+            txtCharacteristicNameProtron.AllowedRegEx = Constants.REGEX_ALLOWED_CHARS_FOR_PROTRON;
             // The numeric filters accept both '.' and ',' as separator. Which one decimal.Parse
             // later accepts depends on the current culture.
-            txtNominalValue.AllowedRegEx = @"-?[0-9]*\.?\,?[0-9]*";
-            txtSettingMaster.AllowedRegEx = @"-?[0-9]*\.?\,?[0-9]*";
-            txtUT.AllowedRegEx = @"-?[0-9]*\.?\,?[0-9]*";
-            txtLT.AllowedRegEx = @"-?[0-9]*\.?\,?[0-9]*";
-            txtUWL.AllowedRegEx = @"-?[0-9]*\.?\,?[0-9]*";
-            txtLWL.AllowedRegEx = @"-?[0-9]*\.?\,?[0-9]*";
-            txtSequenceNumber.AllowedRegEx = "[0-9]*";
-            txtDecimalPlaces.AllowedRegEx = "[0-9]*";
-            txtSampleCount.AllowedRegEx = "[0-9]*";
+            txtNominalValue.AllowedRegEx = Constants.REGEX_NUMERIC;
+            txtSettingMaster.AllowedRegEx = Constants.REGEX_NUMERIC;
+            txtUT.AllowedRegEx = Constants.REGEX_NUMERIC;
+            txtLT.AllowedRegEx = Constants.REGEX_NUMERIC;
+            txtUWL.AllowedRegEx = Constants.REGEX_NUMERIC;
+            txtLWL.AllowedRegEx = Constants.REGEX_NUMERIC;
+            txtSequenceNumber.AllowedRegEx = Constants.REGEX_NUMERIC_POSITIVE_NOFRACTION;
+            txtDecimalPlaces.AllowedRegEx = Constants.REGEX_NUMERIC_POSITIVE_NOFRACTION;
+            txtSampleCount.AllowedRegEx = Constants.REGEX_NUMERIC_POSITIVE_NOFRACTION;
             
             try { Localize(); }
             catch (Exception ex)
@@ -215,7 +215,7 @@ namespace Aldetec.Protron.GUI.UserControls
 
                 var txtFactor = new MaskedOutTextbox(strName_factor);
                 txtFactor.displayText = BaseForm.getText(TextIDs.IDT_UCCHAR_LBL_PROBEFACTOR, (i - iInitialControlsCount_eachColumn) + 1);
-                txtFactor.AllowedRegEx  = @"-?[0-9]*\.?\,?[0-9]*";
+                txtFactor.AllowedRegEx  = Constants.REGEX_NUMERIC;
                 // The help text receives the probe number, and the ID starts as int.MinValue until
                 // fillControlsWithDBData stores the probe ID there.
                 txtFactor.Tag           = new HelpTagObjectWithID(TextIDs.IDT_UCCHAR_HELP_PROBEFACTOR, new object[] { (i - iInitialControlsCount_eachColumn) + 1 }, int.MinValue);

@@ -240,7 +240,7 @@ namespace Aldetec.Protron.GUI.UserControls
         txtAdditional.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         txtAdditional.Tag = new HelpTagObject(TextIDs.IDT_UCPROBES_DYN_HLP_TYPEADDITIONAL);
         // Admits printable ASCII characters, space through tilde.
-        txtAdditional.AllowedRegEx = "[ -~]";
+        txtAdditional.AllowedRegEx = Constants.REGEX_ALLOWED_CHARS_FOR_PROTRON;
         txtAdditional.Visible = false;
         txtAdditional.Width = 10;//AutoSize ist auch gesetzt. das scheint für sehr kurze Inhalt dann aber nicht zu gefallen und breitet die Spalte zu sehr aus
         txtAdditional.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_HEADTYPEADDITIONAL, iProbeCounter);
@@ -274,7 +274,7 @@ namespace Aldetec.Protron.GUI.UserControls
         tbScans.Tag = new HelpTagObject(TextIDs.IDT_UCPROBES_DYN_HLP_SCANS);
         // Digits only, so no sign or separator can be typed. The plausibility check still parses
         // and range-checks the value.
-        tbScans.AllowedRegEx = "[0-9]*";
+        tbScans.AllowedRegEx = Constants.REGEX_NUMERIC_POSITIVE_NOFRACTION;
         tbScans.Width = 10;//AutoSize ist auch gesetzt. das scheint für sehr kurze Inhalt dann aber nicht zu gefallen und breitet die Spalte zu sehr aus
         tbScans.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_HEADSCANS, iProbeCounter);
         tbScans.TextChanged += new EventHandler(OnDataChanged);
@@ -287,7 +287,7 @@ namespace Aldetec.Protron.GUI.UserControls
         tbSequence.GotFocus += new EventHandler(OnItemGotFocus);
         tbSequence.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         tbSequence.Tag = new HelpTagObject(TextIDs.IDT_UCPROBES_DYN_HLP_SEQUENCE);
-        tbSequence.AllowedRegEx = "[0-9]*";
+        tbSequence.AllowedRegEx = Constants.REGEX_NUMERIC_POSITIVE_NOFRACTION;
         tbSequence.Width = 10;//AutoSize ist auch gesetzt. das scheint für sehr kurze Inhalt dann aber nicht zu gefallen und breitet die Spalte zu sehr aus
         tbSequence.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_HEADSEQUENCE, iProbeCounter);
         tbSequence.TextChanged += new EventHandler(OnDataChanged);
@@ -303,7 +303,7 @@ namespace Aldetec.Protron.GUI.UserControls
         // Digits with an optional dot and an optional comma, e.g. "0.5" or "0,5". float.Parse
         // later reads the text with the current culture, the same culture ToString uses when the
         // box is filled.
-        tbFangbereich.AllowedRegEx = "[0-9]*\\.?\\,?[0-9]*";
+        tbFangbereich.AllowedRegEx = Constants.REGEX_NUMERIC_POSITIVE;
         tbFangbereich.Width = 10;//AutoSize ist auch gesetzt. das scheint für sehr kurze Inhalt dann aber nicht zu gefallen und breitet die Spalte zu sehr aus
         tbFangbereich.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_HEADRANGE, iProbeCounter);
         tbFangbereich.TextChanged += new EventHandler(OnDataChanged);
@@ -333,7 +333,7 @@ namespace Aldetec.Protron.GUI.UserControls
         tbDiffMaxMinKalibration.GotFocus += new EventHandler(OnItemGotFocus);
         tbDiffMaxMinKalibration.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         tbDiffMaxMinKalibration.Tag = new HelpTagObject(TextIDs.IDT_UCPROBES_DYN_HLP_DIFFMAXMINKALIBRATION);
-        tbDiffMaxMinKalibration.AllowedRegEx = "[0-9]*\\.?\\,?[0-9]*";
+        tbDiffMaxMinKalibration.AllowedRegEx = Constants.REGEX_NUMERIC_POSITIVE;
         tbDiffMaxMinKalibration.Width = 10;//AutoSize ist auch gesetzt. das scheint für sehr kurze Inhalt dann aber nicht zu gefallen und breitet die Spalte zu sehr aus
         tbDiffMaxMinKalibration.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_HEADDIFFMAXMINKALIBRATION, iProbeCounter);
         tbDiffMaxMinKalibration.TextChanged += new EventHandler(OnDataChanged);
