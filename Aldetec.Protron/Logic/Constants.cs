@@ -272,7 +272,7 @@ namespace Aldetec.Protron.Logic
                     }
                     catch (Exception ex)
                     {
-                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_READ_VALUE, strFuncName), ex);
+                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_GENERAL_READ, strFuncName), ex);
                     }
                 }
                 return result;
@@ -301,7 +301,7 @@ namespace Aldetec.Protron.Logic
                     }
                     catch (Exception ex)
                     {
-                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_READ_VALUE, strFuncName), ex);
+                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_GENERAL_READ, strFuncName), ex);
                     }
                 }
                 return result;
@@ -331,7 +331,7 @@ namespace Aldetec.Protron.Logic
                     }
                     catch (Exception ex)
                     {
-                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_READ_VALUE, strFuncName), ex);
+                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_GENERAL_READ, strFuncName), ex);
                     }
                 }
                 return result;
@@ -361,7 +361,7 @@ namespace Aldetec.Protron.Logic
                     }
                     catch (Exception ex)
                     {
-                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_READ_VALUE, strFuncName), ex);
+                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_GENERAL_READ, strFuncName), ex);
                     }
                 }
                 return result;
@@ -393,7 +393,7 @@ namespace Aldetec.Protron.Logic
                     }
                     catch (Exception ex)
                     {
-                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_CPL_BC_DB_READ_VALUE, 
+                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_GENERAL_READ, 
                             TextResourceReader.getText(TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_CHARACTERISTICCOUNT)), ex);
                     }
                 }
@@ -446,7 +446,7 @@ namespace Aldetec.Protron.Logic
                 }
                 catch (Exception ex)
                 {
-                    throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_READ_VALUE,
+                    throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_GENERAL_READ,
                                 TextResourceReader.getText(TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_PROBECOUNT)), ex);
                 }
             }
@@ -476,7 +476,7 @@ namespace Aldetec.Protron.Logic
                     }
                     catch (Exception ex)
                     {
-                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_CPL_BC_DB_READ_VALUE,
+                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_GENERAL_READ,
                             TextResourceReader.getText(TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_TEXTLENGTH)), ex);
                     }
                 }
@@ -507,7 +507,7 @@ namespace Aldetec.Protron.Logic
                     }
                     catch (Exception ex)
                     {
-                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_CPL_BC_DB_READ_VALUE, strKey), ex);
+                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_GENERAL_READ, strKey), ex);
                     }
                 }
                 return result;
@@ -540,7 +540,7 @@ namespace Aldetec.Protron.Logic
                     }
                     catch (Exception ex)
                     {
-                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_CPL_BC_DB_READ_VALUE, strKey), ex);
+                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_GENERAL_READ, strKey), ex);
                     }
                 }
                 return result;
@@ -570,7 +570,7 @@ namespace Aldetec.Protron.Logic
                     }
                     catch (Exception ex)
                     {
-                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_CPL_BC_DB_READ_VALUE, strKey), ex);
+                        throw new AldetecComponentException(TextResourceReader.getText(TextIDs.IDT_ERR_DB_GENERAL_READ, strKey), ex);
                     }
                 }
                 return result;

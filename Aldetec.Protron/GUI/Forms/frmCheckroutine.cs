@@ -316,9 +316,9 @@ namespace Aldetec.Protron.GUI.Forms
                             bInputOK = false;
                             // Both fields are marked (or unmarked) from their own counts, but only
                             // one message is shown, naming the full name first when both clash.
-                            markControlError((iExistingNames > 0), this.txtName, TextIDs.IDEC_NAME_ALREADY_IN_DATABASE, this.txtName.Text);
-                            markControlError((iExistingNamesProtron > 0), this.txtNameProtron, TextIDs.IDEC_NAME_ALREADY_IN_DATABASE, this.txtNameProtron.Text);
-                            showSimpleError(TextIDs.IDEC_NAME_ALREADY_IN_DATABASE, (iExistingNames > 0 ? this.txtName.Text : this.txtNameProtron.Text));
+                            markControlError((iExistingNames > 0), this.txtName, TextIDs.IDT_ERR_CHECKSTEP_UNIQUE, this.txtName.Text);
+                            markControlError((iExistingNamesProtron > 0), this.txtNameProtron, TextIDs.IDT_ERR_CHECKSTEP_UNIQUE, this.txtNameProtron.Text);
+                            showSimpleError(TextIDs.IDT_ERR_CHECKSTEP_UNIQUE, (iExistingNames > 0 ? this.txtName.Text : this.txtNameProtron.Text));
 
                             //Wo war der Fehler?
                             if (iExistingNames > 0)

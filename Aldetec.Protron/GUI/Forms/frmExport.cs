@@ -123,7 +123,7 @@ namespace Aldetec.Protron.GUI.Forms
 				this.m_iMaxExportSlots = (int) sysAccessor.getMaxProtronCheckroutineSlots().GetValueOrDefault();
 			}
 			catch ( Exception ex ) {
-				throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_SLOT_COUNT ) ), ex );
+				throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_SLOT_COUNT ) ), ex );
 			}
 			try {
 				SettingsTableAdapters.SettingsAccessor settingsAccessor = new SettingsTableAdapters.SettingsAccessor();
@@ -131,7 +131,7 @@ namespace Aldetec.Protron.GUI.Forms
 				this.txtTargetFolder.Text = strLastPath;
 			}
 			catch ( Exception ex ) {
-				throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_LAST_EXPORTFOLDER ) ), ex );
+				throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_LAST_EXPORTFOLDER ) ), ex );
 			}
 			fillCheckroutinesCombo( m_iDefaultSelectionID );
 			fillExportCombo();
@@ -491,7 +491,7 @@ namespace Aldetec.Protron.GUI.Forms
 				}
 			}
 			catch ( Exception ex ) {
-				throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_CHECKROUTINES ) ), ex );
+				throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_CHECKROUTINES ) ), ex );
 			}
 
 			enableItems();
@@ -596,13 +596,13 @@ namespace Aldetec.Protron.GUI.Forms
 							}
 						}
 						catch ( Exception ex ) {
-							throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FIRMWRARESPECS, new object[] { strTargetFirmware } ) ), ex );
+							throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FIRMWRARESPECS, new object[] { strTargetFirmware } ) ), ex );
 						}
 						// An unknown firmware name returns no rows; the export stops here instead
 						// of writing a file with version 0.
 						if ( firmwareDataTable == null || firmwareDataTable.Count == 0 ) {
 							// this seems to be a flawed database
-							throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FIRMWRARESPECS, new object[] { strTargetFirmware } ) ) );
+							throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FIRMWRARESPECS, new object[] { strTargetFirmware } ) ) );
 						}
 
 						//calc/max. number of probes related to firmware version
@@ -653,7 +653,7 @@ namespace Aldetec.Protron.GUI.Forms
 											writer.Write( (byte)iMathID );
 										}
 										catch ( Exception ex ) {
-											throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_MATHID ) ), ex );
+											throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_MATHID ) ), ex );
 										}
 
 										//factors
@@ -729,7 +729,7 @@ namespace Aldetec.Protron.GUI.Forms
 										writer.Write( (byte)iProbeTypeID );
 									}
 									catch ( Exception ex ) {
-										throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROBETYPE, recProbe.IDProbeType ) ), ex );
+										throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROBETYPE, recProbe.IDProbeType ) ), ex );
 									}
 									writer.Write( (short)recProbe.Scans );
 									writer.Write( recProbe.Inverted ? (short)1 : (short)0 );//V17 legacy

@@ -261,7 +261,7 @@ namespace Aldetec.Protron.GUI.Forms
                 }
                 catch (Exception ex)
                 {
-                    throw new AldetecGUIException(getText(TextIDs.IDT_ERR_DB_READ, getText(TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_LAST_IMPORTFOLDER)), ex);
+                    throw new AldetecGUIException(getText(TextIDs.IDT_ERR_DB_GENERAL_READ, getText(TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_LAST_IMPORTFOLDER)), ex);
                 }
                 try
                 {
@@ -272,7 +272,7 @@ namespace Aldetec.Protron.GUI.Forms
                 }
                 catch (Exception ex)
                 {
-                    throw new AldetecGUIException(getText(TextIDs.IDT_ERR_DB_READ, getText(TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FILENAME)), ex);
+                    throw new AldetecGUIException(getText(TextIDs.IDT_ERR_DB_GENERAL_READ, getText(TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FILENAME)), ex);
                 }
                 try
                 {
@@ -281,7 +281,7 @@ namespace Aldetec.Protron.GUI.Forms
                 }
                 catch (Exception ex)
                 {
-                    throw new AldetecGUIException(getText(TextIDs.IDT_ERR_DB_READ, getText(TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FILEEXTENSION)), ex);
+                    throw new AldetecGUIException(getText(TextIDs.IDT_ERR_DB_GENERAL_READ, getText(TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FILEEXTENSION)), ex);
                 }
             }
             // This runs outside the cursor scope because refreshCheckroutineList opens its own

@@ -97,7 +97,7 @@ namespace Aldetec.Protron.GUI.Forms
                 }
                 catch (Exception ex)
                 {
-                    handleException(TextIDs.IDT_ERR_DB_NOCONNECT, new object[] { Protron.DBAccess.Procedures.CurrentDBFilename }, ex);
+                    handleException(TextIDs.IDT_ERR_DBCONNECT, new object[] { Protron.DBAccess.Procedures.CurrentDBFilename }, ex);
                 }
 
                 if (this.IsDataBaseConnected)

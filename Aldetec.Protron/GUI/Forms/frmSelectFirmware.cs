@@ -129,8 +129,8 @@ namespace Aldetec.Protron.GUI.Forms
                     }
                     catch (Exception ex)
                     {
-                        BaseForm.logException(TextIDs.IDT_ERR_DB_READ, new string[] { BaseForm.getText(errorMessage) }, ex);
-                        BaseForm.showSimpleError(TextIDs.IDT_ERR_DB_READ, new string[] { BaseForm.getText(errorMessage) });
+                        BaseForm.logException(TextIDs.IDT_ERR_DB_GENERAL_READ, new string[] { BaseForm.getText(errorMessage) }, ex);
+                        BaseForm.showSimpleError(TextIDs.IDT_ERR_DB_GENERAL_READ, new string[] { BaseForm.getText(errorMessage) });
                     }
 
                     //Ini-File auslesen
@@ -187,7 +187,7 @@ namespace Aldetec.Protron.GUI.Forms
                     {
                         // A failed firmware list read is rethrown instead of shown, so the dialog
                         // does not load with an empty list.
-                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_DB_READ, new string[] { BaseForm.getText(TextIDs.IDT_ERR_DB_READ_STEP_SELFIRMWARE_FIRMWARES) }), ex);
+                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_DB_GENERAL_READ, new string[] { BaseForm.getText(TextIDs.IDT_ERR_DB_READ_STEP_SELFIRMWARE_FIRMWARES) }), ex);
                     }
 
                     //Letzte selektierte Firmware selektieren

@@ -123,7 +123,7 @@ namespace Aldetec.Protron.GUI.UserControls
                 // The message formats the current field values. If only the maximum fetch failed,
                 // it shows the loaded minimum next to float.MaxValue.
                 throw new AldetecGUIException(
-                      getText(TextIDs.IDT_GLOB_ERROR_FETCHINGDATA
+                      getText(TextIDs.IDT_ERR_DB_GENERAL_READ
                             , getText(TextIDs.IDT_UCCHAR_ERRFETCH_PROBEFACTOR_RANGE, m_fMinAllowedFactor, m_fMaxAllowedFactor))
                     , ex
                 );
@@ -144,7 +144,7 @@ namespace Aldetec.Protron.GUI.UserControls
             catch (Exception ex)
             {
                 throw new AldetecGUIException(
-                      getText(TextIDs.IDT_GLOB_ERROR_FETCHINGDATA
+                      getText(TextIDs.IDT_ERR_DB_GENERAL_READ
                             , getText(TextIDs.IDT_UCCHAR_ERRFETCH_SEQUENCENR_RANGE, m_iMaxAllowedSequencenumber))
                     , ex
                 );
@@ -157,7 +157,7 @@ namespace Aldetec.Protron.GUI.UserControls
             catch (Exception ex)
             {
                 throw new AldetecGUIException(
-                      getText(TextIDs.IDT_GLOB_ERROR_FETCHINGDATA
+                      getText(TextIDs.IDT_ERR_DB_GENERAL_READ
                             , getText(TextIDs.IDT_UCCHAR_ERRFETCH_DECIMALPLACES_RANGE, m_iMinAllowedDecimalPlaces, m_iMaxAllowedDecimalPlaces))
                     , ex
                 );
@@ -171,7 +171,7 @@ namespace Aldetec.Protron.GUI.UserControls
             catch (Exception ex)
             {
                 throw new AldetecGUIException(
-                      getText(TextIDs.IDT_GLOB_ERROR_FETCHINGDATA
+                      getText(TextIDs.IDT_ERR_DB_GENERAL_READ
                             , getText(TextIDs.IDT_UCCHAR_ERRFETCH_SAMPLECOUNT_RANGE, m_iMinAllowedSampleCount, m_iMaxAllowedSampleCount))
                     , ex
                 );

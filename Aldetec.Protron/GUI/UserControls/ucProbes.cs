@@ -77,7 +77,7 @@ namespace Aldetec.Protron.GUI.UserControls
       }
       catch (Exception exc)
       {
-        BaseForm.handleException(TextIDs.IDT_APPLICATION_ERR, new string[] { BaseUserControl.getText(TextIDs.IDT_UCPROBES_ERRGET_PLAUSI_FANGBEREICH, m_fPlausiFangbereichMin, m_fPlausiFangbereichMax) }, exc);
+        BaseForm.handleException(TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, new string[] { BaseUserControl.getText(TextIDs.IDT_UCPROBES_ERRGET_PLAUSI_FANGBEREICH, m_fPlausiFangbereichMin, m_fPlausiFangbereichMax) }, exc);
       }
       try
       {
@@ -86,7 +86,7 @@ namespace Aldetec.Protron.GUI.UserControls
       }
       catch (Exception exc)
       {
-        BaseForm.handleException(TextIDs.IDT_APPLICATION_ERR, new string[] { BaseUserControl.getText(TextIDs.IDT_UCPROBES_ERRGET_PLAUSI_DIFFMAXMINMIN, m_fPlausiDiffMaxMinMin) }, exc);
+        BaseForm.handleException(TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, new string[] { BaseUserControl.getText(TextIDs.IDT_UCPROBES_ERRGET_PLAUSI_DIFFMAXMINMIN, m_fPlausiDiffMaxMinMin) }, exc);
       }
       try
       {
@@ -96,7 +96,7 @@ namespace Aldetec.Protron.GUI.UserControls
       }
       catch (Exception exc)
       {
-        BaseForm.handleException(TextIDs.IDT_APPLICATION_ERR, new string[] { BaseUserControl.getText(TextIDs.IDT_UCPROBES_ERRGET_PLAUSI_SCANS, m_iPlausiScansMin, m_iPlausiScansMax) }, exc);
+        BaseForm.handleException(TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, new string[] { BaseUserControl.getText(TextIDs.IDT_UCPROBES_ERRGET_PLAUSI_SCANS, m_iPlausiScansMin, m_iPlausiScansMax) }, exc);
       }
     }
 
