@@ -62,7 +62,7 @@ namespace Aldetec.Protron.Tests
 
         [Theory]
         // a placeholder without a value stays
-        [InlineData((int)TextIDs.IDT_ERR_CONFIGKEY_ALLOWEDVALUES, "Key", "Configuration key 'Key': allowed values are %2.")]
+        [InlineData((int)TextIDs.IDT_ERR_CONFIGKEY_VALUELIST, "Key", "Configuration key 'Key': allowed values are %2.")]
         // a '%' inside an inserted value is no placeholder
         [InlineData((int)TextIDs.IDT_ERR_DBCONNECT, "50%1", "Cannot connect to the database 50%1.")]
         public void GetText_PlaceholderEdgeCases(int id, string value, string expected)

@@ -59,7 +59,7 @@ namespace Aldetec.Protron.Logic
 			Constants.QDasFileType qdasFileType = Constants.ConvertQDASFileType;
 			if (qdasFileType == Constants.QDasFileType.unknown)
 			{
-				lstCorrections.Add(new HelpTagObject(TextIDs.IDT_ERR_CONFIGKEY_ALLOWEDVALUES, new object[] { "Convert.QDas.FileType", "DfxDfd, Dfq" }));
+				lstCorrections.Add(new HelpTagObject(TextIDs.IDT_ERR_CONFIGKEY_VALUELIST, new object[] { "Convert.QDas.FileType", "DfxDfd, Dfq" }));
 			}
 
 			// bool-Flags
@@ -68,7 +68,7 @@ namespace Aldetec.Protron.Logic
 			// A missing key is allowed; only a value that is present but not a bool is reported.
 			if ((strValue != null) && (!bool.TryParse(strValue, out blnBooleanValue)))
 			{
-				lstCorrections.Add(new HelpTagObject(TextIDs.IDT_ERR_CONFIGKEY_ALLOWEDVALUES, new object[] { "Characteristic.AllowMathFunctionAvgM1To3", "true, false" }));
+				lstCorrections.Add(new HelpTagObject(TextIDs.IDT_ERR_CONFIGKEY_VALUELIST, new object[] { "Characteristic.AllowMathFunctionAvgM1To3", "true, false" }));
 			}
 
 			return lstCorrections;

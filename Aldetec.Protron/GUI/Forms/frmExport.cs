@@ -156,7 +156,7 @@ namespace Aldetec.Protron.GUI.Forms
 					settingsAccessor.setLastExportFolder( this.txtTargetFolder.Text );
 				}
 				catch ( Exception ex ) {
-					throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_WRITE, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_WRITE_PROTRON_LAST_EXPORTFOLDER ) ), ex );
+					throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_WRITE, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_WRITE_PROTRON_LAST_EXPORTFOLDER ) ), ex );
 				}
 			}
 			base.OnClosing( e );
@@ -360,7 +360,7 @@ namespace Aldetec.Protron.GUI.Forms
 										// shared with control labels, where "&" marks a mnemonic.
 										bldWarningInfo.AppendLine( strWarning.Replace( "&", string.Empty ) );
 									}
-									BaseForm.showSimpleError( TextIDs.IDT_WARNCS_EXISTS, strTargetFile, bldWarningInfo.ToString() );
+									BaseForm.showSimpleError( TextIDs.IDT_WARN_EXPORT_FUNCTION_MISSING, strTargetFile, bldWarningInfo.ToString() );
 								}
 							}
 							catch ( Exception) {
@@ -664,7 +664,7 @@ namespace Aldetec.Protron.GUI.Forms
 										// so extra rows are ignored and too few rows abort the
 										// export.
 										if ( tblFactorJoin.Rows.Count < iProbes4FirmWareFile ) {
-											throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_EXPORT_INVALID_TABLE_RETRUN, tblFactorJoin.Rows.Count, iProbes4FirmWareFile ) );
+											throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_EXPORT_MISMATCH_PROBECOUNT, tblFactorJoin.Rows.Count, iProbes4FirmWareFile ) );
 										}
 										for ( int iCtr = 0; iCtr < iProbes4FirmWareFile; iCtr++ ) {
 											if (isStatisticsFunction) {
@@ -703,20 +703,20 @@ namespace Aldetec.Protron.GUI.Forms
 									}
 								}//if 3 characteristics
 								else {
-									throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_PROTRON_NUMBER_CHARACT, tblCharacteristics.Rows.Count, Constants.ProtronNeededCharacteristicCount ) );
+									throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_EXPORT_MISMATCH_CHARACTERISTICCOUNT, tblCharacteristics.Rows.Count, Constants.ProtronNeededCharacteristicCount ) );
 								}
 
 								//probes
 								DatabaseTableAdapters.ProbeAccessor tableProbes = new DatabaseTableAdapters.ProbeAccessor();
 								ProbeDataTable tblProbes = tableProbes.getByIDCheckroutine( iDBIDCheckroutine );
 								if ( tblProbes.Rows.Count < iProbes4FirmWareFile ) {
-									throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_EXPORT_INVALID_TABLE_RETRUN, tblProbes.Rows.Count, iProbes4FirmWareFile ) );
+									throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_EXPORT_MISMATCH_PROBECOUNT, tblProbes.Rows.Count, iProbes4FirmWareFile ) );
 								}
 								// Extra probes beyond the firmware's count are not written. A
 								// warning is added only when the measuring interval function is
 								// enabled.
 								if ( ( tblProbes.Rows.Count > iProbes4FirmWareFile ) && CheckroutineFunctions.FunctionEnabled( iDBIDCheckroutine, CheckroutineFunctions.enuKnownFunctions.MeasuringInterval, (double)iProbes4FirmWareFile ) ) {
-									warningInfo.Add( new HelpTagObject( TextIDs.IDT_WARNCS_TOOMANY_USING_INTERPOLATION, iProbes4FirmWareFile + 1, tblProbes.Rows.Count ) );
+									warningInfo.Add( new HelpTagObject( TextIDs.IDT_WARN_EXPORT_FUNCTION_MISSING_PROBES, iProbes4FirmWareFile + 1, tblProbes.Rows.Count ) );
 								}
 								for ( int iCtr = 0; iCtr < iProbes4FirmWareFile; iCtr++ ) {
 									ProbeRow recProbe = tblProbes[iCtr];
@@ -729,7 +729,7 @@ namespace Aldetec.Protron.GUI.Forms
 										writer.Write( (byte)iProbeTypeID );
 									}
 									catch ( Exception ex ) {
-										throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROBETYPE, recProbe.IDProbeType ) ), ex );
+										throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROBETYPEID, recProbe.IDProbeType ) ), ex );
 									}
 									writer.Write( (short)recProbe.Scans );
 									writer.Write( recProbe.Inverted ? (short)1 : (short)0 );//V17 legacy
@@ -792,7 +792,7 @@ namespace Aldetec.Protron.GUI.Forms
 					}
 				}
 				catch ( Exception ex ) {
-					throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_EXPORT_CHECKROUTINE, iDBIDCheckroutine ), ex );
+					throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_EXPORT_ERROR_WRITING, iDBIDCheckroutine ), ex );
 				}
 			}
 			finally {

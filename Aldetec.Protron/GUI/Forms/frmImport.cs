@@ -305,7 +305,7 @@ namespace Aldetec.Protron.GUI.Forms
                 {
                     // A failed save is raised from inside closing, so the dialog does not finish
                     // closing normally.
-                    throw new AldetecGUIException(getText(TextIDs.IDT_ERR_DB_WRITE, getText(TextIDs.IDT_ERR_DB_STEP_WRITE_PROTRON_LAST_IMPORTFOLDER)), ex);
+                    throw new AldetecGUIException(getText(TextIDs.IDT_ERR_DB_GENERAL_WRITE, getText(TextIDs.IDT_ERR_DB_STEP_WRITE_PROTRON_LAST_IMPORTFOLDER)), ex);
                 }
             }
             base.OnClosing(e);
@@ -548,7 +548,7 @@ namespace Aldetec.Protron.GUI.Forms
                     {
                         // Any failure stops the remaining checked files. Plans already imported
                         // stay in the database and in the count.
-                        throw new AldetecGUIException(getText(TextIDs.IDT_ERR_DB_IMPORT, licPv.Value), ex);
+                        throw new AldetecGUIException(getText(TextIDs.IDT_ERR_IMPORT_IMPORT_FILE, licPv.Value), ex);
                     }
                     finally
                     {
@@ -620,12 +620,12 @@ namespace Aldetec.Protron.GUI.Forms
                         }
                         else
                         {
-                            showSimpleError(TextIDs.IDT_ERR_DB_DIRECTORY_DOES_NOT_EXIST, this.txtImportFolder.Text);
+                            showSimpleError(TextIDs.IDT_ERR_IMPORT_NO_DIRECTORY, this.txtImportFolder.Text);
                         }
                     }
                     catch (Exception ex)
                     {
-                        throw new AldetecGUIException(getText(TextIDs.IDT_ERR_DB_DIR_READ, this.txtImportFolder.Text), ex);
+                        throw new AldetecGUIException(getText(TextIDs.IDT_ERR_IMPORT_READ_DIRECTORY, this.txtImportFolder.Text), ex);
                     }
                     finally
                     {

@@ -1325,7 +1325,7 @@ namespace Aldetec.Protron.GUI.Forms
                     }
                 }
 
-                showSimpleError(TextIDs.IDT_ERR_FRMMAIN_SAVEPLAUSIBILITYCAUSE, strMessage);
+                showSimpleError(TextIDs.IDT_ERR_FRMMAIN_PLAUSIERRORS, strMessage);
             }
 
             return (result);

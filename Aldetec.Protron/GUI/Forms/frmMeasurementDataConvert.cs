@@ -887,13 +887,13 @@ namespace Aldetec.Protron.GUI.Forms {
 								}
 							}
 						} else {
-							showSimpleError(TextIDs.IDT_IMPORTDATA_ERR_NOPATH,
+							showSimpleError(TextIDs.IDT_ERR_IMPORT_NO_DIRECTORY,
 								this.txtImportFolder.Text);
 						}
 					}
 					catch (Exception exp) {
 						throw new AldetecGUIException(getText(
-							TextIDs.IDT_IMPORTDATA_ERR_READFOLDER,
+							TextIDs.IDT_ERR_DB_READ_DATAIMPORT_READ_DIRECTORY,
 							this.txtImportFolder.Text), exp);
 					}
 					finally {

@@ -58,8 +58,8 @@ namespace Aldetec.Protron.GUI.Forms
                 catch (Exception ex)
                 {
                     // A failed save is logged and shown but does not stop the dialog from closing.
-                    BaseForm.logException(TextIDs.IDT_ERR_DB_WRITE, new string[] { BaseForm.getText(TextIDs.IDT_ERR_DB_WRITE_STEP_SELFIRMWARE_LASTSELECTEDFIRMWARE) }, ex);
-                    BaseForm.showSimpleError(TextIDs.IDT_ERR_DB_WRITE, new string[] { BaseForm.getText(TextIDs.IDT_ERR_DB_WRITE_STEP_SELFIRMWARE_LASTSELECTEDFIRMWARE) });
+                    BaseForm.logException(TextIDs.IDT_ERR_DB_GENERAL_WRITE, new string[] { BaseForm.getText(TextIDs.IDT_ERR_DB_WRITE_STEP_SELFIRMWARE_LASTSELECTEDFIRMWARE) }, ex);
+                    BaseForm.showSimpleError(TextIDs.IDT_ERR_DB_GENERAL_WRITE, new string[] { BaseForm.getText(TextIDs.IDT_ERR_DB_WRITE_STEP_SELFIRMWARE_LASTSELECTEDFIRMWARE) });
                 }
             }
 

@@ -124,7 +124,7 @@ namespace Aldetec.Protron.GUI.UserControls
                 // it shows the loaded minimum next to float.MaxValue.
                 throw new AldetecGUIException(
                       getText(TextIDs.IDT_ERR_DB_GENERAL_READ
-                            , getText(TextIDs.IDT_UCCHAR_ERRFETCH_PROBEFACTOR_RANGE, m_fMinAllowedFactor, m_fMaxAllowedFactor))
+                            , getText(TextIDs.IDT_ERR_DB_STEP_READ_MINMAX_FACTORS, m_fMinAllowedFactor, m_fMaxAllowedFactor))
                     , ex
                 );
             }
@@ -145,7 +145,7 @@ namespace Aldetec.Protron.GUI.UserControls
             {
                 throw new AldetecGUIException(
                       getText(TextIDs.IDT_ERR_DB_GENERAL_READ
-                            , getText(TextIDs.IDT_UCCHAR_ERRFETCH_SEQUENCENR_RANGE, m_iMaxAllowedSequencenumber))
+                            , getText(TextIDs.IDT_ERR_DB_STEP_READ_MAX_SEQUENZNUMBER, m_iMaxAllowedSequencenumber))
                     , ex
                 );
             }
@@ -158,7 +158,7 @@ namespace Aldetec.Protron.GUI.UserControls
             {
                 throw new AldetecGUIException(
                       getText(TextIDs.IDT_ERR_DB_GENERAL_READ
-                            , getText(TextIDs.IDT_UCCHAR_ERRFETCH_DECIMALPLACES_RANGE, m_iMinAllowedDecimalPlaces, m_iMaxAllowedDecimalPlaces))
+                            , getText(TextIDs.IDT_ERR_DB_STEP_READ_MINMAX_DECIMALPLACES, m_iMinAllowedDecimalPlaces, m_iMaxAllowedDecimalPlaces))
                     , ex
                 );
             }
@@ -172,7 +172,7 @@ namespace Aldetec.Protron.GUI.UserControls
             {
                 throw new AldetecGUIException(
                       getText(TextIDs.IDT_ERR_DB_GENERAL_READ
-                            , getText(TextIDs.IDT_UCCHAR_ERRFETCH_SAMPLECOUNT_RANGE, m_iMinAllowedSampleCount, m_iMaxAllowedSampleCount))
+                            , getText(TextIDs.IDT_ERR_DB_STEP_READ_MINMAX_SAMPLECOUNT, m_iMinAllowedSampleCount, m_iMaxAllowedSampleCount))
                     , ex
                 );
             }
@@ -589,7 +589,7 @@ namespace Aldetec.Protron.GUI.UserControls
             }
             catch (Exception ex)
             {
-                throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRPARSE_TEXT, m_iCharacteristicNr, m_iIDCheckroutine), ex);
+                throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_CHAR_PARSEERROR, m_iCharacteristicNr, m_iIDCheckroutine), ex);
             }
             
             // This step event fires even though nothing has been written yet, so the event count
@@ -620,12 +620,12 @@ namespace Aldetec.Protron.GUI.UserControls
                 // wrapped in the call error text, with this message as the inner exception.
                 if (iRowsAffected != 1)
                 {
-                    throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRUPDATE_SQL_TEXT, m_iCharacteristicNr, m_iIDCheckroutine, iRowsAffected));
+                    throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_CHAR_UPDATEROW_COUNT, m_iCharacteristicNr, m_iIDCheckroutine, iRowsAffected));
                 }
             }
             catch (Exception ex)
             {
-                throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRUPDATE_CALL_TEXT, m_iCharacteristicNr, m_iIDCheckroutine), ex);
+                throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_DB_UPDATE_CHARACTERISTIC, m_iCharacteristicNr, m_iIDCheckroutine), ex);
             }
 
             raiseDBStepEvent();
@@ -647,12 +647,12 @@ namespace Aldetec.Protron.GUI.UserControls
 
                     if (iRowsAffected != 1)
                     {
-                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRMATHFUNCTIONUPDATE_SQL_TEXT, m_iCharacteristicNr, m_iIDCheckroutine, iRowsAffected));
+                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_CHAR_UPDATEROW_COUNT_MATH, m_iCharacteristicNr, m_iIDCheckroutine, iRowsAffected));
                     }
                 }
                 catch (Exception ex)
                 {
-                    throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRMATHFUNCTIONUPDATE_CALL_TEXT, m_iCharacteristicNr, m_iIDCheckroutine), ex);
+                    throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_DB_UPDATE_CHARACTERISTIC_MATH, m_iCharacteristicNr, m_iIDCheckroutine), ex);
                 }
             }
 
@@ -679,7 +679,7 @@ namespace Aldetec.Protron.GUI.UserControls
                     }
                     catch (Exception ex)
                     {
-                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRPARSE_TEXT, m_iCharacteristicNr, m_iIDCheckroutine), ex);
+                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_CHAR_PARSEERROR, m_iCharacteristicNr, m_iIDCheckroutine), ex);
                     }
                     HelpTagObjectWithID         objHelpTag = ctrlFactor.Tag as HelpTagObjectWithID;
                     int                         iIDProbe;
@@ -689,7 +689,7 @@ namespace Aldetec.Protron.GUI.UserControls
                     }
                     else
                     {
-                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRUPDATE_NOTAG_TEXT, i, m_iCharacteristicNr, m_iIDCheckroutine));
+                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_CHAR_GET_PROBEID_FROM_CONTROL, i, m_iCharacteristicNr, m_iIDCheckroutine));
                     }
 
                     // The characteristic ID is looked up again for each factor. Anything other
@@ -709,17 +709,17 @@ namespace Aldetec.Protron.GUI.UserControls
                                                                         );
                             if (iRowsAffected != 1)
                             {
-                                throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRFACTORUPDATE_SQL_TEXT, i, m_iCharacteristicNr, m_iIDCheckroutine, iRowsAffected));
+                                throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_CHAR_UPDATEROW_COUNT_FACTORS, i, m_iCharacteristicNr, m_iIDCheckroutine, iRowsAffected));
                             }
                         }
                         catch (Exception ex)
                         {
-                            throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRFACTORUPDATE_CALL_TEXT, m_iCharacteristicNr, i, m_iIDCheckroutine), ex);
+                            throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_DB_UPDATE_FACTORS, m_iCharacteristicNr, i, m_iIDCheckroutine), ex);
                         }
                     }
                     else
                     {
-                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRFACTORUPDATE_RECORDCOUNTCHARACTERISTIC_TEXT, i, dt_Characteristic_Row.Rows.Count, m_iCharacteristicNr, m_iIDCheckroutine));
+                        throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_CHAR_GET_CHARACTERISTIC_ID_FOR_NUMBER, i, dt_Characteristic_Row.Rows.Count, m_iCharacteristicNr, m_iIDCheckroutine));
                     }
 
                     // One step per factor box saved.
@@ -805,7 +805,7 @@ namespace Aldetec.Protron.GUI.UserControls
                 }
                 catch (Exception ex)
                 {
-                    throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRPARSE_TEXT, m_iCharacteristicNr, m_iIDCheckroutine), ex);
+                    throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_CHAR_PARSEERROR, m_iCharacteristicNr, m_iIDCheckroutine), ex);
                 }
             }
 
@@ -948,7 +948,7 @@ namespace Aldetec.Protron.GUI.UserControls
             {
                 // Any parse failure left in the block above ends the whole check with an
                 // exception, not with a plausibility error.
-                throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCCHAR_ERRPARSE_TEXT, m_iCharacteristicNr, m_iIDCheckroutine), ex);
+                throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_CHAR_PARSEERROR, m_iCharacteristicNr, m_iIDCheckroutine), ex);
             }
 
 

@@ -77,7 +77,7 @@ namespace Aldetec.Protron.GUI.UserControls
       }
       catch (Exception exc)
       {
-        BaseForm.handleException(TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, new string[] { BaseUserControl.getText(TextIDs.IDT_UCPROBES_ERRGET_PLAUSI_FANGBEREICH, m_fPlausiFangbereichMin, m_fPlausiFangbereichMax) }, exc);
+        BaseForm.handleException(TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, new string[] { BaseUserControl.getText(TextIDs.IDT_ERR_DB_STEP_READ_MINMAX_FANGBEREICH, m_fPlausiFangbereichMin, m_fPlausiFangbereichMax) }, exc);
       }
       try
       {
@@ -86,7 +86,7 @@ namespace Aldetec.Protron.GUI.UserControls
       }
       catch (Exception exc)
       {
-        BaseForm.handleException(TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, new string[] { BaseUserControl.getText(TextIDs.IDT_UCPROBES_ERRGET_PLAUSI_DIFFMAXMINMIN, m_fPlausiDiffMaxMinMin) }, exc);
+        BaseForm.handleException(TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, new string[] { BaseUserControl.getText(TextIDs.IDT_ERR_DB_STEP_READ_MIN_DIFFMAXMIN, m_fPlausiDiffMaxMinMin) }, exc);
       }
       try
       {
@@ -96,7 +96,7 @@ namespace Aldetec.Protron.GUI.UserControls
       }
       catch (Exception exc)
       {
-        BaseForm.handleException(TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, new string[] { BaseUserControl.getText(TextIDs.IDT_UCPROBES_ERRGET_PLAUSI_SCANS, m_iPlausiScansMin, m_iPlausiScansMax) }, exc);
+        BaseForm.handleException(TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, new string[] { BaseUserControl.getText(TextIDs.IDT_ERR_DB_STEP_READ_MINMAX_SCANS, m_iPlausiScansMin, m_iPlausiScansMax) }, exc);
       }
     }
 
@@ -421,12 +421,12 @@ namespace Aldetec.Protron.GUI.UserControls
             }
             else
             {
-              throw new AldetecGUIException("Markiertes Item vom falschen Typ. " + BaseForm.getText(TextIDs.IDT_UCPROBES_ERRAT_PROBE_CHECKROUTINE, iProbeNumber, m_iIDCheckroutine));
+              throw new AldetecGUIException("Markiertes Item vom falschen Typ. " + BaseForm.getText(TextIDs.IDT_ERR_CHAR_GET_PROBETYPEID_FROM_CONTROL, iProbeNumber, m_iIDCheckroutine));
             }
           }
           else
           {
-            throw new AldetecGUIException("Control ist keine Combobox. " + BaseForm.getText(TextIDs.IDT_UCPROBES_ERRAT_PROBE_CHECKROUTINE, iProbeNumber, m_iIDCheckroutine));
+            throw new AldetecGUIException("Control ist keine Combobox. " + BaseForm.getText(TextIDs.IDT_ERR_CHAR_GET_PROBETYPEID_FROM_CONTROL, iProbeNumber, m_iIDCheckroutine));
           }
         }
 
@@ -459,7 +459,7 @@ namespace Aldetec.Protron.GUI.UserControls
         }
         catch (Exception exc)
         {
-          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCPROBES_ERRREAD_PROBE_CHECKROUTINE, iProbeNumber, m_iIDCheckroutine), exc);
+          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_PROBE_PARSE_GENERAL, iProbeNumber, m_iIDCheckroutine), exc);
         }
 
         //Scans
@@ -475,7 +475,7 @@ namespace Aldetec.Protron.GUI.UserControls
         }
         catch (Exception exc)
         {
-          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCPROBES_ERRREAD_PROBE_CHECKROUTINE, iProbeNumber, m_iIDCheckroutine), exc);
+          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_PROBE_PARSE_GENERAL, iProbeNumber, m_iIDCheckroutine), exc);
         }
 
         //Invertiert-Indicator
@@ -494,7 +494,7 @@ namespace Aldetec.Protron.GUI.UserControls
         }
         catch (Exception exc)
         {
-          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCPROBES_ERRREAD_PROBE_CHECKROUTINE, iProbeNumber, m_iIDCheckroutine), exc);
+          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_PROBE_PARSE_GENERAL, iProbeNumber, m_iIDCheckroutine), exc);
         }
 
         //Fangbereich
@@ -510,7 +510,7 @@ namespace Aldetec.Protron.GUI.UserControls
         }
         catch (Exception exc)
         {
-          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCPROBES_ERRREAD_PROBE_CHECKROUTINE, iProbeNumber, m_iIDCheckroutine), exc);
+          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_PROBE_PARSE_GENERAL, iProbeNumber, m_iIDCheckroutine), exc);
         }
 
         //IsMaxMinKalibration
@@ -529,7 +529,7 @@ namespace Aldetec.Protron.GUI.UserControls
         }
         catch (Exception exc)
         {
-          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCPROBES_ERRREAD_PROBE_CHECKROUTINE, iProbeNumber, m_iIDCheckroutine), exc);
+          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_PROBE_PARSE_GENERAL, iProbeNumber, m_iIDCheckroutine), exc);
         }
 
         //DiffMaxMinKalibration
@@ -550,7 +550,7 @@ namespace Aldetec.Protron.GUI.UserControls
           // and does not fail the save.
           if (retVal.IsMaxMinKalibration)
           {
-            throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCPROBES_ERRREAD_PROBE_CHECKROUTINE, iProbeNumber, m_iIDCheckroutine), exc);
+            throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_PROBE_PARSE_GENERAL, iProbeNumber, m_iIDCheckroutine), exc);
           }
           else
           {
@@ -812,7 +812,7 @@ namespace Aldetec.Protron.GUI.UserControls
           }
           catch (Exception exc)
           {
-            throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCPROBES_ERRSAVE_PROBE_CHECKROUTINE, iCnt, m_iIDCheckroutine), exc);
+            throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_DB_UPDATE_PROBES, iCnt, m_iIDCheckroutine), exc);
           }
           iCnt++;
         }
@@ -848,7 +848,7 @@ namespace Aldetec.Protron.GUI.UserControls
         }
         catch (Exception exc)
         {
-          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCPROBES_ERRCASTP_SEQUENCE, strSequence), exc);
+          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_PROBE_PARSE_SEQUENCE, strSequence), exc);
         }
         m_iSequence = iValue;
       }
@@ -863,7 +863,7 @@ namespace Aldetec.Protron.GUI.UserControls
         }
         catch (Exception exc)
         {
-          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCPROBES_ERRCASTP_DIFFMAXMIN, strDiffMaxMin), exc);
+          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_PROBE_PARSE_DIFFMAXMIN, strDiffMaxMin), exc);
         }
         m_fDiffMaxMinKalibration = fValue;
       }
@@ -878,7 +878,7 @@ namespace Aldetec.Protron.GUI.UserControls
         }
         catch (Exception exc)
         {
-          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCPROBES_ERRCASTP_SCANS, strScans), exc);
+          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_PROBE_PARSE_SCANS, strScans), exc);
         }
         m_iScans = iValue;
       }
@@ -893,7 +893,7 @@ namespace Aldetec.Protron.GUI.UserControls
         }
         catch (Exception exc)
         {
-          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_UCPROBES_ERRCASTP_FANGBEREICH, strFangbereich), exc);
+          throw new AldetecGUIException(BaseForm.getText(TextIDs.IDT_ERR_PROBE_PARSE_FANGBEREICH, strFangbereich), exc);
         }
         m_fFangbereich = fValue;
       }
