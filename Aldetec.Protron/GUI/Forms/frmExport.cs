@@ -41,7 +41,7 @@ namespace Aldetec.Protron.GUI.Forms
 			public static StaticMarkerItem getNewInstance(int iSlotNr) {
 				// The base ID int.MinValue never matches a database ID, so a marker never equals a
 				// real routine.
-				return new StaticMarkerItem(BaseForm.getText(TextIDs.IDT_EXPORT_STATICNONEMARKER,iSlotNr));
+				return new StaticMarkerItem(BaseForm.getText(TextIDs.IDT_EXPORT_DEFAULT_SLOTNAME,iSlotNr));
 			}
 
 			/// <summary>
@@ -186,7 +186,7 @@ namespace Aldetec.Protron.GUI.Forms
 					}
 				}
 				else {
-					BaseForm.showSimpleError( TextIDs.IDT_ERR_CERTTEST_TOOMANY, this.m_iMaxExportSlots );
+					BaseForm.showSimpleError( TextIDs.IDT_ERR_EXPORT_MAX_EXPORTCOUNT_EXCEEDED, this.m_iMaxExportSlots );
 				}
 			}
 		}//btnExport_Click()
@@ -343,7 +343,7 @@ namespace Aldetec.Protron.GUI.Forms
 								if ( File.Exists( strMeasuringDataName ) ) {
 									string filenameOnly = Path.GetFileName( strMeasuringDataName );
 									filesExistAlreadyList.Add( new HelpTagObject(
-										TextIDs.IDT_EXPORT_WARN_MEASURINGDATAFILE_EXISTS_LIST,
+										TextIDs.IDT_EXPORT_WARN_MEASURINGDATAFILE_EXISTS_FILE,
 										prnValueItem.Value, iSlot2Export, filenameOnly ) );
 								}
 

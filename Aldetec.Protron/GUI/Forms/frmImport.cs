@@ -434,19 +434,19 @@ namespace Aldetec.Protron.GUI.Forms
                                         string strSave;
                                         if (dtDBSaved > dtSaved)
                                         {
-                                            strSave = getText(TextIDs.IDT_QST_FILE_IS_OLDER, dtDBSaved, dtSaved);
+                                            strSave = getText(TextIDs.IDT_IMPORT_MESSAGE_NAME_EXISTS_OLDER, dtDBSaved, dtSaved);
                                         }
                                         else if (dtDBSaved < dtSaved)
                                         {
-                                            strSave = getText(TextIDs.IDT_QST_FILE_IS_NEWER, dtDBSaved, dtSaved);
+                                            strSave = getText(TextIDs.IDT_IMPORT_MESSAGE_NAME_EXISTS_NEWER, dtDBSaved, dtSaved);
                                         }
                                         else
                                         {
-                                            strSave = getText(TextIDs.IDT_QST_FILE_IS_SAME, dtDBSaved);
+                                            strSave = getText(TextIDs.IDT_IMPORT_MESSAGE_NAME_EXISTS_SAMEAGE, dtDBSaved);
                                         }
                                         // Frage, wie Konflikt gelöst wird
                                         DialogResult dr = askQuestion(
-                                                                        TextIDs.IDT_QST_NAME_IN_USE,
+                                                                        TextIDs.IDT_IMPORT_MESSAGE_NAME_EXISTS,
                                                                         new object[] { strPlanName, strSave },
                                                                         MessageBoxButtons.YesNoCancel);
                                         // Yes keeps the name and imports over the clash. No opens
@@ -491,7 +491,7 @@ namespace Aldetec.Protron.GUI.Forms
                                                                                                 strPlanNameProtron,
                                                                                                 false,
                                                                                                 false,
-                                                                                                TextIDs.IDT_FRM_CHECKROUTINE_TITLE_NEW,
+                                                                                                TextIDs.IDT_IMPORT_CAPTION_NEW_NAME,
                                                                                                 new object[] { licPv.Value },
                                                                                                 false,
                                                                                                 dtSaved);
@@ -606,7 +606,7 @@ namespace Aldetec.Protron.GUI.Forms
                                     if ((lExpectedSize != long.MinValue) && ((long)br.BaseStream.Length >= lExpectedSize))
                                     {
                                         string strHeaderCheckroutine = FileIO.getStringFromStream(br);
-                                        string strFileVersion = getText(TextIDs.IDT_FILEVERSION, bFileVersion);
+                                        string strFileVersion = getText(TextIDs.IDT_IMPORT_FILEVERSION, bFileVersion);
                                         string strFilenameWithoutPath = Path.GetFileName(strFilename);
                                         string strToShow = strHeaderCheckroutine + " (" + strFilenameWithoutPath + strFileVersion + ")";
                                         // The full path is stored as the protron value. The import

@@ -117,8 +117,8 @@ namespace Aldetec.Protron.GUI.Forms
                     }
                     // The migrations run only after the language has been set, so their progress
                     // texts appear in the chosen language.
-                    Aldetec.Protron.DBAccess.Procedures.migrateSettingsDatabase(getText(TextIDs.IDT_PROGRESS_MIGRATE_SETTINGSDB, "/1/","/2/"));
-                    Aldetec.Protron.DBAccess.Procedures.migrateDatabase(getText(TextIDs.IDT_PROGRESS_MIGRATE_CHECKROUTINEDB, "/1/","/2/"));
+                    Aldetec.Protron.DBAccess.Procedures.migrateSettingsDatabase(getText(TextIDs.IDT_FRMMAIN_INFO_UPDATE_SETTINGSDB, "/1/","/2/"));
+                    Aldetec.Protron.DBAccess.Procedures.migrateDatabase(getText(TextIDs.IDT_FRMMAIN_INFO_UPDATE_DB, "/1/","/2/"));
 
                     // Prüfen, ob und falls ja welche Einstellungen von der Datenbank noch nicht vorgenommen sind
                     var lstUndefinedConfiguration = Configuration.CheckConfiguration();
@@ -469,7 +469,7 @@ namespace Aldetec.Protron.GUI.Forms
             if (selectedItem is BaseListControlItem)
             {
                 var item = (BaseListControlItem)selectedItem;
-                var answer = askQuestion(TextIDs.IDT_ERR_DB_DELETE_CHECKROUTINE_ASK, item.Value);
+                var answer = askQuestion(TextIDs.IDT_WARN_CHECKROUTINE_DELETE, item.Value);
                 // Prüfplan löschen?
                 if (answer == DialogResult.Yes)
                 {
@@ -1130,8 +1130,8 @@ namespace Aldetec.Protron.GUI.Forms
                 {
                     this.progressStep(new object[] { iCounter, iMaxProgressStep }, int.MinValue);
 
-                    var charPage  = new TabPage(getText(TextIDs.IDT_FRMMAIN_LBL_TABPAGE_CHARACTERTS, iCounter));
-                    charPage.Tag  = new HelpTagObject(TextIDs.IDT_FRMMAIN_LBL_TABPAGE_CHARACTERTS, new object[] { iCounter });
+                    var charPage  = new TabPage(getText(TextIDs.IDT_FRMMAIN_LBL_TABPAGES_CHARACTERISTICS, iCounter));
+                    charPage.Tag  = new HelpTagObject(TextIDs.IDT_FRMMAIN_LBL_TABPAGES_CHARACTERISTICS, new object[] { iCounter });
                     var charCtrol = new ucCharacteristic(iCounter, iDBIDCheckroutine);
                     charCtrol.saveDBDataStep += new Protron.DBAccess.Procedures.DBActionProgressedHandler(this.OnDBActionProgressed);
                     charCtrol.Dock   = DockStyle.Fill;

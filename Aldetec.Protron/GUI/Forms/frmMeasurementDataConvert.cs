@@ -241,7 +241,7 @@ namespace Aldetec.Protron.GUI.Forms {
 			Structures.BaseListControlItem oDevice = oSelectedItem as 
 				Structures.BaseListControlItem;
 			if (oDevice != null) {
-				DialogResult res = askQuestion(TextIDs.IDT_IMPORTDATA_ASK_DELETEDEVICE, 
+				DialogResult res = askQuestion(TextIDs.IDT_IMPORTDATA_WARN_DEVICE_DELETE, 
 					oDevice.Value);
 				if (res == DialogResult.Yes) {
 					using (MouseCursorScope oMCS = new MouseCursorScope(this)) {
@@ -428,7 +428,7 @@ namespace Aldetec.Protron.GUI.Forms {
 				foreach (int index in indices) {
 					sb.AppendLine(filenames[index]);
 				}
-				DialogResult res = askQuestion(TextIDs.IDT_IMPORTDATA_DLG_OVERWRITEDATA,
+				DialogResult res = askQuestion(TextIDs.IDT_IMPORTDATA_ASK_OVERWRITEEXISTING,
 					new string[] { sb.ToString() } );
 				bOk = (res == DialogResult.Yes);
 			}
@@ -467,17 +467,17 @@ namespace Aldetec.Protron.GUI.Forms {
 					// a side effect of validation. Any failure is reported as an invalid file.
 					DirectoryInfo info = Directory.CreateDirectory(strDir);
 					if (info.Exists == false) {
-						errorMessages.Add(getText(TextIDs.IDT_IMPORTDATA_ERR_INVALIDFILE,
+						errorMessages.Add(getText(TextIDs.IDT_IMPORTDATA_ERR_WRONG_EXPORTDIR,
 							strExportFilenameBase));
 					}
 				} catch {
-					errorMessages.Add(getText(TextIDs.IDT_IMPORTDATA_ERR_INVALIDFILE,
+					errorMessages.Add(getText(TextIDs.IDT_IMPORTDATA_ERR_WRONG_EXPORTDIR,
 						strExportFilenameBase));
 				}
 				// A path that ends in a separator, such as "C:\data\", gives an empty file name
 				// and is rejected here.
 				if (strFilename == null || strFilename.Length == 0) {
-					errorMessages.Add(getText(TextIDs.IDT_IMPORTDATA_ERR_INVALIDFILENAME,
+					errorMessages.Add(getText(TextIDs.IDT_IMPORTDATA_ERR_NO_EXPORTFILENAME,
 						strExportFilenameBase));
 				}
 			} else {
@@ -561,7 +561,7 @@ namespace Aldetec.Protron.GUI.Forms {
 						} catch (Exception exc) {
 							this.m_bAllowClosing = false;
 							throw new AldetecGUIException(getText(
-								TextIDs.IDT_IMPORTDATA_ERR_OPEN_CHECKROUTINEFILE,
+								TextIDs.IDT_IMPORTDATA_ERR_IMPORTCHECKROUTINE,
 								itmMeasurementData.CheckrountineFilename), exc);
 						}
 					}
@@ -590,7 +590,7 @@ namespace Aldetec.Protron.GUI.Forms {
 								Constants.MaxDecimalPlaces4ConvertData);
 						} catch (Exception exc) {
 							this.m_bAllowClosing = false;
-							throw new AldetecGUIException(getText(TextIDs.IDT_IMPORTDATA_ERR_OPEN_MEASUREMENTDATA,
+							throw new AldetecGUIException(getText(TextIDs.IDT_IMPORTDATA_ERR_READMEASURINGDATA,
 								itmMeasurementData.MeasurementDataFilename), exc);
 						}
 
@@ -678,7 +678,7 @@ namespace Aldetec.Protron.GUI.Forms {
 					sb.Append(strError);
 					sb.Append(System.Environment.NewLine);
 				}
-				showSimpleError(TextIDs.IDT_IMPORTDATA_ERR_PLAUSI0, sb.ToString());
+				showSimpleError(TextIDs.IDT_IMPORTDATA_ERR_GENERALPLAUSI, sb.ToString());
 			}
 		}
 
@@ -972,7 +972,7 @@ namespace Aldetec.Protron.GUI.Forms {
 			}
 			public override string Value {
 				get {
-					string strVersion = getText(TextIDs.IDT_IMPORTDATA_STR_VERSION,
+					string strVersion = getText(TextIDs.IDT_IMPORT_FILEVERSION,
 						this.m_bytFileVersion);
 					string strFilenameDisplay = Path.GetFileName(
 						this.m_strMeasurementDataFilename);

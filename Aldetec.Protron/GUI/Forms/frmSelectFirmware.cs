@@ -80,7 +80,7 @@ namespace Aldetec.Protron.GUI.Forms
             grpSelectFirmware.Text = BaseForm.getText(TextIDs.IDT_FRM_SELFIRMWARE_GRP_SELECTIONBOX);
             // The info file name is only set in OnLoad, so this caption shows the file name only
             // when Localize runs after loading.
-            grpStateInfofile.Text = BaseForm.getText(TextIDs.IDT_FRM_SELFIRMWARE_GRP_INFOFILE, m_strDeviceIniName);   // Infodateiname wird vom Device gelesen.
+            grpStateInfofile.Text = BaseForm.getText(TextIDs.IDT_FRM_SELFIRMWARE_GRP_INIFILE, m_strDeviceIniName);   // Infodateiname wird vom Device gelesen.
         }
         #endregion
 
@@ -160,14 +160,14 @@ namespace Aldetec.Protron.GUI.Forms
                             strInfoFWmessage = BaseForm.getText(TextIDs.IDT_FRM_SELFIRMWARE_INIFILETEXT_ERROR);
                         }
 
-                        strState = BaseForm.getText(TextIDs.IDT_FRM_SELFIRMWARE_INIFILETEXT_FOUND_STATE, strInfoFWmessage);
+                        strState = BaseForm.getText(TextIDs.IDT_FRM_SELFIRMWARE_INIFILETEXT_READ, strInfoFWmessage);
                     }
                     else
                     {
                         strState = BaseForm.getText(TextIDs.IDT_FRM_SELFIRMWARE_INIFILETEXT_NOTFOUND);
                     }
 
-                    txtStateInfofile.Text = BaseForm.getText(TextIDs.IDT_FRM_SELFIRMWARE_FRMLOAD_STATE_INFOFILE, m_strDeviceIniPath, strState);
+                    txtStateInfofile.Text = BaseForm.getText(TextIDs.IDT_FRM_SELFIRMWARE_INIFILETEXT_DIR, m_strDeviceIniPath, strState);
 
                     //Die ComboBox fuellen
                     try

@@ -231,7 +231,7 @@ namespace Aldetec.Protron.GUI.UserControls
                 }
                 else
                 {
-                    lstPlausiErrorsExisting.Add(new PlausibilityError(ctrl2Check, new HelpTagObject(TextIDs.IDT_UCCHAR_ERRPLAUSI_NUMERIC, new object[3] { strBaseErrorText, ctrl2Check.displayText, strAllowedValues })));
+                    lstPlausiErrorsExisting.Add(new PlausibilityError(ctrl2Check, new HelpTagObject(TextIDs.IDT_UCCHAR_ERRPLAUSI_NUMERIC_BASE, new object[3] { strBaseErrorText, ctrl2Check.displayText, strAllowedValues })));
                     lstUnplausibleControls.Add(ctrl2Check);
                     lstPlausibleControls.Remove(ctrl2Check);            //ensure that no control double added to one of the lists
                 }

@@ -214,11 +214,11 @@ namespace Aldetec.Protron.GUI.UserControls
                 string      strName_factor = getDynamicControlName(CTRL_NAME_FACTOR, (i - iInitialControlsCount_eachColumn) + 1);// [1 ... probecount]
 
                 var txtFactor = new MaskedOutTextbox(strName_factor);
-                txtFactor.displayText = BaseForm.getText(TextIDs.IDT_UCCHAR_LBL_PROBEFACTOR, (i - iInitialControlsCount_eachColumn) + 1);
+                txtFactor.displayText = BaseForm.getText(TextIDs.IDT_UCCHAR_FACTOR_DISPLAYTEXT, (i - iInitialControlsCount_eachColumn) + 1);
                 txtFactor.AllowedRegEx  = Constants.REGEX_NUMERIC;
                 // The help text receives the probe number, and the ID starts as int.MinValue until
                 // fillControlsWithDBData stores the probe ID there.
-                txtFactor.Tag           = new HelpTagObjectWithID(TextIDs.IDT_UCCHAR_HELP_PROBEFACTOR, new object[] { (i - iInitialControlsCount_eachColumn) + 1 }, int.MinValue);
+                txtFactor.Tag           = new HelpTagObjectWithID(TextIDs.IDT_UCCHAR_HLP_FACTOR, new object[] { (i - iInitialControlsCount_eachColumn) + 1 }, int.MinValue);
                 // placeholder (ID of taster) set at fill from db
                 txtFactor.Anchor        = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                 txtFactor.GotFocus      += OnControlGotFocus;
@@ -492,8 +492,8 @@ namespace Aldetec.Protron.GUI.UserControls
             lblCharacteristicName.Text = BaseForm.getText(TextIDs.IDT_UCCHAR_LBLHEAD_CHARACTERISTICSNAME);
             lblFactor.Text = BaseForm.getText(TextIDs.IDT_UCCHAR_LBLHEAD_FACTOR);
             lblMathematicalFunction.Text = BaseForm.getText(TextIDs.IDT_UCCHAR_LBLHEAD_MATHEMATICALFUNCTION);
-            lblCharacteristicNumber.Text = GUI.Forms.BaseForm.getText(TextIDs.IDT_UCCHAR_LBLHEAD_CHARACTERISTICSNR, m_iCharacteristicNr);
-            lblCharacteristicProtron.Text = GUI.Forms.BaseForm.getText(TextIDs.IDT_UCCHAR_LBLHEAD_CHARACTERISTICSPROTRON, m_iCharacteristicNr);
+            lblCharacteristicNumber.Text = GUI.Forms.BaseForm.getText(TextIDs.IDT_UCCHAR_LBLROW_CHARACTERISTIC, m_iCharacteristicNr);
+            lblCharacteristicProtron.Text = GUI.Forms.BaseForm.getText(TextIDs.IDT_UCCHAR_LBLROW_CHARACTERISTICPROTRON, m_iCharacteristicNr);
             lblProbe.Text = BaseForm.getText(TextIDs.IDT_UCCHAR_LBLHEAD_PROBE);
             grpHelp.Text = BaseForm.getText(TextIDs.IDT_DLG_GLOBAL_LBL_GRPHELP);
             lblNominalValue.Text = BaseForm.getText(TextIDs.IDT_UCCHAR_LBL_NOMINALVALUE);
@@ -512,7 +512,7 @@ namespace Aldetec.Protron.GUI.UserControls
             lblDecimalPlaces.Text = getText(TextIDs.IDT_UCCHAR_LBL_DECIMALPLACES);
             lblSampleCount.Text = getText(TextIDs.IDT_UCCHAR_LBL_SAMPLECOUNT);
             txtCharacteristicName.displayText = BaseForm.getText(TextIDs.IDT_UCCHAR_LBLHEAD_CHARACTERISTICSNAME);
-            txtCharacteristicNameProtron.displayText = BaseForm.getText(TextIDs.IDT_UCCHAR_LBLHEAD_CHARACTERISTICSPROTRON, m_iCharacteristicNr);
+            txtCharacteristicNameProtron.displayText = BaseForm.getText(TextIDs.IDT_UCCHAR_LBLROW_CHARACTERISTICPROTRON, m_iCharacteristicNr);
             txtNominalValue.displayText = BaseForm.getText(TextIDs.IDT_UCCHAR_LBL_NOMINALVALUE);
             txtSettingMaster.displayText = BaseForm.getText(TextIDs.IDT_UCCHAR_LBL_SETTINGMASTER);
             txtUT.displayText = BaseForm.getText(TextIDs.IDT_UCCHAR_LBL_UT);
@@ -929,7 +929,7 @@ namespace Aldetec.Protron.GUI.UserControls
                             // CHARACTERISTICNUMBER_ALLOWED_MATHFUNCTION_AVGM1TO3. A missing
                             // IDExportable becomes 0 and counts as another function.
                             bool                    bError = bIsMathFunctionAvgM1To3 && (m_iCharacteristicNr != CHARACTERISTICNUMBER_ALLOWED_MATHFUNCTION_AVGM1TO3);
-                            addPlausiErrorControl2List(bError, strBaseErrorText, TextIDs.IDT_UCCHAR_ERRPLAUSI_AVGM1TO3, new object[] { item.Value, CHARACTERISTICNUMBER_ALLOWED_MATHFUNCTION_AVGM1TO3 }, cmbMathematicalFunction, ref vReturn, ref lstPlausibleControls, ref lstUnplausibleControls);
+                            addPlausiErrorControl2List(bError, strBaseErrorText, TextIDs.IDT_UCCHAR_ERRPLAUSI_AVGM1TO3_CHAR4, new object[] { item.Value, CHARACTERISTICNUMBER_ALLOWED_MATHFUNCTION_AVGM1TO3 }, cmbMathematicalFunction, ref vReturn, ref lstPlausibleControls, ref lstUnplausibleControls);
                         }
                         catch (Exception ex)
                         {

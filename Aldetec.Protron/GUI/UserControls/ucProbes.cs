@@ -137,7 +137,7 @@ namespace Aldetec.Protron.GUI.UserControls
         Control lbl = BaseUserControl.getDynamicControl(CTRL_NAME_LBL_PROBE, i, tlLayouter);
         if (lbl != null)
         {
-          lbl.Text = BaseUserControl.getText(TextIDs.IDT_UCPROBES_DYN_HEAD_PROBE, i);
+          lbl.Text = BaseUserControl.getText(TextIDs.IDT_UCPROBES_DYN_PROBE, i);
           i++;
         }
         else
@@ -243,7 +243,7 @@ namespace Aldetec.Protron.GUI.UserControls
         txtAdditional.AllowedRegEx = Constants.REGEX_ALLOWED_CHARS_FOR_PROTRON;
         txtAdditional.Visible = false;
         txtAdditional.Width = 10;//AutoSize ist auch gesetzt. das scheint für sehr kurze Inhalt dann aber nicht zu gefallen und breitet die Spalte zu sehr aus
-        txtAdditional.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_HEADTYPEADDITIONAL, iProbeCounter);
+        txtAdditional.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_ADDITIONALINFO_DISPLAYTEXT, iProbeCounter);
         txtAdditional.TextChanged += new EventHandler(OnDataChanged);
         txtAdditional.Text = row.AdditionalInfo;
         tlLayouter.Controls.Add(txtAdditional, iPos++, iProbeCounter);
@@ -276,7 +276,7 @@ namespace Aldetec.Protron.GUI.UserControls
         // and range-checks the value.
         tbScans.AllowedRegEx = Constants.REGEX_NUMERIC_POSITIVE_NOFRACTION;
         tbScans.Width = 10;//AutoSize ist auch gesetzt. das scheint für sehr kurze Inhalt dann aber nicht zu gefallen und breitet die Spalte zu sehr aus
-        tbScans.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_HEADSCANS, iProbeCounter);
+        tbScans.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_SCANS_DISPLAYTEXT, iProbeCounter);
         tbScans.TextChanged += new EventHandler(OnDataChanged);
         tbScans.Text = row.Scans.ToString();
         tlLayouter.Controls.Add(tbScans, iPos++, iProbeCounter);
@@ -289,7 +289,7 @@ namespace Aldetec.Protron.GUI.UserControls
         tbSequence.Tag = new HelpTagObject(TextIDs.IDT_UCPROBES_DYN_HLP_SEQUENCE);
         tbSequence.AllowedRegEx = Constants.REGEX_NUMERIC_POSITIVE_NOFRACTION;
         tbSequence.Width = 10;//AutoSize ist auch gesetzt. das scheint für sehr kurze Inhalt dann aber nicht zu gefallen und breitet die Spalte zu sehr aus
-        tbSequence.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_HEADSEQUENCE, iProbeCounter);
+        tbSequence.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_SEQUENCE_DISPLAYTEXT, iProbeCounter);
         tbSequence.TextChanged += new EventHandler(OnDataChanged);
         tbSequence.Text = row.Sequence.ToString();
         tlLayouter.Controls.Add(tbSequence, iPos++, iProbeCounter);
@@ -305,7 +305,7 @@ namespace Aldetec.Protron.GUI.UserControls
         // box is filled.
         tbFangbereich.AllowedRegEx = Constants.REGEX_NUMERIC_POSITIVE;
         tbFangbereich.Width = 10;//AutoSize ist auch gesetzt. das scheint für sehr kurze Inhalt dann aber nicht zu gefallen und breitet die Spalte zu sehr aus
-        tbFangbereich.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_HEADRANGE, iProbeCounter);
+        tbFangbereich.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_FANGBEREICH_DISPLAYTEXT, iProbeCounter);
         tbFangbereich.TextChanged += new EventHandler(OnDataChanged);
         tbFangbereich.Text = row.Fangbereich.ToString();
         tlLayouter.Controls.Add(tbFangbereich, iPos++, iProbeCounter);
@@ -335,7 +335,7 @@ namespace Aldetec.Protron.GUI.UserControls
         tbDiffMaxMinKalibration.Tag = new HelpTagObject(TextIDs.IDT_UCPROBES_DYN_HLP_DIFFMAXMINKALIBRATION);
         tbDiffMaxMinKalibration.AllowedRegEx = Constants.REGEX_NUMERIC_POSITIVE;
         tbDiffMaxMinKalibration.Width = 10;//AutoSize ist auch gesetzt. das scheint für sehr kurze Inhalt dann aber nicht zu gefallen und breitet die Spalte zu sehr aus
-        tbDiffMaxMinKalibration.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_HEADDIFFMAXMINKALIBRATION, iProbeCounter);
+        tbDiffMaxMinKalibration.displayText = BaseForm.getText(TextIDs.IDT_UCPROBES_DYN_DIFFMAXMINKALIBRATION_DISPLAYTEXT, iProbeCounter);
         tbDiffMaxMinKalibration.TextChanged += new EventHandler(OnDataChanged);
         tbDiffMaxMinKalibration.Text = row.DiffMaxMinKalibration.ToString();
         tlLayouter.Controls.Add(tbDiffMaxMinKalibration, iPos++, iProbeCounter);

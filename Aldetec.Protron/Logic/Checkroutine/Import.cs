@@ -106,7 +106,7 @@ namespace Aldetec.Protron.Logic.Checkroutine
 
             if (intCheckroutineID.HasValue == false)
             {
-                throw new Components.ErrorHandling.AldetecComponentException(Resources.TextResourceReader.getText(Resources.TextIDs.IDT_EXC_IMPORT_CHECKROUTINE_NOT_IN_DATABASE, strCheckroutineName));
+                throw new Components.ErrorHandling.AldetecComponentException(Resources.TextResourceReader.getText(Resources.TextIDs.IDT_COMP_IMPORT_ERR_NOTHINGTOUPDATE, strCheckroutineName));
             }
             else
             {
