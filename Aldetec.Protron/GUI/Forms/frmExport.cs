@@ -351,7 +351,7 @@ namespace Aldetec.Protron.GUI.Forms
 								if ( helpObj.Count > 0 ) {
 									//warning, export went ok, but there were some warning messages (ie export not completely supported by firmware)
 									StringBuilder bldWarningInfo = new StringBuilder();
-									string strWarningListIndicator = BaseForm.getText( TextIDs.IDT_WARN_EXPORT_FUNCTION_MISSING_LIST_INDOCATOR );
+									string strWarningListIndicator = BaseForm.getText( TextIDs.IDT_WARN_EXPORT_FUNCTION_MISSING_LIST_INDICATOR );
 									foreach ( HelpTagObject helpObjComplain in helpObj ) {
 										string strWarning = BaseForm.getText( helpObjComplain );
 										//wordclip ( "&" - ctrllabels!)
@@ -596,13 +596,13 @@ namespace Aldetec.Protron.GUI.Forms
 							}
 						}
 						catch ( Exception ex ) {
-							throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FIRMWRARESPECS, new object[] { strTargetFirmware } ) ), ex );
+							throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FIRMWARESPECS, new object[] { strTargetFirmware } ) ), ex );
 						}
 						// An unknown firmware name returns no rows; the export stops here instead
 						// of writing a file with version 0.
 						if ( firmwareDataTable == null || firmwareDataTable.Count == 0 ) {
 							// this seems to be a flawed database
-							throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FIRMWRARESPECS, new object[] { strTargetFirmware } ) ) );
+							throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_FIRMWARESPECS, new object[] { strTargetFirmware } ) ) );
 						}
 
 						//calc/max. number of probes related to firmware version
