@@ -118,7 +118,7 @@ namespace Aldetec.Protron.Logic.Checkroutine
                 float[][] arrfltCharacterisitcsProbes = new float[Constants.ProtronNeededCharacteristicCount][];
                 for (int iCharacteristic = 1; iCharacteristic <= Constants.ProtronNeededCharacteristicCount; iCharacteristic++)
                 {
-                    string strName = FileIO.getStringFromStream(reader);
+                    string strNameProtron = FileIO.getStringFromStream(reader);
 
                     // Characteristic numbers are 1-based in the database, while the array index is
                     // iCharacteristic - 1.
@@ -140,20 +140,20 @@ namespace Aldetec.Protron.Logic.Checkroutine
                     }
 
                     // if the characteristic is new, we construct a number-based name for it if provided as param (otherwise the Protron-Name of the first element of this Checkroutine)
-                    if (strName.Length == 0)
+                    if (strNameProtron.Length == 0)
                     {
                         if (strCharacteristicBaseNameOnMissing == null)
                         {
-                            strName = dtCharacteristicKnown[0].NameProtron;
+                            strNameProtron = dtCharacteristicKnown[0].NameProtron;
                         }
                         else
                         {
-                            strName = strCharacteristicBaseNameOnMissing + iCharacteristic;
+                            strNameProtron = strCharacteristicBaseNameOnMissing + iCharacteristic;
                         }
                     }
-                    // Name and NameProtron are read crosswise here (NameProtron from Name) and
-                    // passed to update in that order; keep the pairing when changing either.
-                    string strNameProtron = dtCharacteristicKnown[0].Name;
+                    // The name stays as in the database; only the Protron name comes from the
+                    // file.
+                    string strName = dtCharacteristicKnown[0].Name;
 
                     byte bytRefMathFunction = reader.ReadByte();
                     DBAccess.DatabaseTableAdapters.MathFunctionsAccessor taMathFunctionIDByIDExportable = new DBAccess.DatabaseTableAdapters.MathFunctionsAccessor();
@@ -167,14 +167,14 @@ namespace Aldetec.Protron.Logic.Checkroutine
                     {
                         arrfltCharacterisitcsProbes[iCharacteristic - 1][iProbe] = reader.ReadSingle();
                     }
-                    float fltLowerToleranceLimit = reader.ReadSingle();
-                    float fltUpperToleranceLimit = reader.ReadSingle();
-                    float fltMasteringValue = reader.ReadSingle();
                     float fltNominalValue = reader.ReadSingle();
-                    float fltLowerLimitWarning = reader.ReadSingle();
+                    float fltMasteringValue = reader.ReadSingle();
+                    float fltUpperToleranceLimit = reader.ReadSingle();
+                    float fltLowerToleranceLimit = reader.ReadSingle();
                     float fltUpperLimitWarning = reader.ReadSingle();
+                    float fltLowerLimitWarning = reader.ReadSingle();
+                    byte bytSequenceNumber = reader.ReadByte();
                     byte bytDecimalPlaces = reader.ReadByte();
-                    byte bytDecimalPlacesDefault = reader.ReadByte();
 
                     byte bytSamplecount;
                     // Files before version 2 carry no sample count, so the system default is used
@@ -191,16 +191,16 @@ namespace Aldetec.Protron.Logic.Checkroutine
                         bytSamplecount = (byte)taValueSampleCount.getDefaultValueSampleCount().GetValueOrDefault();
                     }
 
-                    taCharacteristic.update(strNameProtron,
-                        strName,
-                        (decimal)fltLowerToleranceLimit,
-                        (decimal)fltUpperToleranceLimit,
-                        (decimal)fltMasteringValue,
+                    taCharacteristic.update(strName,
+                        strNameProtron,
                         (decimal)fltNominalValue,
-                        (decimal)fltLowerLimitWarning,
+                        (decimal)fltMasteringValue,
+                        (decimal)fltUpperToleranceLimit,
+                        (decimal)fltLowerToleranceLimit,
                         (decimal)fltUpperLimitWarning,
+                        (decimal)fltLowerLimitWarning,
+                        bytSequenceNumber,
                         bytDecimalPlaces,
-                        bytDecimalPlacesDefault,
                         bytSamplecount,
                         iCheckroutineID,
                         iCharacteristic);
