@@ -76,7 +76,7 @@ namespace Aldetec.Protron.Logic.Checkroutine
             using (BinaryReader reader = new BinaryReader(fStream))
             {
                 // The version is read first because it decides the layout of everything after it,
-                // such as the probe count, the resolution width and the sample-count byte.
+                // such as the probe count, the capture range width and the sample-count byte.
                 bytFileVersion = FileIO.getCheckroutineFileVersion(reader);
 
                 iRet = this.importFromStream(strCheckRoutineName, strCheckroutineNameProtron, reader, bytFileVersion, strCharacteristicBaseNameOnMissing);
@@ -224,36 +224,36 @@ namespace Aldetec.Protron.Logic.Checkroutine
                 // need every characteristic's ID collected in slot 0.
                 for (int iProbe = 1; iProbe <= Constants.getProtronNeededProbeCount(bytFileVersion); iProbe++)
                 {
-                    byte bytIDportNumber = reader.ReadByte();
+                    byte bytSequence = reader.ReadByte();
 
                     byte bytIDprobetype = reader.ReadByte();
                     DBAccess.DatabaseTableAdapters.ProbeTypesAccessor taProbeType = new DBAccess.DatabaseTableAdapters.ProbeTypesAccessor();
                     int? intProbeType = taProbeType.getIDByIDExportable((int)bytIDprobetype);
                     int iProbeType = intProbeType.GetValueOrDefault();
-                    // The offset and unit are unsigned 16-bit values; a unit of 0 means the probe
-                    // has no unit.
-                    int iMeasureValueOffset = reader.ReadUInt16();
-                    int iUnit = reader.ReadUInt16();
-                    bool blnHasUnit = iUnit != 0;
-                    float fltResolution;
+                    // The scans and the inverted flag are unsigned 16-bit values; a flag of 0 means
+                    // not inverted.
+                    int iScans = reader.ReadUInt16();
+                    int iInverted = reader.ReadUInt16();
+                    bool blnInverted = iInverted != 0;
+                    float fltFangbereich;
                     if (bytFileVersion < FILE_VERSION4)
                     {
-                        // Before version 4 the resolution is stored in thousandths as an integer,
+                        // Before version 4 the capture range is stored in thousandths as an integer,
                         // e.g. 5 becomes 0.005.
-                        fltResolution = reader.ReadUInt16() / 1000f;
+                        fltFangbereich = reader.ReadUInt16() / 1000f;
                     }
                     else
                     {
-                        fltResolution = reader.ReadSingle();
+                        fltFangbereich = reader.ReadSingle();
                     }
-                    // Files before version 4 carry no offset, so it stays 0, which also clears the
-                    // offset-active flag passed as fltOffset > 0.
-                    float fltOffset = 0;
+                    // Files before version 4 carry no max-min calibration, so it stays 0, which also
+                    // clears the max-min probe flag passed as fltDiffMaxMinKalibration > 0.
+                    float fltDiffMaxMinKalibration = 0;
                     if (bytFileVersion >= FILE_VERSION4)
                     {
-                        fltOffset = reader.ReadSingle();
+                        fltDiffMaxMinKalibration = reader.ReadSingle();
                     }
-                    taProbe.updateWithoutAdditionalInfos(iProbeType, bytIDportNumber, iMeasureValueOffset, blnHasUnit, fltResolution, fltOffset > 0, fltOffset, iCheckroutineID, iProbe);
+                    taProbe.updateWithoutAdditionalInfos(iProbeType, bytSequence, iScans, blnInverted, fltFangbereich, fltDiffMaxMinKalibration > 0, fltDiffMaxMinKalibration, iCheckroutineID, iProbe);
                     // A probe row that is not found gives ID 0, and the factors are then written
                     // against 0.
                     int iProbeID = taProbe.getIDByIDCheckroutineAndNumber(iCheckroutineID, iProbe).GetValueOrDefault();
