@@ -38,15 +38,15 @@ namespace Aldetec.Protron.Logic.Checkroutine
 		}
 
         // Pfad einer zu importierenden Datei
-        private string m_strSourceFilenName;
+        private string m_strSourceFileName;
 
         /// <summary>
         /// Initialisiert eine neue Instanz der Import-Klasse
         /// </summary>
-        /// <param name="strSourceFilenName">zu importierende Datei</param>
-        public Import(string strSourceFilenName)
+        /// <param name="strSourceFileName">zu importierende Datei</param>
+        public Import(string strSourceFileName)
         {
-            m_strSourceFilenName = strSourceFilenName;
+            m_strSourceFileName = strSourceFileName;
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace Aldetec.Protron.Logic.Checkroutine
         {
             int iRet;
             byte bytFileVersion;
-            using (FileStream fStream = new FileStream(this.m_strSourceFilenName, FileMode.Open, FileAccess.Read))
+            using (FileStream fStream = new FileStream(this.m_strSourceFileName, FileMode.Open, FileAccess.Read))
             using (BinaryReader reader = new BinaryReader(fStream))
             {
                 // The version is read first because it decides the layout of everything after it,
@@ -97,7 +97,7 @@ namespace Aldetec.Protron.Logic.Checkroutine
         {
             // The header string is read only to advance the stream past it; its content is not
             // checked.
-            string strHeaderMagic = FileIO.getStringFromStream(reader);
+            string strNameProtronInFile = FileIO.getStringFromStream(reader);
             DBAccess.DatabaseTableAdapters.CheckRoutineAccessor taCheckroutine = new DBAccess.DatabaseTableAdapters.CheckRoutineAccessor();
 
             // The check routine must already exist under its Protron name; the import only updates
@@ -115,7 +115,7 @@ namespace Aldetec.Protron.Logic.Checkroutine
 
                 // Row per characteristic: index 0 holds the characteristic's database ID and
                 // indexes 1..probe count hold the per-probe factors read from the file.
-                float[][] arrfltCharacterisitcsProbes = new float[Constants.ProtronNeededCharacteristicCount][];
+                float[][] arrfltCharacteristicsProbes = new float[Constants.ProtronNeededCharacteristicCount][];
                 for (int iCharacteristic = 1; iCharacteristic <= Constants.ProtronNeededCharacteristicCount; iCharacteristic++)
                 {
                     string strNameProtron = FileIO.getStringFromStream(reader);
@@ -126,10 +126,10 @@ namespace Aldetec.Protron.Logic.Checkroutine
 
                     // The length is the probe count plus one because slot 0 is reserved for the
                     // ID.
-                    arrfltCharacterisitcsProbes[iCharacteristic - 1] = new float[Constants.getProtronNeededProbeCount(bytFileVersion)+1];
+                    arrfltCharacteristicsProbes[iCharacteristic - 1] = new float[Constants.getProtronNeededProbeCount(bytFileVersion)+1];
                     if (dtCharacteristicKnown.Rows.Count == 1)
                     {
-                        arrfltCharacterisitcsProbes[iCharacteristic - 1][0] = dtCharacteristicKnown[0].ID;
+                        arrfltCharacteristicsProbes[iCharacteristic - 1][0] = dtCharacteristicKnown[0].ID;
                     }
                     else
                     {
@@ -163,9 +163,9 @@ namespace Aldetec.Protron.Logic.Checkroutine
 
                     // The factors are read before the limits because the file stores them in that
                     // order; changing the read order shifts every later field.
-                    for (int iProbe = 1; iProbe < arrfltCharacterisitcsProbes[iCharacteristic-1].Length; iProbe++)
+                    for (int iProbe = 1; iProbe < arrfltCharacteristicsProbes[iCharacteristic-1].Length; iProbe++)
                     {
-                        arrfltCharacterisitcsProbes[iCharacteristic - 1][iProbe] = reader.ReadSingle();
+                        arrfltCharacteristicsProbes[iCharacteristic - 1][iProbe] = reader.ReadSingle();
                     }
                     float fltNominalValue = reader.ReadSingle();
                     float fltMasteringValue = reader.ReadSingle();
@@ -258,11 +258,11 @@ namespace Aldetec.Protron.Logic.Checkroutine
                     // against 0.
                     int iProbeID = taProbe.getIDByIDCheckroutineAndNumber(iCheckroutineID, iProbe).GetValueOrDefault();
 
-                    for (int iCharacteristic = 0; iCharacteristic < arrfltCharacterisitcsProbes.Length; iCharacteristic++)
+                    for (int iCharacteristic = 0; iCharacteristic < arrfltCharacteristicsProbes.Length; iCharacteristic++)
                     {
                         // Slot 0 goes back to int; a float represents IDs exactly only up to
                         // 16,777,216.
-                        taCharacteristicFactors.updateFactor((decimal)arrfltCharacterisitcsProbes[iCharacteristic][iProbe],(int)arrfltCharacterisitcsProbes[iCharacteristic][0],iProbeID);
+                        taCharacteristicFactors.updateFactor((decimal)arrfltCharacteristicsProbes[iCharacteristic][iProbe],(int)arrfltCharacteristicsProbes[iCharacteristic][0],iProbeID);
                     }
                     raiseStepEvent(strCheckroutineName);
                 }
