@@ -33,7 +33,7 @@ namespace Aldetec.Protron.Logic
 
     // =========================================================================================
 
-    #endregion privateStaticDateAttributes
+    #endregion privateStaticAttributes
 
     // =========================================================================================
 
@@ -196,15 +196,15 @@ namespace Aldetec.Protron.Logic
 
     private static bool checkReadable(BinaryReader reader)
     {
-      bool bCheckSuccessfull = true;
+      bool bCheckSuccessful = true;
       if ((reader == null) || !reader.BaseStream.CanRead)
       {
-        bCheckSuccessfull = false;
+        bCheckSuccessful = false;
         // Never returns false; an unusable reader always ends in an exception, so the bool result
         // is always true.
         throw new AldetecUnreachableException();
       }
-      return bCheckSuccessfull;
+      return bCheckSuccessful;
     }
 
     // =========================================================================================
@@ -260,10 +260,10 @@ namespace Aldetec.Protron.Logic
     public static String getCheckroutineFilename4MeasurementdataFilename(String strMeasurementdataFile)
     {
       // MesswertRobotCalib_2006-05-12_13-20-45.emd
-      String strPartBeforet = System.IO.Path.GetFileName(strMeasurementdataFile);
+      String strPartBefore = System.IO.Path.GetFileName(strMeasurementdataFile);
       // Assumes the file name starts with MeasuringdataFilenameBase; a shorter name throws
       // ArgumentOutOfRangeException.
-      String strPartAfter = strPartBeforet.Substring(Constants.MeasuringdataFilenameBase.Length);
+      String strPartAfter = strPartBefore.Substring(Constants.MeasuringdataFilenameBase.Length);
       // Keeps the timestamp part up to the first dot. A name with no dot gives IndexOf -1, which
       // makes Substring throw.
       strPartAfter = strPartAfter.Substring(0, strPartAfter.IndexOf("."));
@@ -278,10 +278,10 @@ namespace Aldetec.Protron.Logic
     public static String getMeasurementdataFilename4CheckroutineFilename(String strCheckroutinedataFile)
     {
       // AblaufAblaufCalibRobot_2006-05-12_13-20-45.eab
-      String strPartBeforet = System.IO.Path.GetFileName(strCheckroutinedataFile);
+      String strPartBefore = System.IO.Path.GetFileName(strCheckroutinedataFile);
       // Mirror of getCheckroutineFilename4MeasurementdataFilename; it assumes the name starts with
       // CheckroutineFilenameBase.
-      String strPartAfter = strPartBeforet.Substring(Constants.CheckroutineFilenameBase.Length);
+      String strPartAfter = strPartBefore.Substring(Constants.CheckroutineFilenameBase.Length);
       // With no dot in the name, Substring(0, -1) throws.
       strPartAfter = strPartAfter.Substring(0, strPartAfter.IndexOf("."));
       // 2006-05-12_13-20-45
@@ -296,20 +296,20 @@ namespace Aldetec.Protron.Logic
       // bCheckFile must be at least as long as strFilenamesToCheck, or the indexing below throws
       // IndexOutOfRangeException.
       Tools.checkParamsMandatory(new object[] { strFilenamesToCheck, bCheckFile }, "strFilenamesToCheck", "bCheckFile");
-      List<int> mapFileNotExistingIndex = new List<int>();
+      List<int> lstFileExistingIndex = new List<int>();
       int iIndex = 0;
       foreach (String strFilename in strFilenamesToCheck)
       {
         if (bCheckFile[iIndex])
         {
-          // Adds the index when the file does exist, despite the list's name. Entries whose flag
+          // Adds the index when the file does exist. Entries whose flag
           // is false are never reported.
           if (System.IO.File.Exists(strFilename))
-            mapFileNotExistingIndex.Add(iIndex);
+            lstFileExistingIndex.Add(iIndex);
         }
         iIndex++;
       }
-      return mapFileNotExistingIndex;
+      return lstFileExistingIndex;
     }
     // =========================================================================================
 
