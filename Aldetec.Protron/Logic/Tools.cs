@@ -45,7 +45,7 @@ namespace Aldetec.Protron.Logic
                 // index, e.g. with 1 name and 3 values the names become the given one, "Feld Nr.
                 // 1" and "Feld Nr. 2".
                 string[] strNew = new string[objValues.Length];
-                Array.Copy((Array)strErrorFieldNames, strNew, strErrorFieldNames.Length);
+                Array.Copy(strErrorFieldNames, strNew, strErrorFieldNames.Length);
                 for (int iCountNew = strErrorFieldNames.Length; iCountNew < strNew.Length; iCountNew++)
                 {
                     strNew[iCountNew] = "Feld Nr. " + iCountNew;
@@ -125,8 +125,7 @@ namespace Aldetec.Protron.Logic
             }
             // After the ASCII conversion above, every character encodes to one byte, so the string
             // length equals the byte count.
-            byte[] bytData = Encoding.ASCII.GetBytes(strSource);
-            return bytData;
+            return Encoding.ASCII.GetBytes(strSource);
         }
 
         /// <summary>
@@ -153,8 +152,7 @@ namespace Aldetec.Protron.Logic
             // becomes 0x100, which throws OverflowException, and negative numbers throw
             // FormatException.
             string strHex = iNumberDecimal.ToString();
-            byte bytHex = byte.Parse(strHex, NumberStyles.HexNumber);
-            return bytHex;
+            return byte.Parse(strHex, NumberStyles.HexNumber);
         }
         #endregion
     }
