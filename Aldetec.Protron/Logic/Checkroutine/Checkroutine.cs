@@ -160,8 +160,8 @@ namespace Aldetec.Protron.Logic.Checkroutine
 
 			// The characteristic count is fixed, not stored in the file, while the probe count
 			// depends on the file version.
-			int iCharacteristicCount = (int)Constants.ProtronNeededCharacteristicCount;
-			int iProbeCount = (int)Constants.getProtronNeededProbeCount(version);
+			int iCharacteristicCount = Constants.ProtronNeededCharacteristicCount;
+			int iProbeCount = Constants.getProtronNeededProbeCount(version);
 
 			// Read Checkroutine
 			for (int i = 0; i < iCharacteristicCount; i++)
@@ -211,7 +211,7 @@ namespace Aldetec.Protron.Logic.Checkroutine
 			    oPr.setProbeType(reader.ReadByte());
 			    oPr.ScanRate = reader.ReadUInt16();
 			    oPr.Invert = (reader.ReadUInt16()) == 0 ? false : true;
-			    oPr.FreeStroke = (UInt16)(reader.ReadUInt16());
+			    oPr.FreeStroke = reader.ReadUInt16();
 			    m_lstProbes.Add(oPr);
 			}
 				
