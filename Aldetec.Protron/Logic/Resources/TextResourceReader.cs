@@ -105,23 +105,23 @@ namespace Aldetec.Protron.Logic.Resources
                     }
                     enuSupportedLanguage oldLanguage = CURRENT_LANGUAGE;
                     CURRENT_LANGUAGE = value;
-                    int iOldLCID;
+                    int iNewLCID;
                     // Label and NumbersOnly have no real LCID, so the UI culture's LCID is passed
                     // as the last event argument instead.
                     if (CURRENT_LANGUAGE == enuSupportedLanguage.Label || CURRENT_LANGUAGE == enuSupportedLanguage.NumbersOnly)
                     {
                         // spezielle Sprache: es wird die LCID der System-Oberfläche verwendet
-                        iOldLCID = (int)System.Globalization.CultureInfo.CurrentUICulture.LCID;
+                        iNewLCID = System.Globalization.CultureInfo.CurrentUICulture.LCID;
                     }
                     else
                     {
-                        iOldLCID = (int)CURRENT_LANGUAGE;
+                        iNewLCID = (int)CURRENT_LANGUAGE;
                     }
                     if (LanguageChanged != null)
                     {
                         // The third argument is the old language cast to int. The fourth is the
                         // LCID computed above for the new language.
-                        LanguageChanged(oldLanguage, CURRENT_LANGUAGE, (int)oldLanguage, iOldLCID);                        
+                        LanguageChanged(oldLanguage, CURRENT_LANGUAGE, (int)oldLanguage, iNewLCID);                        
                     }
                     
                 }
@@ -158,10 +158,10 @@ namespace Aldetec.Protron.Logic.Resources
                                 strValue = text.get_LangText(iLanguage);
                                 if (strValue != null)
                                 {
-                                    foreach (string strOldTextIDKey in MAP_TEXTREPLACEMENT.Keys)
+                                    foreach (string strOldValue in MAP_TEXTREPLACEMENT.Keys)
                                     {
-                                        strNewValue = MAP_TEXTREPLACEMENT[strOldTextIDKey];
-                                        strValue = strValue.Replace(strOldTextIDKey, strNewValue);
+                                        strNewValue = MAP_TEXTREPLACEMENT[strOldValue];
+                                        strValue = strValue.Replace(strOldValue, strNewValue);
                                     }
                                     text.set_LangText(iLanguage, strValue);
                                 }
