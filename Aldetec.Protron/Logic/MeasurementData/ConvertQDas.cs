@@ -17,7 +17,7 @@ namespace Aldetec.Protron.Logic.MeasurementData
         /// <summary>
         /// Trennzeichen zwischen Merkmalen
         /// </summary>
-        private const char FIELD_SEPARATOR_CHARACTERITICS = '\u000F';
+        private const char FIELD_SEPARATOR_CHARACTERISTICS = '\u000F';
 
         /// <summary>
         /// Trennzeichen zwischen Zusatzwerten eines Merkmals
@@ -296,7 +296,7 @@ namespace Aldetec.Protron.Logic.MeasurementData
                         // Zeitstempel
                         strBld.Append(characteristic.Timestamp.ToString(ConvertQDas.FORMAT_DATETIME_QDAS));
                         // Trennung Messung Folgemerkmal(e)
-                        strBld.Append(ConvertQDas.FIELD_SEPARATOR_CHARACTERITICS);
+                        strBld.Append(ConvertQDas.FIELD_SEPARATOR_CHARACTERISTICS);
                     }
 
                     writer.Write(strBld.ToString());

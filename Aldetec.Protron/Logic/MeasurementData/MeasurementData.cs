@@ -107,11 +107,11 @@ namespace Aldetec.Protron.Logic.MeasurementData
             {
                 // Only the first characteristic's timestamp decides the order; all other
                 // characteristics are ignored.
-                MeasurementData.MeasurementDataCharacteristic refCharacterisitic = this.getCharacteristicValue(1);
-                MeasurementData.MeasurementDataCharacteristic refCharacterisiticToCompare = refMDToCompare.getCharacteristicValue(1);
-                if (refCharacterisitic != null)
+                MeasurementData.MeasurementDataCharacteristic refCharacteristic = this.getCharacteristicValue(1);
+                MeasurementData.MeasurementDataCharacteristic refCharacteristicToCompare = refMDToCompare.getCharacteristicValue(1);
+                if (refCharacteristic != null)
                 {
-                    intResult = refCharacterisitic.Timestamp.CompareTo(refCharacterisiticToCompare.Timestamp);
+                    intResult = refCharacteristic.Timestamp.CompareTo(refCharacteristicToCompare.Timestamp);
                 }
                 else
                 {
