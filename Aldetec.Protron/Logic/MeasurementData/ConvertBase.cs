@@ -352,11 +352,11 @@ namespace Aldetec.Protron.Logic.MeasurementData
             m_mapMetadata.Clear();
         }
 
-        private void addMetaDataColumns(IList<string> lstColumns, object strColumnContent, int iColumnsToAdd)
+        private void addMetaDataColumns(IList<string> lstColumns, object objColumnContent, int iColumnsToAdd)
         {
             // A null value throws here. getMetadata never returns null for a missing entry, but
             // characteristic properties might.
-            lstColumns.Add(strColumnContent.ToString());
+            lstColumns.Add(objColumnContent.ToString());
             // Adds iColumnsToAdd-1 empty cells after the content. A count of 0 or 1 adds just the
             // content.
             for (int addNr = 1; addNr < iColumnsToAdd; addNr++)
