@@ -119,26 +119,26 @@ namespace Aldetec.Protron.Logic.MeasurementData
         {
             get 
             {
-                string strRight = string.Empty;
+                string strFileExtension = string.Empty;
 
                 // The extension follows the current state, so each doConvert step writes to a
                 // different file under the same base name.
                 switch (this.m_machineState)
                 {
                     case MachineState.WriteDFD:
-                        strRight = EXPORT_FILE_EXTENSION_DFD;
+                        strFileExtension = EXPORT_FILE_EXTENSION_DFD;
                         break;
                     case MachineState.WriteDFQ:
-                        strRight = EXPORT_FILE_EXTENSION_DFQ;
+                        strFileExtension = EXPORT_FILE_EXTENSION_DFQ;
                         break;
                     case MachineState.WriteDFX:
-                        strRight = EXPORT_FILE_EXTENSION_DFX;
+                        strFileExtension = EXPORT_FILE_EXTENSION_DFX;
                         break;
                     default:
                         throw new AldetecUnreachableException("unbekannter Maschinenstatus um Dateiendung zu ermitteln: " + this.m_machineState);
                 }
 
-                return strRight;
+                return strFileExtension;
             }
         }
 
