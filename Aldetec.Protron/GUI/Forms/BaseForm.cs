@@ -193,7 +193,7 @@ namespace Aldetec.Protron.GUI.Forms
         [Browsable(true)]
         [Category("Extras")]
         [DefaultValue(AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right)]
-        public AnchorStyles HelpTextAchoring
+        public AnchorStyles HelpTextAnchoring
         {
             get
             {

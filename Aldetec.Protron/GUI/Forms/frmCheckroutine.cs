@@ -237,7 +237,7 @@ namespace Aldetec.Protron.GUI.Forms
             InitializeComponent();
             // The help box anchors on all sides, so it grows with the form while the buttons stay
             // at the bottom right.
-            HelpTextAchoring = AnchorStyles.Top | AnchorStyles.Bottom
+            HelpTextAnchoring = AnchorStyles.Top | AnchorStyles.Bottom
                                | AnchorStyles.Left | AnchorStyles.Right;
             // The caption comes from the text table, so the designer's empty Text is always
             // replaced here.
