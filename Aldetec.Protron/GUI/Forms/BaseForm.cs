@@ -234,9 +234,9 @@ namespace Aldetec.Protron.GUI.Forms
         {
             ErrorLoggerXML.Add(e);
         }
-        protected static void logException(TextIDs txtAdditional, object[] txtTextParams, Exception e)
+        protected static void logException(TextIDs txtAdditional, object[] objTextParams, Exception e)
         {
-            ErrorLoggerXML.Add(getText(txtAdditional, txtTextParams));
+            ErrorLoggerXML.Add(getText(txtAdditional, objTextParams));
             ErrorLoggerXML.Add(e);
         }
         protected void setErrorControl(Control control, TextIDs errTextID, bool bShowErrAsMessageToo)
@@ -353,7 +353,7 @@ namespace Aldetec.Protron.GUI.Forms
         protected bool checkUserInputMandatory(IValidateableControl valueField)
         {
             Aldetec.Protron.Logic.Tools.checkParamsMandatory(valueField, "valueField");
-            Boolean bValueChacked = true;
+            Boolean bValueChecked = true;
             if (valueField.validationContent.Length == 0)
             {
                 // Used when the field has no displayText, because the mandatory-input text needs a
@@ -365,19 +365,19 @@ namespace Aldetec.Protron.GUI.Forms
                 };
 
                 errorProvider.SetError(valueField.asControl, strError);
-                bValueChacked = false;
+                bValueChecked = false;
             }
             else
             {
                 errorProvider.SetError(valueField.asControl, String.Empty);
             }
 
-            return bValueChacked;
+            return bValueChecked;
         }
         protected bool checkUserInputMandatory(params IValidateableControl[] valueFields)
         {
             Aldetec.Protron.Logic.Tools.checkParamsMandatory(valueFields, "valueFields");
-            Boolean bValueChacked = true;
+            Boolean bValueChecked = true;
             List<string> lstMissingFields = new List<string>();
             Control ctrl4Focus = null;
 
@@ -434,7 +434,7 @@ namespace Aldetec.Protron.GUI.Forms
 
                 TextIDs txtID = txtMessageID;
                 showSimpleError(getText(txtID, new[] { sbFields.ToString() }));
-                bValueChacked = false;
+                bValueChecked = false;
             }
 
             if (ctrl4Focus != null)
@@ -443,7 +443,7 @@ namespace Aldetec.Protron.GUI.Forms
 
             }
 
-            return bValueChacked;
+            return bValueChecked;
 
         }
 
