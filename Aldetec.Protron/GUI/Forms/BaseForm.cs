@@ -270,8 +270,7 @@ namespace Aldetec.Protron.GUI.Forms
             Aldetec.Protron.Logic.Tools.checkParamsMandatory(objHelpTag, "objHelpTag");
             // Params of null selects the unformatted text lookup rather than formatting with an
             // empty array.
-            String strText = ((objHelpTag.Params == null) ? getText(objHelpTag.TextID) : getText(objHelpTag.TextID, objHelpTag.Params));
-            return strText;
+            return ((objHelpTag.Params == null) ? getText(objHelpTag.TextID) : getText(objHelpTag.TextID, objHelpTag.Params));
         }
 
         public static string getText(TextIDs textID, params object[] objParams)
@@ -432,8 +431,7 @@ namespace Aldetec.Protron.GUI.Forms
                     sbFields.Append(strDisplayText);
                 }
 
-                TextIDs txtID = txtMessageID;
-                showSimpleError(getText(txtID, new[] { sbFields.ToString() }));
+                showSimpleError(getText(txtMessageID, new[] { sbFields.ToString() }));
                 bValueChecked = false;
             }
 
