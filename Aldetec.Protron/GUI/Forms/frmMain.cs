@@ -763,18 +763,17 @@ namespace Aldetec.Protron.GUI.Forms
                 {
                     // Menu tags hold the language number as text, cast straight to the enum. A tag
                     // that is not a number, or a negative one, is ignored.
-                    var b = int.TryParse(strLanguageTag, out var t);
-                    if (b && t >= 0)
+                    if (int.TryParse(strLanguageTag, out var iLanguage) && iLanguage >= 0)
                     {
                         // The setting is changed before it is stored, so a failed write to the
                         // database still switches the language for this session.
-                        TextResourceReader.Language = (TextResourceReader.enuSupportedLanguage) t;
+                        TextResourceReader.Language = (TextResourceReader.enuSupportedLanguage) iLanguage;
 
                         #region Sprache speichern
                         try
                         {
                             var SettingsTableAdapter = new SettingsTableAdapters.SettingsAccessor();
-                            SettingsTableAdapter.setLanguage(t);
+                            SettingsTableAdapter.setLanguage(iLanguage);
                         }
                         catch (Exception ex)
                         {
