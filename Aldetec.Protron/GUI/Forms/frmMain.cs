@@ -140,14 +140,14 @@ namespace Aldetec.Protron.GUI.Forms
 
                         FileIO.StringLength = iStringLength;
                     }
-                    catch (Exception epx)
+                    catch (Exception ex)
                     {
                         // Unlike the earlier steps, this failure is rethrown rather than only
                         // reported, so the rest of OnLoad does not run.
                         throw new AldetecGUIException(getText(
                             TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, 
                             new object[] { getText(TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_TEXTLENGTH) }), 
-                            epx);
+                            ex);
                     }
 
                     try
@@ -179,7 +179,7 @@ namespace Aldetec.Protron.GUI.Forms
                             }
                         }
                     }
-                    catch(Exception epx)
+                    catch(Exception ex)
                     {
                         throw new AldetecGUIException(
                             getText(
@@ -188,7 +188,7 @@ namespace Aldetec.Protron.GUI.Forms
                                 {
                                     getText(TextIDs.IDT_ERR_DB_STEP_READ_EXPECTED_IMPORTFILESIZE)
                                 }),
-                            epx);
+                            ex);
                     }
                 }
                 #endregion
@@ -564,13 +564,13 @@ namespace Aldetec.Protron.GUI.Forms
 
                 try
                 {
-                    var databaseAccesor = new DatabaseTableAdapters.CheckRoutineAccessor();
+                    var databaseAccessor = new DatabaseTableAdapters.CheckRoutineAccessor();
                     strErrorMessage = getText(TextIDs.IDT_ERR_DB_STEP_READ_CHECKSTEP_RINGMEMORY);
                     // A null flag counts as false and a null timestamp as DateTime.MinValue.
                     // strErrorMessage names the step that failed for the error text.
-                    bRingMemoryOld = databaseAccesor.getRingMemoryFlagByID(item.ID) ?? default(bool);
+                    bRingMemoryOld = databaseAccessor.getRingMemoryFlagByID(item.ID) ?? default(bool);
                     strErrorMessage = getText(TextIDs.IDC_CHECKROUTINE_LBL_LASTCHANGED);
-                    dtTimestamp = databaseAccesor.getTimestampByNameProtron(item.ValueProtron) ?? default(DateTime);
+                    dtTimestamp = databaseAccessor.getTimestampByNameProtron(item.ValueProtron) ?? default(DateTime);
                 }
                 catch (Exception ex)
                 {
@@ -1131,11 +1131,11 @@ namespace Aldetec.Protron.GUI.Forms
 
                     var charPage  = new TabPage(getText(TextIDs.IDT_FRMMAIN_LBL_TABPAGES_CHARACTERISTICS, iCounter));
                     charPage.Tag  = new HelpTagObject(TextIDs.IDT_FRMMAIN_LBL_TABPAGES_CHARACTERISTICS, new object[] { iCounter });
-                    var charCtrol = new ucCharacteristic(iCounter, iDBIDCheckroutine);
-                    charCtrol.saveDBDataStep += new Protron.DBAccess.Procedures.DBActionProgressedHandler(this.OnDBActionProgressed);
-                    charCtrol.Dock   = DockStyle.Fill;
-                    charPage.Controls.Add(charCtrol);
-                    charCtrol.DataChanged   += new EventHandler(this.OnDataChanged);
+                    var charControl = new ucCharacteristic(iCounter, iDBIDCheckroutine);
+                    charControl.saveDBDataStep += new Protron.DBAccess.Procedures.DBActionProgressedHandler(this.OnDBActionProgressed);
+                    charControl.Dock   = DockStyle.Fill;
+                    charPage.Controls.Add(charControl);
+                    charControl.DataChanged   += new EventHandler(this.OnDataChanged);
                     this.tabPages.TabPages.Add(charPage);
 
                     if (iCounter == 1)
