@@ -902,28 +902,28 @@ namespace Aldetec.Protron.GUI.Forms
         /// </summary>
         private void enableItems()
         {
-            // "bOnLoad" is true once the database has answered. Creating plans needs only that;
+            // "bDBConnected" is true once the database has answered. Creating plans needs only that;
             // rename, delete and save need a selection, and export needs at least one plan in the
             // list.
-            var bOnLoad = this.IsDataBaseConnected;
+            var bDBConnected = this.IsDataBaseConnected;
             var bItemSelected = this.lstCheckroutines.SelectedIndex != -1;
             var bItemAdded = this.lstCheckroutines.Items.Count > 0;
             
             // Menu items
-            this.mnuMainCheckroutine.Enabled = bOnLoad;
+            this.mnuMainCheckroutine.Enabled = bDBConnected;
             this.mnuCheckroutineDelete.Enabled = bItemSelected;
             this.mnuFileExport.Enabled = bItemAdded;
             this.mnuFileSave.Enabled = bItemSelected;
 
             // ToolBar items
-            this.tbbCheckroutineNew.Enabled = bOnLoad;
+            this.tbbCheckroutineNew.Enabled = bDBConnected;
             this.tbbCheckroutineRename.Enabled = bItemSelected;
             this.tbbCheckroutineDelete.Enabled = bItemSelected;
             this.tbbFileExport.Enabled = bItemAdded;
             this.tbbFileSave.Enabled = bItemSelected;
 
             // Context menues
-            this.ctmItemCheckroutinesNew.Enabled = bOnLoad;
+            this.ctmItemCheckroutinesNew.Enabled = bDBConnected;
             this.ctmItemCheckroutinesRename.Enabled = bItemSelected;
             this.ctmItemCheckroutinesDelete.Enabled = bItemSelected;
 
