@@ -136,9 +136,7 @@ namespace Aldetec.Protron.GUI.Forms
                     {
                         var databaseAccessor = new DatabaseTableAdapters.SystemdataAccessor();
                         // A null length from the database gives FileIO.StringLength = 0.
-                        int iStringLength = (int?)databaseAccessor.getProtronFormatStringLength() ?? default(int);
-
-                        FileIO.StringLength = iStringLength;
+                        FileIO.StringLength = (int?)databaseAccessor.getProtronFormatStringLength() ?? default(int);
                     }
                     catch (Exception ex)
                     {
@@ -889,9 +887,8 @@ namespace Aldetec.Protron.GUI.Forms
             }
             catch (Exception ex)
             {
-                var strBefore = getText(TextIDs.IDT_ERR_DB_STEP_READ_CHECKROUTINES);
                 // Any read error is rethrown, so enableItems is then skipped.
-                throw new AldetecGUIException(getText(TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, strBefore), ex);
+                throw new AldetecGUIException(getText(TextIDs.IDT_ERR_GENERAL_WITH_FURTHER_DETAILS, getText(TextIDs.IDT_ERR_DB_STEP_READ_CHECKROUTINES)), ex);
             }
 
             this.enableItems();
@@ -1021,9 +1018,7 @@ namespace Aldetec.Protron.GUI.Forms
                 {
                     oldTag.Params = objNewInfoParams;
 
-                    var strNewMessage = getText(oldTag);
-
-                    this.lblProgresssActionInfo.Text = strNewMessage;
+                    this.lblProgresssActionInfo.Text = getText(oldTag);
 
                     System.Windows.Forms.Application.DoEvents();
                 }
@@ -1102,10 +1097,9 @@ namespace Aldetec.Protron.GUI.Forms
                 try
                 {
                     var systemdataAccessor = new DatabaseTableAdapters.SystemdataAccessor();
-                    var fCharCount = systemdataAccessor.getDefaultCharacteristicCountPerCheckroutine();
                     // A null default count gives 0 characteristic pages, and only the probes page
                     // is shown.
-                    iCharCount = (int?) fCharCount ?? default(int);
+                    iCharCount = (int?) systemdataAccessor.getDefaultCharacteristicCountPerCheckroutine() ?? default(int);
                 }
                 catch(Exception ex)
                 {
