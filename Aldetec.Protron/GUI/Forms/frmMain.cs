@@ -163,13 +163,12 @@ namespace Aldetec.Protron.GUI.Forms
                         // slots 0, 1, 2….
                         while (bContinue)
                         {
-                            // ReSharper disable once RedundantCast
-                            long? uint64FileSize = (long?)databaseAccessor.getExpectedProtronFileSizeByFileVersionPlusBaseID(iBaseID + bCounter);
-                            if(uint64FileSize != null)
+                            long? lFileSize = (long?)databaseAccessor.getExpectedProtronFileSizeByFileVersionPlusBaseID(iBaseID + bCounter);
+                            if(lFileSize != null)
                             {
                                 // The post-increment stores the size under the current counter
                                 // value and then moves on to the next ID.
-                                FileIO.setCheckroutineExpectedFilesize(bCounter++, uint64FileSize.Value);
+                                FileIO.setCheckroutineExpectedFilesize(bCounter++, lFileSize.Value);
                             }
                             else
                             {
