@@ -453,10 +453,10 @@ namespace Aldetec.Protron.GUI.Forms
 		/// set some items enabled or disabled, depending on selected status of items etc
 		/// </summary>
 		private void enableItems() {
-			bool bUnSelectedItems = ( lstCheckroutinesExisting.SelectedItems.Count > 0 );
+			bool bSelectedExistingItems = ( lstCheckroutinesExisting.SelectedItems.Count > 0 );
 			bool bSelectedItems = ( getSelectedExportCheckroutineItems().Count > 0 );
 
-			this.btnExport.Enabled = bUnSelectedItems;
+			this.btnExport.Enabled = bSelectedExistingItems;
 			this.btnUnexport.Enabled = bSelectedItems;
 			this.btnSlotUp.Enabled = bSelectedItems;
 			this.btnSlotDown.Enabled = bSelectedItems;
@@ -658,8 +658,8 @@ namespace Aldetec.Protron.GUI.Forms
 
 										//factors
 										//each characteristic has got its own setting of factors for the respective checkroutine
-										DatabaseTableAdapters.ProbeCharacteristicFactorsJoinAccessor tableFactorJoination = new DatabaseTableAdapters.ProbeCharacteristicFactorsJoinAccessor();
-										ProbeCharacteristicFactorsJoinedDataTable tblFactorJoin = tableFactorJoination.getByIDCharacteristic( recCharacteristic.ID );
+										DatabaseTableAdapters.ProbeCharacteristicFactorsJoinAccessor tableFactorJoin = new DatabaseTableAdapters.ProbeCharacteristicFactorsJoinAccessor();
+										ProbeCharacteristicFactorsJoinedDataTable tblFactorJoin = tableFactorJoin.getByIDCharacteristic( recCharacteristic.ID );
 										// Only the first iProbes4FirmWareFile factors are written,
 										// so extra rows are ignored and too few rows abort the
 										// export.
