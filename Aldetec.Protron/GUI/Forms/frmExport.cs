@@ -641,8 +641,8 @@ namespace Aldetec.Protron.GUI.Forms
 											// below 10 get the first math function from getAll
 											// plus a warning. Other firmware writes ID 12 and zero
 											// factors.
-											if ( iMathID == 12 ) {
-												if ( firmwareDataTable[0].ID < 10 ) {
+											if ( iMathID == Constants.MATHFUNCTION_PROTRONID_AVGM1TO3 ) {
+												if ( firmwareDataTable[0].ID < Constants.ID_FIRMWARE_MIN_FOR_MATH_AVGM1TO3 ) {
 													iMathID = adapter.getAll()[0].ID;
 													warningInfo.Add( TextIDs.IDT_UCCHAR_MATH_AVGM1M3 );
 												}
