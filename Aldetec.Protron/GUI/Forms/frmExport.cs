@@ -127,8 +127,7 @@ namespace Aldetec.Protron.GUI.Forms
 			}
 			try {
 				SettingsTableAdapters.SettingsAccessor settingsAccessor = new SettingsTableAdapters.SettingsAccessor();
-				string strLastPath = settingsAccessor.getLastExportFolder();
-				this.txtTargetFolder.Text = strLastPath;
+				this.txtTargetFolder.Text = settingsAccessor.getLastExportFolder();
 			}
 			catch ( Exception ex ) {
 				throw new AldetecGUIException( BaseForm.getText( TextIDs.IDT_ERR_DB_GENERAL_READ, BaseForm.getText( TextIDs.IDT_ERR_DB_STEP_READ_PROTRON_LAST_EXPORTFOLDER ) ), ex );
@@ -556,9 +555,8 @@ namespace Aldetec.Protron.GUI.Forms
 			}
 			// The file name is the base name, then the slot number, then the extension, so slot 3
 			// gives base + "3." + extension in the folder.
-			string strFinalPathName = strExportFolder + Constants.CheckroutineFilenameBase
-						+ iExportSlotNr + "." + Constants.CheckroutineFilenameExtension;
-			return ( strFinalPathName );
+			return ( strExportFolder + Constants.CheckroutineFilenameBase
+						+ iExportSlotNr + "." + Constants.CheckroutineFilenameExtension );
 		}//getCheckroutineFilename()
 
 
@@ -778,8 +776,6 @@ namespace Aldetec.Protron.GUI.Forms
 							else {
 								throw new AldetecUnreachableException( "mehr als einen oder keinen Datensatz zu Prüfschritt ID " + iDBIDCheckroutine + " gefunden" );
 							}
-							long iPosition = writer.BaseStream.Length;
-							long iFileLenEx = FileIO.getCheckroutineExpectedFilesize( fileVersion );
 						}
 						finally {
 							if ( writer != null ) {
