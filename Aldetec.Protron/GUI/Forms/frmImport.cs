@@ -526,9 +526,9 @@ namespace Aldetec.Protron.GUI.Forms
                             Import import = new Import(strFilenamePathSelectedFile);
                             int iIDDBCheckroutine = import.doImport(strPlanName, strPlanNameProtron, null);
                             m_iCheckroutinesImported++;
-                            if (h != null)
+                            if (m_checkroutineImportedHandler != null)
                             {
-                                h(iIDDBCheckroutine);
+                                m_checkroutineImportedHandler(iIDDBCheckroutine);
                             }
                         }
                         else
@@ -699,15 +699,15 @@ namespace Aldetec.Protron.GUI.Forms
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                h += value;
+                m_checkroutineImportedHandler += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                h -= value;
+                m_checkroutineImportedHandler -= value;
             }
         }
-        CheckroutineImportedHandler h;
+        CheckroutineImportedHandler m_checkroutineImportedHandler;
         string m_strFilenameExportBase;
         string m_strFileextensionExport;
         int m_iCheckroutinesImported;
