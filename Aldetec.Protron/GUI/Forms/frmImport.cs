@@ -587,8 +587,8 @@ namespace Aldetec.Protron.GUI.Forms
                         {
                             // The search pattern is the prefix plus a wildcard plus the extension.
                             // For example, "CR_" and "pcr" give "CR_*.pcr".
-                            string strTester = m_strFilenameExportBase + "*." + m_strFileextensionExport;
-                            string[] files = Directory.GetFiles(strImportPath, strTester);
+                            string strSearchPattern = m_strFilenameExportBase + "*." + m_strFileextensionExport;
+                            string[] files = Directory.GetFiles(strImportPath, strSearchPattern);
                             // The progress range is set to the number of matching files, including
                             // files later skipped as invalid.
                             raiseProcessStepEvent(string.Empty, Procedures.DBAction.Insert, files.Length, ProgressbarStepAction.InitTo0);
@@ -649,7 +649,7 @@ namespace Aldetec.Protron.GUI.Forms
         {
             get
             {
-                int i = 0;
+                int iStepCount = 0;
                 using (new MouseCursorScope(this))
                 {
                     // Anzahl aller Schritte für alle Pläne
@@ -664,7 +664,7 @@ namespace Aldetec.Protron.GUI.Forms
                             using (BinaryReader br = new BinaryReader(fs))
                             {
                                 byte bFileVersion = FileIO.getCheckroutineFileVersion(br);
-                                i += Import.getStepCountImportSingleFile(bFileVersion);
+                                iStepCount += Import.getStepCountImportSingleFile(bFileVersion);
                             }
                         }
                         catch (Exception ex)
@@ -682,7 +682,7 @@ namespace Aldetec.Protron.GUI.Forms
                         }
                     }
                 } // end using mousecursorscope
-                return i;
+                return iStepCount;
             }
 
         }
