@@ -256,8 +256,7 @@ namespace Aldetec.Protron.GUI.Forms
                 try
                 {
                     SettingsAccessor settingsAccessor = new SettingsAccessor();
-                    string strImportFolder = settingsAccessor.getLastImportFolder();
-                    this.txtImportFolder.Text = strImportFolder;
+                    this.txtImportFolder.Text = settingsAccessor.getLastImportFolder();
                 }
                 catch (Exception ex)
                 {
@@ -383,7 +382,7 @@ namespace Aldetec.Protron.GUI.Forms
                                                                         + checkRoutineAccessor.getCheckroutineCountByName(strPlanName).GetValueOrDefault();
                                 // A new plan is only created when there is no clash and a name is
                                 // present. An empty name always goes to the rename path below.
-                                if (iNumberOfExistingCheckroutines == 0 && strPlanName.Length > 0 && strPlanName.Length > 0)
+                                if (iNumberOfExistingCheckroutines == 0 && strPlanName.Length > 0)
                                 {
                                     // neue erstellen
                                     // die Standard-Merkmale anlegen
@@ -603,7 +602,7 @@ namespace Aldetec.Protron.GUI.Forms
                                     long lExpectedSize = FileIO.getCheckroutineExpectedFilesize(bFileVersion);
                                     // long.MinValue marks an unknown version. Files that are
                                     // unknown or too short are left out without a message.
-                                    if ((lExpectedSize != long.MinValue) && ((long)br.BaseStream.Length >= lExpectedSize))
+                                    if ((lExpectedSize != long.MinValue) && (br.BaseStream.Length >= lExpectedSize))
                                     {
                                         string strHeaderCheckroutine = FileIO.getStringFromStream(br);
                                         string strFileVersion = getText(TextIDs.IDT_IMPORT_FILEVERSION, bFileVersion);
