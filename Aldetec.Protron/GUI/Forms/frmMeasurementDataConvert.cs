@@ -512,13 +512,13 @@ namespace Aldetec.Protron.GUI.Forms {
 				//Contstruktor-Referenz hier einzeln herstellen, weil auch über den Container
 				//des Parent-Objektes die Interfaceversion zurcükgegeben wird
 
-				Aldetec.Protron.Logic.MeasurementData.ConvertBase cvBase = new Logic.MeasurementData.ConvertCSV();
+				Aldetec.Protron.Logic.MeasurementData.ConvertBase cvCSV = new Logic.MeasurementData.ConvertCSV();
 				Aldetec.Protron.Logic.MeasurementData.ConvertBase cvQDas = new Logic.MeasurementData.ConvertQDas();
 
 				// The order must match bChkConvertedCreated below.
 				Aldetec.Protron.Logic.MeasurementData.ConvertBase[] converters = new
 					Aldetec.Protron.Logic.MeasurementData.ConvertBase[] {
-						this.m_exportExcel, cvBase, cvQDas };
+						this.m_exportExcel, cvCSV, cvQDas };
 
 				// The order must match the converters array: Excel, CSV, Q-DAS. Excel only counts
 				// while its checkbox is visible, so a stored check state cannot request Excel when
@@ -631,8 +631,8 @@ namespace Aldetec.Protron.GUI.Forms {
 									// CSV and Q-DAS take their metadata from the Excel converter,
 									// so the device name set on m_exportExcel above is needed here
 									// even when no Excel file is written.
-									cvBase.setMetaData(this.m_exportExcel);
-									cvBase.doConvert(measuring, oCheckroutine, strExportFilenameBase);
+									cvCSV.setMetaData(this.m_exportExcel);
+									cvCSV.doConvert(measuring, oCheckroutine, strExportFilenameBase);
 									bContinue = false;
 								} catch (Exception exc) {
 									logException(exc);
