@@ -543,7 +543,7 @@ namespace Aldetec.Protron.GUI.Forms {
 					this.m_bAllowClosing = true;
 					using (new MouseCursorScope(this)) {
 						try {
-							oCheckroutine.readFromProtronBinFile(itmMeasurementData.CheckrountineFilename,
+							oCheckroutine.readFromProtronBinFile(itmMeasurementData.CheckroutineFilename,
 								getText(TextIDs.IDT_DB_DEFAULT_CHARACTERISTIC_NAMEPROTRON));
 
 							//Eingabe des Bauteilbezeichners
@@ -562,7 +562,7 @@ namespace Aldetec.Protron.GUI.Forms {
 							this.m_bAllowClosing = false;
 							throw new AldetecGUIException(getText(
 								TextIDs.IDT_IMPORTDATA_ERR_IMPORTCHECKROUTINE,
-								itmMeasurementData.CheckrountineFilename), exc);
+								itmMeasurementData.CheckroutineFilename), exc);
 						}
 					}
 				}
@@ -937,27 +937,27 @@ namespace Aldetec.Protron.GUI.Forms {
 
 		private class ListItemMeasurementData : BaseListControlItem {
 			private string m_strCheckroutineFilename;
-			private string m_strCheckrountineName;
+			private string m_strCheckroutineName;
 			private string m_strMeasurementDataFilename;
 			private byte m_bytFileVersion;
 
 			public ListItemMeasurementData(string strMeasurementDataFilename,
-				byte bytMeasuremenetDataFileVersion, string strCheckroutineFilename,
+				byte bytMeasurementDataFileVersion, string strCheckroutineFilename,
 				string strCheckroutineName) : base(Int32.MinValue, String.Empty) {
 				this.m_strCheckroutineFilename = strCheckroutineFilename;
-				this.m_strCheckrountineName = strCheckroutineName;
-				this.m_bytFileVersion = bytMeasuremenetDataFileVersion;
+				this.m_strCheckroutineName = strCheckroutineName;
+				this.m_bytFileVersion = bytMeasurementDataFileVersion;
 				this.m_strMeasurementDataFilename = strMeasurementDataFilename;
 			}
 			#region Eigenschaften
-			public string CheckrountineFilename {
+			public string CheckroutineFilename {
 				get {
 					return this.m_strCheckroutineFilename;
 				}
 			}
 			public string CheckroutineName {
 				get {
-					return this.m_strCheckrountineName;
+					return this.m_strCheckroutineName;
 				}
 			}
 			public byte MeasurementDataFileVersion {
@@ -977,7 +977,7 @@ namespace Aldetec.Protron.GUI.Forms {
 					string strFilenameDisplay = Path.GetFileName(
 						this.m_strMeasurementDataFilename);
 
-					return strFilenameDisplay + " (\"" + this.m_strCheckrountineName
+					return strFilenameDisplay + " (\"" + this.m_strCheckroutineName
 						+ "\"" + strVersion + ")";
 				}
 			}
