@@ -413,11 +413,11 @@ namespace Aldetec.Protron.GUI.Forms {
 
 			string[] filenames = new string[converters.Length];
 
-			int iTmp = 0;
+			int iIndex = 0;
 			foreach (Logic.MeasurementData.ConvertBase exporter in converters) {
 				// Each converter adds its own ending to the base name, so one base name gives up
 				// to three target files.
-				filenames[iTmp++] = exporter.getExportFilenameFull(strExportFilenameBase);
+				filenames[iIndex++] = exporter.getExportFilenameFull(strExportFilenameBase);
 			}
 			// Only converters whose flag is set are checked. Each existing file is listed on its
 			// own line in a single overwrite question.
@@ -879,9 +879,9 @@ namespace Aldetec.Protron.GUI.Forms {
 									infsD = new FileStream(strFileMD, FileMode.Open,
 										FileAccess.Read);
 									using (BinaryReader reader = new BinaryReader(infsD)) {
-										byte md_bytVersion = FileIO.getMeasurementDataFileVersion(reader);
+										byte bytVersion = FileIO.getMeasurementDataFileVersion(reader);
 										ListItemMeasurementData newItem = new
-											ListItemMeasurementData(strFileMD, md_bytVersion, strFileCR, strCheckroutineName);
+											ListItemMeasurementData(strFileMD, bytVersion, strFileCR, strCheckroutineName);
 										this.lstDataExisting.Items.Add(newItem);
 									}
 								}
