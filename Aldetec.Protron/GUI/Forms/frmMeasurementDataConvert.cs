@@ -101,8 +101,7 @@ namespace Aldetec.Protron.GUI.Forms {
 					// to load.
 					TextIDs eStep = TextIDs.IDT_ERR_DB_READ_STEP_DATAIMPORT_LASTDIR;
 					try {
-						string strImportFolder = oSettings.getLastDataImportFolder();
-						this.txtImportFolder.Text = strImportFolder;
+						this.txtImportFolder.Text = oSettings.getLastDataImportFolder();
 
 						eStep = TextIDs.IDT_ERR_DB_READ_STEP_DATAIMPORT_LASTSELECTEDDEVICEID;
 						int iID = 0;
@@ -385,9 +384,7 @@ namespace Aldetec.Protron.GUI.Forms {
 		/// Returns true only when the user chose Retry.
 		/// </summary>
 		private bool askUserTryAgain(string strFilenameBase, string strErrorText) { 
-			string[] strArray = new String[] { strFilenameBase, strErrorText };
-
-			DialogResult res = askQuestion(TextIDs.IDT_IMPORTDATA_ERR_EXPORTGENERAL, strArray,
+			DialogResult res = askQuestion(TextIDs.IDT_IMPORTDATA_ERR_EXPORTGENERAL, new String[] { strFilenameBase, strErrorText },
 				MessageBoxButtons.RetryCancel);
 			return (res == DialogResult.Retry);
 		}
