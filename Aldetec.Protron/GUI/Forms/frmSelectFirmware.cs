@@ -50,10 +50,10 @@ namespace Aldetec.Protron.GUI.Forms
                 //Letzte selektierte Firmware in die DB schreiben
                 try
                 {
-                    SettingsAccessor accesssettings = new SettingsAccessor();
+                    SettingsAccessor accessSettings = new SettingsAccessor();
                     // The selected text is saved on every close, including Cancel, so the next
                     // opening preselects it.
-                    accesssettings.setLastSelectedFirmware(cmdSelectedFirmware.Text);
+                    accessSettings.setLastSelectedFirmware(cmdSelectedFirmware.Text);
                 }
                 catch (Exception ex)
                 {
