@@ -171,7 +171,7 @@ namespace Aldetec.Protron.Tests
             using (var frm = new frmSelectFirmware(m_strDir))
             {
                 frm.Show();
-                Assert.Equal(10, field<ComboBox>(frm, "cmdSelectedFirmware").Items.Count);
+                Assert.Equal(10, field<ComboBox>(frm, "cmbSelectedFirmware").Items.Count);
                 Assert.Equal(strExpected, frm.SelectedFirmware);
             }
         }

@@ -31,7 +31,7 @@ namespace Aldetec.Protron.GUI.Forms
             this.btnCancel = new Aldetec.Components.WinControls.GlowButton();
             this.btnOK = new Aldetec.Components.WinControls.GlowButton();
             this.grpSelectFirmware = new System.Windows.Forms.GroupBox();
-            this.cmdSelectedFirmware = new System.Windows.Forms.ComboBox();
+            this.cmbSelectedFirmware = new System.Windows.Forms.ComboBox();
             this.grpStateInfofile = new System.Windows.Forms.GroupBox();
             this.txtStateInfofile = new System.Windows.Forms.TextBox();
             this.grpSelectFirmware.SuspendLayout();
@@ -76,7 +76,7 @@ namespace Aldetec.Protron.GUI.Forms
             // grpSelectFirmware
             // 
             this.grpSelectFirmware.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.grpSelectFirmware.Controls.Add(this.cmdSelectedFirmware);
+            this.grpSelectFirmware.Controls.Add(this.cmbSelectedFirmware);
             this.grpSelectFirmware.Location = new System.Drawing.Point(12, 12);
             this.grpSelectFirmware.Name = "grpSelectFirmware";
             this.grpSelectFirmware.Size = new System.Drawing.Size(386, 54);
@@ -85,16 +85,16 @@ namespace Aldetec.Protron.GUI.Forms
             this.grpSelectFirmware.Tag = "0x00021002";
             this.grpSelectFirmware.Text = "*wählen Sie die Firmware des Zielgeräts aus";
             // 
-            // cmdSelectedFirmware
+            // cmbSelectedFirmware
             // 
-            this.cmdSelectedFirmware.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.cmdSelectedFirmware.DisplayMember = "Value";
-            this.cmdSelectedFirmware.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmdSelectedFirmware.FormattingEnabled = true;
-            this.cmdSelectedFirmware.Location = new System.Drawing.Point(9, 19);
-            this.cmdSelectedFirmware.Name = "cmdSelectedFirmware";
-            this.cmdSelectedFirmware.Size = new System.Drawing.Size(368, 21);
-            this.cmdSelectedFirmware.TabIndex = 0;
+            this.cmbSelectedFirmware.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmbSelectedFirmware.DisplayMember = "Value";
+            this.cmbSelectedFirmware.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSelectedFirmware.FormattingEnabled = true;
+            this.cmbSelectedFirmware.Location = new System.Drawing.Point(9, 19);
+            this.cmbSelectedFirmware.Name = "cmbSelectedFirmware";
+            this.cmbSelectedFirmware.Size = new System.Drawing.Size(368, 21);
+            this.cmbSelectedFirmware.TabIndex = 0;
             // 
             // grpStateInfofile
             // 
@@ -158,7 +158,7 @@ namespace Aldetec.Protron.GUI.Forms
         private Aldetec.Components.WinControls.GlowButton btnCancel;
         private Aldetec.Components.WinControls.GlowButton btnOK;
         private System.Windows.Forms.GroupBox grpSelectFirmware;
-        private System.Windows.Forms.ComboBox cmdSelectedFirmware;
+        private System.Windows.Forms.ComboBox cmbSelectedFirmware;
         private System.Windows.Forms.GroupBox grpStateInfofile ;
         private System.Windows.Forms.TextBox txtStateInfofile;
     }

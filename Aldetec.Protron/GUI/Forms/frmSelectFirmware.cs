@@ -53,7 +53,7 @@ namespace Aldetec.Protron.GUI.Forms
                     SettingsAccessor accessSettings = new SettingsAccessor();
                     // The selected text is saved on every close, including Cancel, so the next
                     // opening preselects it.
-                    accessSettings.setLastSelectedFirmware(cmdSelectedFirmware.Text);
+                    accessSettings.setLastSelectedFirmware(cmbSelectedFirmware.Text);
                 }
                 catch (Exception ex)
                 {
@@ -179,8 +179,8 @@ namespace Aldetec.Protron.GUI.Forms
                         {
                             // The index passed is the current item count, so each item carries its
                             // position in the list, starting at 0.
-                            BaseListControlItem item = new BaseListControlItem(cmdSelectedFirmware.Items.Count, rw.Firmware);
-                            cmdSelectedFirmware.Items.Add(item);
+                            BaseListControlItem item = new BaseListControlItem(cmbSelectedFirmware.Items.Count, rw.Firmware);
+                            cmbSelectedFirmware.Items.Add(item);
                         }
                     }
                     catch (Exception ex)
@@ -191,21 +191,21 @@ namespace Aldetec.Protron.GUI.Forms
                     }
 
                     //Letzte selektierte Firmware selektieren
-                    if (cmdSelectedFirmware.Items.Count > 0)
+                    if (cmbSelectedFirmware.Items.Count > 0)
                     {
                         //Selektiere die letzte benutzte Firmware
-                        Tools.SelectListBoxItem(cmdSelectedFirmware, strLastFirmware);
+                        Tools.SelectListBoxItem(cmbSelectedFirmware, strLastFirmware);
 
                         // Runs after the last-used firmware is selected, so a version found in the
                         // device info file wins; if it is empty or not in the list, the earlier
                         // selection stays.
-                        Tools.SelectListBoxItem(cmdSelectedFirmware, strInfoFileFW);
+                        Tools.SelectListBoxItem(cmbSelectedFirmware, strInfoFileFW);
 
                         // Reached when neither the stored nor the info-file version matches an
                         // entry; the first firmware is then preselected so the dialog never opens
                         // with nothing chosen while the list has entries.
-                        if (cmdSelectedFirmware.SelectedItem == null)
-                            cmdSelectedFirmware.SelectedIndex = 0;
+                        if (cmbSelectedFirmware.SelectedItem == null)
+                            cmbSelectedFirmware.SelectedIndex = 0;
                     }
                 }
             }
@@ -222,7 +222,7 @@ namespace Aldetec.Protron.GUI.Forms
         {
             get
             {
-                return this.cmdSelectedFirmware.Text;
+                return this.cmbSelectedFirmware.Text;
             }
         }
         #endregion
