@@ -244,7 +244,7 @@ namespace Aldetec.Protron.GUI.Forms
             Text = getText(idCaption, objCaptionTextParams);
 
             //Nur für Protron kompatible Zeichen zulassen
-            txtNameProtron.AllowedRegEx = "[ -~]";
+            txtNameProtron.AllowedRegEx = Constants.REGEX_ALLOWED_CHARS_FOR_PROTRON;
 
             // A null default leaves the field empty. An empty string is assigned as given.
             if (strDefaultCheckroutineName != null)
