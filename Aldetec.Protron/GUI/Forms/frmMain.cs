@@ -270,8 +270,8 @@ namespace Aldetec.Protron.GUI.Forms
                 this.btnNextPage.Text                    = getText(TextIDs.IDT_FRMMAIN_LBL_BTN_NEXT);
                 this.btnPrevPage.Text                    = getText(TextIDs.IDT_FRMMAIN_LBL_BTN_PREV);
                 this.lblProgressbar.Text                 = getText(TextIDs.IDT_FRMMAIN_LBL_PROGRESSBAR);
-                this.lblProgresssActionInfo.Text         = string.Empty;
-                this.lblProgresssActionInfo.ToolTipText  = getText(TextIDs.IDTT_FRMMAIN_PROGRESSBAR_ACTION);
+                this.lblProgressActionInfo.Text         = string.Empty;
+                this.lblProgressActionInfo.ToolTipText  = getText(TextIDs.IDTT_FRMMAIN_PROGRESSBAR_ACTION);
                 this.progressBar.ToolTipText             = getText(TextIDs.IDTT_FRMMAIN_PROGRESSBAR);
 
                 foreach (TabPage page in this.tabPages.TabPages)
@@ -949,7 +949,7 @@ namespace Aldetec.Protron.GUI.Forms
         } // SelectedCheckroutineID
 
         /// <summary>
-        /// startet Fortschrittsbalken; lblProgresssActionInfo zeigt Fortschrittsmeldung an
+        /// startet Fortschrittsbalken; lblProgressActionInfo zeigt Fortschrittsmeldung an
         /// </summary>
         protected void progressStart(TextIDs txtStatusText, int iActionCount)
         {
@@ -957,7 +957,7 @@ namespace Aldetec.Protron.GUI.Forms
         }
 
         /// <summary>
-        /// startet Fortschrittsbalken; lblProgresssActionInfo zeigt Fortschrittsmeldung an
+        /// startet Fortschrittsbalken; lblProgressActionInfo zeigt Fortschrittsmeldung an
         /// </summary>
         protected void progressStart(HelpTagObject statusText, int iActionCount)
         {
@@ -969,10 +969,10 @@ namespace Aldetec.Protron.GUI.Forms
             // later.
             this.progressBar.Tag     = statusText;
 
-            this.lblProgresssActionInfo.Text = getText(statusText);
+            this.lblProgressActionInfo.Text = getText(statusText);
 
             this.lblProgressbar.Visible         = true;
-            this.lblProgresssActionInfo.Visible = true;
+            this.lblProgressActionInfo.Visible = true;
             this.progressBar.Visible            = true;
 
             // Repaints the status bar while the long action blocks the UI thread.
@@ -988,15 +988,15 @@ namespace Aldetec.Protron.GUI.Forms
         } // progressStep
 
         /// <summary>
-        /// stoppt Fortschrittsbalken; lblProgresssActionInfo, lblProgressbar und progressBar werden unsichtbar
+        /// stoppt Fortschrittsbalken; lblProgressActionInfo, lblProgressbar und progressBar werden unsichtbar
         /// </summary>
         protected void progressStop()
         {
             this.progressBar.Value              = 0;
-            this.lblProgresssActionInfo.Text    = string.Empty;
+            this.lblProgressActionInfo.Text    = string.Empty;
 
             this.lblProgressbar.Visible         = false;
-            this.lblProgresssActionInfo.Visible = false;
+            this.lblProgressActionInfo.Visible = false;
             this.progressBar.Visible            = false;
 
             System.Windows.Forms.Application.DoEvents();
@@ -1017,7 +1017,7 @@ namespace Aldetec.Protron.GUI.Forms
                 {
                     oldTag.Params = objNewInfoParams;
 
-                    this.lblProgresssActionInfo.Text = getText(oldTag);
+                    this.lblProgressActionInfo.Text = getText(oldTag);
 
                     System.Windows.Forms.Application.DoEvents();
                 }
@@ -1392,7 +1392,7 @@ namespace Aldetec.Protron.GUI.Forms
         private Aldetec.Components.WinControls.GlowButton btnNextPage;
         private System.Windows.Forms.ToolStripStatusLabel lblProgressbar;
         private System.Windows.Forms.ToolStripProgressBar progressBar;
-        private System.Windows.Forms.ToolStripStatusLabel lblProgresssActionInfo;
+        private System.Windows.Forms.ToolStripStatusLabel lblProgressActionInfo;
         private System.Windows.Forms.ToolStripMenuItem mnuFileSave;
         private System.Windows.Forms.ToolStripMenuItem mnuFileExport;
         private System.Windows.Forms.ToolStripMenuItem mnuFileImport;
@@ -1441,7 +1441,7 @@ namespace Aldetec.Protron.GUI.Forms
             this.statusBar = new System.Windows.Forms.StatusStrip();
             this.lblProgressbar = new System.Windows.Forms.ToolStripStatusLabel();
             this.progressBar = new System.Windows.Forms.ToolStripProgressBar();
-            this.lblProgresssActionInfo = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblProgressActionInfo = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolBar = new System.Windows.Forms.ToolStrip();
             this.tbbFileSave = new System.Windows.Forms.ToolStripButton();
             this.tbbFileExport = new System.Windows.Forms.ToolStripButton();
@@ -1618,7 +1618,7 @@ namespace Aldetec.Protron.GUI.Forms
             this.statusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.lblProgressbar,
             this.progressBar,
-            this.lblProgresssActionInfo});
+            this.lblProgressActionInfo});
             this.statusBar.Location = new System.Drawing.Point(0, 630);
             this.statusBar.Name = "statusBar";
             this.statusBar.ShowItemToolTips = true;
@@ -1642,16 +1642,16 @@ namespace Aldetec.Protron.GUI.Forms
             this.progressBar.ToolTipText = "*Zeigt den Verlauf länger andauernder Aktionen an";
             this.progressBar.Visible = false;
             // 
-            // lblProgresssActionInfo
+            // lblProgressActionInfo
             // 
-            this.lblProgresssActionInfo.AutoToolTip = true;
-            this.lblProgresssActionInfo.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblProgresssActionInfo.Name = "lblProgresssActionInfo";
-            this.lblProgresssActionInfo.Size = new System.Drawing.Size(13, 17);
-            this.lblProgresssActionInfo.Text = "*";
-            this.lblProgresssActionInfo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblProgresssActionInfo.ToolTipText = "*Zeigt an, welche Aktion gerade ausgeführt wird";
-            this.lblProgresssActionInfo.Visible = false;
+            this.lblProgressActionInfo.AutoToolTip = true;
+            this.lblProgressActionInfo.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblProgressActionInfo.Name = "lblProgressActionInfo";
+            this.lblProgressActionInfo.Size = new System.Drawing.Size(13, 17);
+            this.lblProgressActionInfo.Text = "*";
+            this.lblProgressActionInfo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblProgressActionInfo.ToolTipText = "*Zeigt an, welche Aktion gerade ausgeführt wird";
+            this.lblProgressActionInfo.Visible = false;
             // 
             // toolBar
             // 
