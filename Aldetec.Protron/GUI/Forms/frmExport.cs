@@ -669,18 +669,18 @@ namespace Aldetec.Protron.GUI.Forms
 												writer.Write( (float)0 );
 											}else{
 												ProbeCharacteristicFactorsJoinedRow recFactor = tblFactorJoin[iCtr];
-												writer.Write( (float)recFactor.Factor );
+												writer.Write( recFactor.Factor );
 											}
 										}
 
-										writer.Write( (float)recCharacteristic.ValueNominal );
-										writer.Write( (float)recCharacteristic.ValueSettingMaster );
+										writer.Write( recCharacteristic.ValueNominal );
+										writer.Write( recCharacteristic.ValueSettingMaster );
 										//UT/LT could be switched
-										writer.Write( (float)recCharacteristic.ValueUT );
-										writer.Write( (float)recCharacteristic.ValueLT );
+										writer.Write( recCharacteristic.ValueUT );
+										writer.Write( recCharacteristic.ValueLT );
 
-										writer.Write( (float)recCharacteristic.ValueUWL );
-										writer.Write( (float)recCharacteristic.ValueLWL );
+										writer.Write( recCharacteristic.ValueUWL );
+										writer.Write( recCharacteristic.ValueLWL );
 
 										writer.Write( (byte)recCharacteristic.SequenceNumber );
 										writer.Write( (byte)recCharacteristic.DecimalPlaces );
