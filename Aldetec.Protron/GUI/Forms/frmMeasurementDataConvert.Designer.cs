@@ -407,7 +407,7 @@ namespace Aldetec.Protron.GUI.Forms {
 			this.ShowHelpWindow = true;
 			this.ShowInTaskbar = false;
 			this.Text = "frmMeasurementDataConvert";
-			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmDataImport_KeyUp);
+			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmMeasurementDataConvert_KeyUp);
 			this.Controls.SetChildIndex(this.btnOK, 0);
 			this.Controls.SetChildIndex(this.btnCancel, 0);
 			this.Controls.SetChildIndex(this.grpExportFile, 0);

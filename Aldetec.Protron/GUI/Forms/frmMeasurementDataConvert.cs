@@ -906,7 +906,7 @@ namespace Aldetec.Protron.GUI.Forms {
 			}
 		}
 
-		private void frmDataImport_KeyUp(object sender, KeyEventArgs e) {
+		private void frmMeasurementDataConvert_KeyUp(object sender, KeyEventArgs e) {
 			// KeyPreview is on, so this sees Escape from any control. Escape is also the cancel
 			// button's key, so the close it triggers is blocked once while the running Excel
 			// export is told to stop.
